@@ -16,7 +16,6 @@ using iTextSharp.text.pdf;
 using System.Drawing;
 using System.Windows.Forms;
 using ImportApp.DRAROVIO.Anzeigen.Business;
-using ImportApp.Business_Layer;
 using WinSCP;
 
 public class GlobalHelper

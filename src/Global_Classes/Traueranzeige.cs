@@ -2,8 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using iTextSharp.text.pdf;
-using iTextSharp.text.pdf.parser;
-using org.pdfbox.pdfparser;
 using org.pdfbox.pdmodel;
 using org.pdfbox.util;
 using System.Windows.Forms;

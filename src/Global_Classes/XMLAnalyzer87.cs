@@ -3,7 +3,6 @@ using System.Net.Mail;
 using System.Text;
 using System.Xml;
 using System.IO;
-using MySql.Data.MySqlClient;
 using System.Xml.Linq;
 
 namespace ImportApp.Global_Classes

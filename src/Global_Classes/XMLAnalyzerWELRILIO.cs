@@ -2,7 +2,6 @@ using System;
 using System.Net.Mail;
 using System.Xml;
 using System.IO;
-using MySql.Data.MySqlClient;
 using System.Xml.Linq;
 
 namespace ImportApp.Global_Classes

@@ -10,7 +10,7 @@ namespace ImportApp.Global_Classes.FTPWinScpUploader
     {
         private const string STR_FILE_ID = "Frontend.Application.AdFTPUpload.DBConnectorImportApp.";
 
-        private static readonly string conStr = "Server=203.0.113.10;Port=3306;Uid=importer;Pwd=<DB_PASSWORD>;Database=db_anzeigenimporter";
+        private static readonly string conStr = ImportApp.Properties.Settings.Default.ImportDbConnectionString;
 
         /// <summary>
         /// Returns the first matching row; with no row, a settings object with transfer disabled.

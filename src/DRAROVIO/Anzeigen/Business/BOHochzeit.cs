@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using ImportApp.DRAROVIO.Anzeigen.Business;
-using org.pdfbox.pdfparser;
 using org.pdfbox.pdmodel;
 using org.pdfbox.util;
 using System.Windows;

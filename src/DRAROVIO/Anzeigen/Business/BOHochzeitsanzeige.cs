@@ -1,6 +1,5 @@
 using System;
 using ImportApp.DRAROVIO.Anzeigen.Business;
-using org.pdfbox.pdfparser;
 using org.pdfbox.pdmodel;
 using org.pdfbox.util;
 using System.Xml.Linq;

@@ -2,7 +2,6 @@ using System;
 using System.Xml.Linq;
 using ImportApp.Global_Classes;
 using ImportApp.DRAROVIO.Anzeigen.Business;
-using org.pdfbox.pdfparser;
 using org.pdfbox.pdmodel;
 using org.pdfbox.util;
 using ImportApp.DRAROVIO.Anzeigen.Business.Interfaces;

@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Security;
-using MySql.Data.MySqlClient;
 using ImportApp.Global_Classes;
 using System.Globalization;
 

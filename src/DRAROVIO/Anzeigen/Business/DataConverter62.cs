@@ -12,7 +12,6 @@ using System.Xml.Linq;
 
 using ImportApp.Global_Classes;
 using ImportApp.DRAROVIO.Anzeigen.Business.Globales;
-using ImportApp.DRAROVIO.Anzeigen.Business.Globales.Interfaces;
 using ImportApp.Webservice_IF_Portal;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business

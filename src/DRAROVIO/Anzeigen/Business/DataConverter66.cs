@@ -8,7 +8,6 @@ using System.Xml;
 using System.Globalization;
 
 using ImportApp.Webservice_IF_Portal;
-using ImportApp.ExportStuff.Business;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
 {

@@ -3,14 +3,8 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Xml;
-using ImportApp.CCE.PHP;
-using ImportApp.CCE.Ebay;
-using ImportApp.Data.Business;
 using ImportApp.Global_Classes;
-using ImportApp.DRAROVIO.Anzeigen.Database.Model;
 using ImportApp.Properties;
-using WinSCP;
-using Tinify;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
 {

@@ -8,7 +8,6 @@ using System.Xml.Serialization;
 
 using ImportApp.Global_Classes;
 using ImportApp.DRAROVIO.Anzeigen.Business.Globales;
-using ImportApp.DRAROVIO.Anzeigen.Business.Globales.Interfaces;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
 {

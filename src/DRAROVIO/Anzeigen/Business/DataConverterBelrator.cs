@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Linq;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Xml;
-using ImportApp.Database;
 using ImportApp.DRAROVIO.Anzeigen;
-using MySql.Data.MySqlClient;
 using ImportApp.Global_Classes;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using FTPLib;
-using ICSharpCode.SharpZipLib.Zip;
 using ImportApp.Global_Classes;
 using ImportApp.Webservice_IF_Portal;
 

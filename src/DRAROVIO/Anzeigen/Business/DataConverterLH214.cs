@@ -1,9 +1,4 @@
-using ImportApp.CCE.Ebay;
-using ImportApp.Data.Business;
 using ImportApp.Global_Classes;
-using ImportApp.DRAROVIO.Anzeigen.Database.Model;
-using WinSCP;
-using Tinify;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
@@ -11,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Web;
 using System.Xml;
-using ImportApp.CCE.PHP;
 using ImportApp.Properties;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business

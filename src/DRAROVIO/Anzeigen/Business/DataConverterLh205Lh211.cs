@@ -1,9 +1,4 @@
-using ImportApp.CCE.Ebay;
-using ImportApp.Data.Business;
 using ImportApp.Global_Classes;
-using ImportApp.DRAROVIO.Anzeigen.Database.Model;
-using WinSCP;
-using Tinify;
 using iTextSharp.text.xml.simpleparser;
 using System;
 using System.Collections.Generic;

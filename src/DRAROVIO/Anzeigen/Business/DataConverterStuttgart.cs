@@ -6,7 +6,6 @@ using System.Collections;
 using System.Xml;
 using System.IO;
 using System.Web.Services;
-using MySql.Data.MySqlClient;
 
 using ImportApp.DRAROVIO.Anzeigen.Business.Globales;
 using ImportApp.Global_Classes;

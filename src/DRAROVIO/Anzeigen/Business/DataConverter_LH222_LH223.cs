@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Xml;
-using ICSharpCode.SharpZipLib.Zip;
 using System.Collections.Generic;
 using System.Linq;
 using ImportApp.Global_Classes;

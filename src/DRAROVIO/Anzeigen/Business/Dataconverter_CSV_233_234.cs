@@ -1,4 +1,3 @@
-using ICSharpCode.SharpZipLib.Zip;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
 {

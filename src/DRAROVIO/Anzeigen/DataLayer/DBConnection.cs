@@ -24,7 +24,7 @@ namespace DRAROVIO.Anzeigen.DataLayer
         /// Shared by every instance and by the static helpers, so all access goes to the same
         /// server and schema.
         /// </summary>
-        private static string conStr = "Server=203.0.113.10;Port=3306;Uid=importer;Pwd=DB_PASSWORD_PLACEHOLDER;Database=db_anzeigenimporter";
+        private static string conStr = Settings.Default.ImportDbConnectionString;
 
         public DBConnection()
         {
@@ -157,35 +157,35 @@ namespace DRAROVIO.Anzeigen.DataLayer
                     // field. GetString and GetBoolean throw on NULL, so these columns must hold
                     // values.
                     int iLH = sqlite_datareader.GetInt32(0);
-                    string strCityName = sqlite_datareader.GetString(1);
-                    int iPublicationID = sqlite_datareader.GetInt32(2);
-                    bool bReachVerlagImport = sqlite_datareader.GetBoolean(3);
-                    string strSource = sqlite_datareader.GetString(4);
-                    bool bUseFtp = sqlite_datareader.GetBoolean(5);
-                    bool bImageRequired = sqlite_datareader.GetBoolean(6);
-                    int iMaxWordCount = sqlite_datareader.GetInt32(7);
-                    string strSize = sqlite_datareader.GetString(8);
-                    bool bUseWebfaktory = sqlite_datareader.GetBoolean(9);
-                    string strIpAddress = sqlite_datareader.GetString(10);
-                    string strFtpUser = sqlite_datareader.GetString(11);
-                    string strFtpPass = sqlite_datareader.GetString(12);
-                    string strFtpFolder = sqlite_datareader.GetString(13);
-                    bool bNurMitBildbearbeitung = sqlite_datareader.GetBoolean(14);
-                    int iPort = sqlite_datareader.GetInt32(15);
-                    string vFolder_ON_FTP = sqlite_datareader.GetString(16);
-                    int iProductCode = sqlite_datareader.GetInt32(17);
-                    string vRecipients = sqlite_datareader.GetString(18);
-                    string vProfilePhotoPath = sqlite_datareader.GetString(19);
-                    string vProfilePhotoExportPath = sqlite_datareader.GetString(20);
-                    string vProfilePhotoExtensions = sqlite_datareader.GetString(21);
-                    bool bFix = sqlite_datareader.GetBoolean(22);
-                    bool bAllowImportWithoutPublicationDate = sqlite_datareader.GetBoolean(23);
+                    string strLHName = sqlite_datareader.GetString(1);
+                    int iImportType = sqlite_datareader.GetInt32(2);
+                    bool bValidateXML = sqlite_datareader.GetBoolean(3);
+                    string strXMLSchema = sqlite_datareader.GetString(4);
+                    bool bExtractZip = sqlite_datareader.GetBoolean(5);
+                    bool bFTPBackup = sqlite_datareader.GetBoolean(6);
+                    int iAnzeigenTyp = sqlite_datareader.GetInt32(7);
+                    string strShortName = sqlite_datareader.GetString(8);
+                    bool bHasXML1 = sqlite_datareader.GetBoolean(9);
+                    string strXMLSchemaCustomerName = sqlite_datareader.GetString(10);
+                    string strWSPortalUrl = sqlite_datareader.GetString(11);
+                    string strWSMemUrl = sqlite_datareader.GetString(12);
+                    string strWSObituaryUrl = sqlite_datareader.GetString(13);
+                    bool bHasPdfFiles = sqlite_datareader.GetBoolean(14);
+                    int iOwnerID = sqlite_datareader.GetInt32(15);
+                    string strFtpIp = sqlite_datareader.GetString(16);
+                    int iFtpPort = sqlite_datareader.GetInt32(17);
+                    string strFtpUser = sqlite_datareader.GetString(18);
+                    string strFtpPass = sqlite_datareader.GetString(19);
+                    string strFtpFolder = sqlite_datareader.GetString(20);
+                    string strFolderOnFtp = sqlite_datareader.GetString(21);
+                    bool bPassiveMode = sqlite_datareader.GetBoolean(22);
+                    bool bDublettenkontrolle = sqlite_datareader.GetBoolean(23);
                     // Column 24 may be missing from older databases. In that case the flag stays
                     // false instead of the whole read failing.
-                    bool bAllowImportFromService = false;
+                    bool bHasMultipleXMLFiles = false;
                     try
                     {
-                        bAllowImportFromService = sqlite_datareader.GetBoolean(24);
+                        bHasMultipleXMLFiles = sqlite_datareader.GetBoolean(24);
                     }
                     catch (Exception)
                     {
@@ -194,18 +194,18 @@ namespace DRAROVIO.Anzeigen.DataLayer
 
                     // Column 25 and later are not guarded. A table that lacks column 24 also lacks
                     // these, so the method still ends up in the catch and returns null.
-                    bool bPassiveMode = sqlite_datareader.GetBoolean(25);
-                    bool bSendToExportAgent = sqlite_datareader.GetBoolean(26);
-                    bool bIncludeSubdirectories = sqlite_datareader.GetBoolean(27);
-                    string vFilenameCustomerInfo = sqlite_datareader.GetString(28);
-                    string vSubdirectoriesCustomerInfo = sqlite_datareader.GetString(29);
-                    bool bIsActive = sqlite_datareader.GetBoolean(30);
-                    string vEmptyPackageMailSubject = sqlite_datareader.GetString(31);
-                    bool bSendEmptyPackageNotification = sqlite_datareader.GetBoolean(32);
-                    string vEmptyPackageMailSender = sqlite_datareader.GetString(33);
-                    string vEmptyPackageMailPassword = sqlite_datareader.GetString(34);
+                    bool bOCRProcessing = sqlite_datareader.GetBoolean(25);
+                    bool bVerknuepfungMitBusinessItemUndEmail = sqlite_datareader.GetBoolean(26);
+                    bool bUseTextFilter = sqlite_datareader.GetBoolean(27);
+                    string strEmailReceiver = sqlite_datareader.GetString(28);
+                    string strPortalUrl = sqlite_datareader.GetString(29);
+                    bool bSftpTransfer = sqlite_datareader.GetBoolean(30);
+                    string strSftpUploadFolder = sqlite_datareader.GetString(31);
+                    bool bSetAdVisibleAfterImport = sqlite_datareader.GetBoolean(32);
+                    string strSftpServerIP = sqlite_datareader.GetString(33);
+                    string strSftpServerFingerPrint = sqlite_datareader.GetString(34);
                     // This is not stored in the table; every config gets true.
-                    bool bSendOnlyCustomerFile = true;
+                    bool bUsePortraitFunction = true;
                     // These three columns are read by name, so their position in the table does
                     // not matter.
                     string vInstructions = sqlite_datareader.GetString("vInstructions");
@@ -214,41 +214,41 @@ namespace DRAROVIO.Anzeigen.DataLayer
 
                     listConfigs.Add(new ImportApp.DRAROVIO.Anzeigen.Business.LHConfig(
                         iLH,
-                        strCityName,
-                        iPublicationID,
-                        bReachVerlagImport,
-                        strSource,
-                        bUseFtp,
-                        bImageRequired,
-                        iMaxWordCount,
-                        strSize,
-                        bUseWebfaktory,
-                        strIpAddress,
+                        strLHName,
+                        iImportType,
+                        bValidateXML,
+                        strXMLSchema,
+                        bExtractZip,
+                        bFTPBackup,
+                        iAnzeigenTyp,
+                        strShortName,
+                        bHasXML1,
+                        strXMLSchemaCustomerName,
+                        strWSPortalUrl,
+                        strWSMemUrl,
+                        strWSObituaryUrl,
+                        bHasPdfFiles,
+                        iOwnerID,
+                        strFtpIp,
+                        iFtpPort,
                         strFtpUser,
                         strFtpPass,
                         strFtpFolder,
-                        bNurMitBildbearbeitung,
-                        iPort,
-                        vFolder_ON_FTP,
-                        iProductCode,
-                        vRecipients,
-                        vProfilePhotoPath,
-                        vProfilePhotoExportPath,
-                        vProfilePhotoExtensions,
-                        bFix,
-                        bAllowImportWithoutPublicationDate,
-                        bAllowImportFromService,
+                        strFolderOnFtp,
                         bPassiveMode,
-                        bSendToExportAgent,
-                        bIncludeSubdirectories,
-                        vFilenameCustomerInfo,
-                        vSubdirectoriesCustomerInfo,
-                        bIsActive,
-                        vEmptyPackageMailSubject,
-                        bSendEmptyPackageNotification,
-                        vEmptyPackageMailSender,
-                        vEmptyPackageMailPassword,
-                        bSendOnlyCustomerFile,
+                        bDublettenkontrolle,
+                        bHasMultipleXMLFiles,
+                        bOCRProcessing,
+                        bVerknuepfungMitBusinessItemUndEmail,
+                        bUseTextFilter,
+                        strEmailReceiver,
+                        strPortalUrl,
+                        bSftpTransfer,
+                        strSftpUploadFolder,
+                        bSetAdVisibleAfterImport,
+                        strSftpServerIP,
+                        strSftpServerFingerPrint,
+                        bUsePortraitFunction,
                         vInstructions,
                         vEmptyPackageMailRecipients,
                         bUseTinyPNG));

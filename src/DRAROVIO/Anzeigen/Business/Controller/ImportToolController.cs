@@ -1,8 +1,6 @@
 using ImportApp.Global_Classes;
 using ImportApp.Properties;
 using ImportApp.DRAROVIO.Anzeigen.Business.Controller;
-using ImportApp.DRAROVIO.Anzeigen.Business.Converters;
-using ImportApp.DRAROVIO.Anzeigen.Business.Entities;
 using ImportApp.DRAROVIO.Anzeigen.Business.Events;
 using ImportApp.DRAROVIO.Anzeigen.Business.Interfaces;
 using ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse;
@@ -11,9 +9,7 @@ using System;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using DRAROVIO.Anzeigen.Business.Entities;
 using DRAROVIO.Anzeigen.Business.Globales;
-using DRAROVIO.Anzeigen.Business.Interfaces;
 using DRAROVIO.Anzeigen.Views;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller

@@ -1,8 +1,6 @@
-using ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Tinify;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business.Extensions
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Class_Library;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business.Globales
 {

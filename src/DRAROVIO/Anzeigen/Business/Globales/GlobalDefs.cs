@@ -1,6 +1,5 @@
 using ImportApp.DRAROVIO.Anzeigen.Business;
 using ImportApp.DRAROVIO.Anzeigen.Business.Globales;
-using ImportApp.DRAROVIO.Anzeigen.Data;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business.Globales
 {

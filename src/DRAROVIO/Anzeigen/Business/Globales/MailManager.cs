@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Net.Mail;
 using System.Net;
-using ImportApp.DMS;
 using ImportApp.Global_Classes;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business.Globales

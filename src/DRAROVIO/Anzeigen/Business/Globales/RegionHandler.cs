@@ -2,7 +2,6 @@ using System;
 using ImportApp.DRAROVIO.Anzeigen.Business;
 using System.Linq;
 using ImportApp.DRAROVIO.Anzeigen.Business.Globales;
-using ImportApp.DRAROVIO.Anzeigen.Data;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business.Globales
 {

@@ -4,8 +4,6 @@ using System.Linq;
 using System.IO;
 using System.Xml;
 using System.Web.Services;
-using ImportApp.ProFTP;
-using Class_Library;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 

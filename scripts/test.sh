@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# The test command: installs what is needed, builds, starts the services and runs the tests.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+bash scripts/install.sh
+dotnet build tests/ImportApp.Tests/ImportApp.Tests.csproj -c Release -nologo -v q
+bash scripts/services.sh start
+trap 'bash scripts/services.sh stop' EXIT
+export MONO_IOMAP=all
+xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
+  tests/ImportApp.Tests/bin/Release/net48/ImportApp.Tests.dll -noshadow -parallel none

@@ -1,0 +1,10 @@
+namespace ImportApp.Global_Classes.FTPWinScpUploader
+{
+    /// <summary>
+    /// Reads a licence holder's upload settings.
+    /// </summary>
+    public interface IDbConnectorImportApp
+    {
+        ServerProperties GetServerProperties(int lhId);
+    }
+}

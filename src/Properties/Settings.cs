@@ -1,0 +1,187 @@
+//------------------------------------------------------------------------------
+// The application's settings (Properties/Settings.settings in the designer's form).
+// Values come from App.config; user-scoped values that the program saves go to the
+// user's settings file.
+//------------------------------------------------------------------------------
+
+namespace ImportApp.Properties
+{
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase
+    {
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+
+        public static Settings Default
+        {
+            get
+            {
+                return defaultInstance;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("")]
+        public string UserName
+        {
+            get
+            {
+                return ((string)(this["UserName"]));
+            }
+            set
+            {
+                this["UserName"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("false")]
+        public string ShowProminent
+        {
+            get
+            {
+                return ((string)(this["ShowProminent"]));
+            }
+            set
+            {
+                this["ShowProminent"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("gs")]
+        public string GhostScriptExeName
+        {
+            get
+            {
+                return ((string)(this["GhostScriptExeName"]));
+            }
+            set
+            {
+                this["GhostScriptExeName"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("GS_Direct")]
+        public string EPS2PDFSetting
+        {
+            get
+            {
+                return ((string)(this["EPS2PDFSetting"]));
+            }
+            set
+            {
+                this["EPS2PDFSetting"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("5")]
+        public int ShrinkSize
+        {
+            get
+            {
+                return ((int)(this["ShrinkSize"]));
+            }
+            set
+            {
+                this["ShrinkSize"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/ULWebservice_Mem.asmx")]
+        public string IFTraueranzeigenImporter_Webservice_NorveTia_ULWebservice_Mem
+        {
+            get
+            {
+                return ((string)(this["IFTraueranzeigenImporter_Webservice_NorveTia_ULWebservice_Mem"]));
+            }
+            set
+            {
+                this["IFTraueranzeigenImporter_Webservice_NorveTia_ULWebservice_Mem"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/ULWebservice_Portal.asmx")]
+        public string IFTraueranzeigenImporter_Webservice_IF_Portal_ULWebservice_Portal
+        {
+            get
+            {
+                return ((string)(this["IFTraueranzeigenImporter_Webservice_IF_Portal_ULWebservice_Portal"]));
+            }
+            set
+            {
+                this["IFTraueranzeigenImporter_Webservice_IF_Portal_ULWebservice_Portal"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/UploadObituary.asmx")]
+        public string ImportApp_WSMediaserver_UploadObituary
+        {
+            get
+            {
+                return ((string)(this["ImportApp_WSMediaserver_UploadObituary"]));
+            }
+            set
+            {
+                this["ImportApp_WSMediaserver_UploadObituary"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/ULWebservice_Portal.asmx")]
+        public string ImportApp_Webservice_IF_Portal_ULWebservice_Portal
+        {
+            get
+            {
+                return ((string)(this["ImportApp_Webservice_IF_Portal_ULWebservice_Portal"]));
+            }
+            set
+            {
+                this["ImportApp_Webservice_IF_Portal_ULWebservice_Portal"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/ULWebservice_Mem.asmx")]
+        public string ImportApp_Webservice_NorveTia_ULWebservice_Mem
+        {
+            get
+            {
+                return ((string)(this["ImportApp_Webservice_NorveTia_ULWebservice_Mem"]));
+            }
+            set
+            {
+                this["ImportApp_Webservice_NorveTia_ULWebservice_Mem"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8731/Translation/ULWebservice_Mem.asmx")]
+        public string ImportApp_Webservice_Translation_ULWebservice_Mem
+        {
+            get
+            {
+                return ((string)(this["ImportApp_Webservice_Translation_ULWebservice_Mem"]));
+            }
+            set
+            {
+                this["ImportApp_Webservice_Translation_ULWebservice_Mem"] = value;
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
+        [global::System.Configuration.DefaultSettingValueAttribute("Server=127.0.0.1;Port=3306;Uid=importer;Pwd=importer;Database=db_anzeigenimporter")]
+        public string ImportDbConnectionString
+        {
+            get
+            {
+                return ((string)(this["ImportDbConnectionString"]));
+            }
+        }
+    }
+}
