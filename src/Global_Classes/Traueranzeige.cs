@@ -1,7 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
-using iTextSharp.text.pdf;
 using org.pdfbox.pdmodel;
 using org.pdfbox.util;
 using System.Windows.Forms;

@@ -78,7 +78,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             // otherwise it is set aside as imprecise.
                             if (Baby.HasValidDates)
                             {
-                                Baby.DatumGeboren = traueranzeige._mMensch_Baby.DayOfBirth;
+                                traueranzeige._mMensch_Baby.DayOfBirth = Baby.DatumGeboren;
                                 Baby.ZugeordneteAnzeigen.Add(traueranzeige);
                             }
                             else

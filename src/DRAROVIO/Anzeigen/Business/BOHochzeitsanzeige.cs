@@ -117,7 +117,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             try
             {
-                XNamespace ns = "http://www.obtavik.de/iff";
+                XNamespace ns = "http://www.portal.example/iff";
                 XElement classifiedElement = new XElement(ns + "classified"
                                           , new XElement(ns + "source", source)
                                           , new XElement(ns + "extid", extid)

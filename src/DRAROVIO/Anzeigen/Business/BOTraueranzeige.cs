@@ -469,7 +469,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             try
             {
-                XNamespace ns = "http://www.obituary-portal.example/iff";
+                XNamespace ns = "http://www.portal.example/iff";
 
                 // Must run before the XElement is built, since the element copies the field values
                 // at construction time.

@@ -88,7 +88,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             try
             {
-                XNamespace ns = "http://www.obtavik.de/iff";
+                XNamespace ns = "http://www.portal.example/iff";
                 // Element order here is the order written to the XML. A string field left null
                 // produces an empty element rather than an error.
                 XElement classifiedElement = new XElement(ns + "classified"

@@ -53,6 +53,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             // With valid dates, the group takes all ads of the same name and
                             // jubilee date, including this one; ads with a different date of the
                             // same name are added later through the else branch.
+                            neueHZ.DatumJubilaeum = anzeige1.OdBaseDateOfJubilee;
                             neueHZ.ZugeordneteAnzeigen = findeGleicheGlueckwuenscheInHZA(neueHZ);
                             int iCount = neueHZ.ZugeordneteAnzeigen.Count;
                         }
@@ -76,12 +77,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         if (anzeige1._mMensch.hasValidDates() )
                         {
                             bool blnUnregisterAdFromHZ = true;
-                            // Casting the assigned ads to BOHochzeitsanzeige throws for
-                            // congratulation ads, so a non-empty group ends in the catch and an
-                            // empty result.
-                            foreach (BOHochzeitsanzeige anz in hz.ZugeordneteAnzeigen)
+                            foreach (BoGlueckwunschAnzeige anz in hz.ZugeordneteAnzeigen)
                             {
-                                if (anz.extid == anzeige1.Extid) blnUnregisterAdFromHZ = false;
+                                if (anz.Extid == anzeige1.Extid) blnUnregisterAdFromHZ = false;
                             }
 
                             if (!hz.HasValidDates) { hz.DatumJubilaeum = anzeige1.OdBaseDateOfJubilee; }

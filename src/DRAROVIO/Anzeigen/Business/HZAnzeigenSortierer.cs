@@ -31,10 +31,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 int iParty = 0;
                 foreach (BOHochzeitsanzeige anzeige1 in _aryAlleImportiertenAnzeigen)
                 {
-                    string strFullName1 = anzeige1._mMenschPartner1.gibVollenNamenDesLebewesens();
+                    string strFullName1 = anzeige1._mMenschPartner1.FirstName + " und " + anzeige1._mMenschPartner2.FirstName;
                     
-                    // Existence is checked with partner 1's full name, while groups are matched
-                    // elsewhere by "First1 und First2", so the check can miss existing groups.
                     bool blnWirHabenDieHZBereits = HochzeitMitDiesemNamenBereitsVorhanden(strFullName1);
                     if (!blnWirHabenDieHZBereits)
                     {
