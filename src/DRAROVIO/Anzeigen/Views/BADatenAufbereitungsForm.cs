@@ -148,12 +148,14 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
                 }
 
                 //event hinzufügen
+                treeView1.NodeMouseClick -= new TreeNodeMouseClickEventHandler(treeView1_NodeMouseClick);
                 treeView1.NodeMouseClick += new TreeNodeMouseClickEventHandler(treeView1_NodeMouseClick);
 
 
                 //ungenauen TA anzeigen
                 lbl_UnknownObi.Text = "Unzugeord. Babyanz. (" + BAAnzeigenSortierer.UngenaueAnzeigen.Count + ")";
                 this.listBoxObis.Items.AddRange(BAAnzeigenSortierer.UngenaueAnzeigen.ToArray());
+                this.listBoxObis.SelectedIndexChanged -= new EventHandler(listBoxObis_SelectedIndexChanged);
                 this.listBoxObis.SelectedIndexChanged += new EventHandler(listBoxObis_SelectedIndexChanged);
 
                 // das erste Baby mit roter Farbe im TreeView ist defaultmäßig ausgewählt

@@ -1011,13 +1011,13 @@ namespace DRAROVIO.Anzeigen.Views
                             loopAnzeige._mMensch.DeathCity = _mAngezeigteTraueranzeige._mMensch.DeathCity;
                             loopAnzeige._mMensch.MaidenName = _mAngezeigteTraueranzeige._mMensch.MaidenName;
                         }
-                        else if (loopAnzeige._mMensch.DayOfBirth != null && loopAnzeige._mMensch.DayOfBirth.Equals(default(DateTime)) && loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfDeath.CompareTo(loopAnzeige._mMensch.DayOfDeath) == 0)
+                        else if (loopAnzeige._mMensch.DayOfBirth != null && loopAnzeige._mMensch.DayOfBirth.Equals(default(DateTime)) && loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfDeath.CompareTo(_mAngezeigteTraueranzeige._mMensch.DayOfDeath) == 0)
                         {
                             loopAnzeige._mMensch.DayOfBirth = _mAngezeigteTraueranzeige._mMensch.DayOfBirth;
                             loopAnzeige._mMensch.DeathCity = _mAngezeigteTraueranzeige._mMensch.DeathCity;
                             loopAnzeige._mMensch.MaidenName = _mAngezeigteTraueranzeige._mMensch.MaidenName;
                         }
-                        else if (loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfDeath.Equals(default(DateTime)) && loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfBirth.CompareTo(loopAnzeige._mMensch.DayOfBirth) == 0)
+                        else if (loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfDeath.Equals(default(DateTime)) && loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfBirth.CompareTo(_mAngezeigteTraueranzeige._mMensch.DayOfBirth) == 0)
                         {
                             loopAnzeige._mMensch.DayOfDeath = _mAngezeigteTraueranzeige._mMensch.DayOfDeath;
                             loopAnzeige._mMensch.DeathCity = _mAngezeigteTraueranzeige._mMensch.DeathCity;
@@ -1865,6 +1865,7 @@ namespace DRAROVIO.Anzeigen.Views
             this.tbx_DayOfDeath.TextChanged += new System.EventHandler(this.tbx_DayOfDeath_TextChanged);
             this.tbx_DayOfDeath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
             this.tbx_DayOfDeath.Validating += new System.ComponentModel.CancelEventHandler(this.tbx_DayOfDeath_Validating);
+            this.tbx_DayOfDeath.Leave += new System.EventHandler(this.tbx_DayOfDeath_Leave);
             // 
             // tbx_BirthDay
             // 
@@ -1878,6 +1879,7 @@ namespace DRAROVIO.Anzeigen.Views
             this.tbx_BirthDay.TextChanged += new System.EventHandler(this.tbx_BirthDay_TextChanged);
             this.tbx_BirthDay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
             this.tbx_BirthDay.Validating += new System.ComponentModel.CancelEventHandler(this.tbx_BirthDay_Validating);
+            this.tbx_BirthDay.Leave += new System.EventHandler(this.tbx_BirthDay_Leave);
             // 
             // tbx_Erschienen
             // 
