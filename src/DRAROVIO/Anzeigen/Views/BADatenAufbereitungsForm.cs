@@ -361,7 +361,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
             try
             {
 
-                webBrowser1.Url = null;
+                webBrowser1.Url = new Uri("about:blank"); // .NET reads null as about:blank; Mono throws on null and would skip the rest of the reset
 
                 // Namen leeren
                 this.tbx_Vorname_Baby.Text = "";

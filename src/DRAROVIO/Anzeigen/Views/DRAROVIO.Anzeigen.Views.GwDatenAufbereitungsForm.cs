@@ -424,7 +424,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
         {
             try
             {
-                this.webBrowser1.Url = null;
+                this.webBrowser1.Url = new Uri("about:blank"); // .NET reads null as about:blank; Mono throws on null and would skip the rest of the reset
                 this.tbx_Vorname.Text = "";
                 this.tbx_Nachname.Text = "";
                 this.tbx_Geborene.Text = "";

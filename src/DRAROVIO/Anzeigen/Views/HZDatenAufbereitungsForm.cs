@@ -346,7 +346,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
         {
             try
             {
-                webBrowser1.Url = null;
+                webBrowser1.Url = new Uri("about:blank"); // .NET reads null as about:blank; Mono throws on null and would skip the rest of the reset
                 tbx_Vorname1.Text = "";
                 tbx_Nachname1.Text = "";
                 tbx_Geborene1.Text = "";

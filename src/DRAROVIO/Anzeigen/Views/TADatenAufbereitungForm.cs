@@ -406,7 +406,7 @@ namespace DRAROVIO.Anzeigen.Views
         {
             try
             {
-                webBrowser1.Url = null;
+                webBrowser1.Url = new Uri("about:blank"); // .NET reads null as about:blank; Mono throws on null and would skip the rest of the reset
                 this.tbx_Vorname.Text = "";
                 this.tbx_Nachname.Text = "";
                 this.tbx_Geborene.Text = "";
