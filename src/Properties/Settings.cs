@@ -183,5 +183,25 @@ namespace ImportApp.Properties
                 return ((string)(this["ImportDbConnectionString"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("UPifAeSneL5TmbEFPEbyMGdb+ya5m7a9")]
+        public string FtpCryptKey
+        {
+            get
+            {
+                return ((string)(this["FtpCryptKey"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("vwXnCLM0ge8=")]
+        public string FtpCryptIV
+        {
+            get
+            {
+                return ((string)(this["FtpCryptIV"]));
+            }
+        }
     }
 }

@@ -38,8 +38,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
         private CheckedListBox[] chks;
         private Thread generalThread, TOwn = null;
         private ParameterizedThreadStart tick = null;
-        private string key = "YOUR_ENCRYPTION_KEY";
-        private string iv = "YOUR_ENCRYPTION_IV";
+        private string key = ImportApp.Properties.Settings.Default.FtpCryptKey;
+        private string iv = ImportApp.Properties.Settings.Default.FtpCryptIV;
         private string folderPath = String.Empty;
         private long totalDownloadSize = 0;
         private string ownName = String.Empty;

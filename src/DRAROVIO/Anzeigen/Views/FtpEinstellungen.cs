@@ -16,8 +16,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
     public class FtpEinstellungen : Form
     {
         List<LHConfig> lhs = null;
-        string key = "ENCRYPTION_KEY_PLACEHOLDER";
-        string iv = "ENCRYPTION_IV_PLACEHOLDER";
+        string key = ImportApp.Properties.Settings.Default.FtpCryptKey;
+        string iv = ImportApp.Properties.Settings.Default.FtpCryptIV;
         private string folderPath;
 
         TextBox[] passtb = null;
