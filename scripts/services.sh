@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Starts (start) or stops (stop) the services the program and the tests use, all on 127.0.0.1:
-# MariaDB with the import database db/schema.sql.
+# MariaDB with the import database db/schema.sql;
+# PortalSites (stubs/PortalSites), the stand-in for the portals' web live servers, on port 8736.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
@@ -18,10 +19,36 @@ SQL
   mysql -u root db_anzeigenimporter < db/schema.sql
 }
 
+SITES_DIR="${TMPDIR:-/tmp}/importapp-portal-sites"
+
+start_portal_sites() {
+  if [ -f "$SITES_DIR/pid" ] && kill -0 "$(cat "$SITES_DIR/pid")" 2>/dev/null; then
+    return
+  fi
+  mkdir -p "$SITES_DIR"
+  nohup /usr/bin/python3 stubs/PortalSites/portal_sites.py 8736 API_KEY_PLACEHOLDER >"$SITES_DIR/log" 2>&1 &
+  echo $! >"$SITES_DIR/pid"
+  for _ in $(seq 1 20); do
+    (exec 3<>/dev/tcp/127.0.0.1/8736) 2>/dev/null && return
+    sleep 0.5
+  done
+  echo "PortalSites did not start, see $SITES_DIR/log" >&2
+  return 1
+}
+
+stop_portal_sites() {
+  if [ -f "$SITES_DIR/pid" ]; then
+    kill "$(cat "$SITES_DIR/pid")" 2>/dev/null || true
+    rm -f "$SITES_DIR/pid"
+  fi
+}
+
 case "${1:-start}" in
   start)
     start_mariadb
+    start_portal_sites
     ;;
   stop)
+    stop_portal_sites
     ;;
 esac

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAROVIO.Anzeigen.Views;
@@ -16,7 +15,6 @@ namespace ImportApp.Forms
         private Button button1;
         private Label lbl_Date;
         private StartUpForm _startUpForm;
-        private IContainer components = null;
 
         public DatePickerForm()
         {
@@ -32,15 +30,6 @@ namespace ImportApp.Forms
         {
             _startUpForm.publishDate = dtp_PublishDate.Value.ToString("dd.MM.yyyy");
             this.Close();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -14,7 +13,6 @@ namespace ImportApp.Forms
         private Button button1;
         private Label lbl_GSName;
         private ComboBox cbx_GSName;
-        private IContainer components = null;
 
         public GSEinstellungen()
         {
@@ -27,33 +25,8 @@ namespace ImportApp.Forms
         private void button1_Click(object sender, EventArgs e)
         {
             ImportApp.Properties.Settings.Default.GhostScriptExeName = cbx_GSName.SelectedItem.ToString();
-            SaveSettings();
-        }
-
-        /// <summary>
-        /// Saves the user settings and reports it; a failed save is shown and rethrown.
-        /// </summary>
-        internal static void SaveSettings()
-        {
-            try
-            {
-                ImportApp.Properties.Settings.Default.Save();
-                MessageBox.Show("Ihre Einstellung wurde gespeichert.");
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show("Fehler beim Speichern der Konfiguration: " + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                throw;
-            }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            ImportApp.Properties.Settings.Default.Save();
+            MessageBox.Show("Ihre Einstellung wurde gespeichert.");
         }
 
         private void InitializeComponent()

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAROVIO.Anzeigen.Business.Globales;
@@ -20,7 +19,6 @@ namespace ImportApp.Forms
         private ComboBox cbx_LH;
         private RichTextBox rtb_Instructions;
         private Button button1;
-        private IContainer components = null;
 
         public InstructionsEinstellungen()
         {
@@ -44,15 +42,6 @@ namespace ImportApp.Forms
             lhConfig.Instructions = rtb_Instructions.Rtf;
             DBConnection.UpdateInstructions(lhConfig.ID, lhConfig.Instructions);
             MessageBox.Show("Ihre Einstellung wurde gespeichert.");
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -14,7 +13,6 @@ namespace ImportApp.Forms
         public enum Programmer { Bird, Calrino, Milevik }
 
         private TextBox tbx_Log;
-        private IContainer components = null;
 
         public LoggingForm(string title)
         {
@@ -25,15 +23,6 @@ namespace ImportApp.Forms
         public void AddVersionText(string text, Programmer programmer)
         {
             tbx_Log.AppendText(text + " (" + programmer + ")" + Environment.NewLine);
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -14,7 +14,6 @@ namespace ImportApp.Forms
         private Button button1;
         private Label lbl_ShrinkSize;
         private NumericUpDown nud_ShrinkSize;
-        private IContainer components = null;
 
         public ShrinkSizeEinstellungen()
         {
@@ -25,16 +24,8 @@ namespace ImportApp.Forms
         private void button1_Click(object sender, EventArgs e)
         {
             ImportApp.Properties.Settings.Default.ShrinkSize = (int)nud_ShrinkSize.Value;
-            GSEinstellungen.SaveSettings();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
+            ImportApp.Properties.Settings.Default.Save();
+            MessageBox.Show("Ihre Einstellung wurde gespeichert.");
         }
 
         private void InitializeComponent()

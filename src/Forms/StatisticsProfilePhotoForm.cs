@@ -12,21 +12,11 @@ namespace ImportApp.Forms
     public class StatisticsProfilePhotoForm : Form
     {
         private DataGridView dgv_Statistics;
-        private IContainer components = null;
 
         public StatisticsProfilePhotoForm()
         {
             InitializeComponent();
             dgv_Statistics.DataSource = new DBConnection().GetStatisticProfilePhoto();
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

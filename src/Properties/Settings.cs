@@ -203,5 +203,15 @@ namespace ImportApp.Properties
                 return ((string)(this["FtpCryptIV"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1:8736,127.0.0.1:8736")]
+        public string WebLiveServers
+        {
+            get
+            {
+                return ((string)(this["WebLiveServers"]));
+            }
+        }
     }
 }
