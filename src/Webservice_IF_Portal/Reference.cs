@@ -9,6 +9,7 @@ namespace ImportApp.Webservice_IF_Portal
 {
     public partial class ULWebservice_Portal {
         
+#if WEBSERVICE_ASYNC
         /// <remarks/>
         public void getAllBurialsAsync(int licenceHolderID) {
             this.getAllBurialsAsync(licenceHolderID, null);
@@ -29,6 +30,7 @@ namespace ImportApp.Webservice_IF_Portal
                 this.getAllBurialsCompleted(this, new getAllBurialsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+#endif
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/updateGraveSettings", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -40,6 +42,7 @@ namespace ImportApp.Webservice_IF_Portal
             return ((BooleanResponseObj)(results[0]));
         }
         
+#if WEBSERVICE_ASYNC
         /// <remarks/>
         public void updateGraveSettingsAsync(int graveID, bool isPublic, string domain) {
             this.updateGraveSettingsAsync(graveID, isPublic, domain, null);
@@ -62,6 +65,7 @@ namespace ImportApp.Webservice_IF_Portal
                 this.updateGraveSettingsCompleted(this, new updateGraveSettingsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+#endif
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/detailSearch", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -77,6 +81,7 @@ namespace ImportApp.Webservice_IF_Portal
             return ((GraveArrayResponseObj)(results[0]));
         }
         
+#if WEBSERVICE_ASYNC
         /// <remarks/>
         public void detailSearchAsync(string firstname, string lastName, string city, string zipCode, int lastDays, int licenceHolderID, int amount) {
             this.detailSearchAsync(firstname, lastName, city, zipCode, lastDays, licenceHolderID, amount, null);
@@ -103,6 +108,7 @@ namespace ImportApp.Webservice_IF_Portal
                 this.detailSearchCompleted(this, new detailSearchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+#endif
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/detailFineSearch", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -121,6 +127,7 @@ namespace ImportApp.Webservice_IF_Portal
             return ((GraveArrayResponseObj)(results[0]));
         }
         
+#if WEBSERVICE_ASYNC
         /// <remarks/>
         public void detailFineSearchAsync(string firstname, string lastName, string city, string zipCode, int lastDays, int licenceHolderID, int start, int amount, bool withAds, int[] bbItemIDs) {
             this.detailFineSearchAsync(firstname, lastName, city, zipCode, lastDays, licenceHolderID, start, amount, withAds, bbItemIDs, null);
@@ -150,6 +157,7 @@ namespace ImportApp.Webservice_IF_Portal
                 this.detailFineSearchCompleted(this, new detailFineSearchCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+#endif
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/detailFineSearchForExactCity", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -168,6 +176,7 @@ namespace ImportApp.Webservice_IF_Portal
             return ((GraveArrayResponseObj)(results[0]));
         }
         
+#if WEBSERVICE_ASYNC
         /// <remarks/>
         public void detailFineSearchForExactCityAsync(string firstname, string lastName, string city, string zipCode, int lastDays, int licenceHolderID, int start, int amount, bool withAds, int[] bbItemIDs) {
             this.detailFineSearchForExactCityAsync(firstname, lastName, city, zipCode, lastDays, licenceHolderID, start, amount, withAds, bbItemIDs, null);
@@ -197,6 +206,7 @@ namespace ImportApp.Webservice_IF_Portal
                 this.detailFineSearchForExactCityCompleted(this, new detailFineSearchForExactCityCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+#endif
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/detailFineSearchCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -212,6 +222,7 @@ namespace ImportApp.Webservice_IF_Portal
             return ((IDResponseObj)(results[0]));
         }
         
+#if WEBSERVICE_ASYNC
         /// <remarks/>
         public void detailFineSearchCountAsync(string firstname, string lastName, string city, string zipCode, int lastDays, int licenceHolderID, int[] bbItemIDs) {
             this.detailFineSearchCountAsync(firstname, lastName, city, zipCode, lastDays, licenceHolderID, bbItemIDs, null);
@@ -238,6 +249,7 @@ namespace ImportApp.Webservice_IF_Portal
                 this.detailFineSearchCountCompleted(this, new detailFineSearchCountCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+#endif
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/detailSearchWithRegion", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -254,6 +266,7 @@ namespace ImportApp.Webservice_IF_Portal
             return ((GraveArrayResponseObj)(results[0]));
         }
         
+#if WEBSERVICE_ASYNC
         /// <remarks/>
         public void detailSearchWithRegionAsync(string firstname, string lastName, string city, string zipCode, int lastDays, int licenceHolderID, int amount, int region_id) {
             this.detailSearchWithRegionAsync(firstname, lastName, city, zipCode, lastDays, licenceHolderID, amount, region_id, null);
@@ -281,6 +294,7 @@ namespace ImportApp.Webservice_IF_Portal
                 this.detailSearchWithRegionCompleted(this, new detailSearchWithRegionCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
+#endif
         
         /// <remarks/>
         public new void CancelAsync(object userState) {

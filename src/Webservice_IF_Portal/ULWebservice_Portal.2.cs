@@ -89,6 +89,7 @@ namespace ImportApp.Webservice_IF_Portal {
             }
         }
         
+#if WEBSERVICE_ASYNC
         /// <summary>
         /// Each event carries the name of a service operation followed by "Completed" and uses a
         /// delegate type with the matching name. These are field-like instance events, so each
@@ -697,5 +698,6 @@ namespace ImportApp.Webservice_IF_Portal {
         public event RemoveCommentCompletedEventHandler RemoveCommentCompleted;
 
         public event GetCommentsByEntryIDAndTypeCompletedEventHandler GetCommentsByEntryIDAndTypeCompleted;
+#endif
     }
 }

@@ -7,6 +7,7 @@ namespace ImportApp.Webservice_IF_Portal {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ResponseObj))]
     public partial class ULWebservice_Portal : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+#if WEBSERVICE_ASYNC
         private System.Threading.SendOrPostCallback GetBusinessItemsByArticleIdOperationCompleted;
         
         private System.Threading.SendOrPostCallback CheckBlackWordsFilterOperationCompleted;
@@ -1828,6 +1829,7 @@ namespace ImportApp.Webservice_IF_Portal {
         private System.Threading.SendOrPostCallback detailFineSearchCountOperationCompleted;
         
         private System.Threading.SendOrPostCallback detailSearchWithRegionOperationCompleted;
+#endif
         
         private bool useDefaultCredentialsSetExplicitly;
     }

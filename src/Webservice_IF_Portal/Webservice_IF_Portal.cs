@@ -14,20 +14,25 @@ namespace ImportApp.Webservice_IF_Portal {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(City))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Heaven))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Hall))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(StarType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(StarToHeaven))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(WallBorder))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GraveWall))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(WallType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Wall))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GraveReports))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Todesfallmelder))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(UserAgbConfirmation))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Memory))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Relative))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Burial))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Tab))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Condolence))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CustomerFeedback))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AboType))]
@@ -38,13 +43,19 @@ namespace ImportApp.Webservice_IF_Portal {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PaymentOrder))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PaymentProduct))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PaymentStatus))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeLineItem))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(VirtualGiftWall))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Animation))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(VirtualGift))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Citation))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderTracker))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Region))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MenuToRegion))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(News))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessItemProperty))]
@@ -59,12 +70,14 @@ namespace ImportApp.Webservice_IF_Portal {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PL_Pitch_Business_Criteria_Group))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PL_Pitch_Business_Criteria))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PL_Pitch_Business_Category))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderLoginConfiguration))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderSSO))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderMultiDomain))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderContent))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MemorialConfiguration))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolder))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PL_Pitch))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PL_Checklist_People))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PL_Event_People))]
@@ -88,8 +101,10 @@ namespace ImportApp.Webservice_IF_Portal {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FW_Setting))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FW_Voting))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FW_Voter))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FW_Participant))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(FW_Competition))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Q_TaskLinks))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Q_QuestionTasks))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Q_Tasks))]
@@ -101,11 +116,15 @@ namespace ImportApp.Webservice_IF_Portal {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Q_UserQuestionary))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Q_Questions))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Questionary))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Setting))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Feature))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CommercialAdToMenu))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CommercialAd))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MenuItem))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessCategoryProperty))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessCategoryPropertyGroup))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessCategory))]
@@ -142,6 +161,7 @@ namespace ImportApp.Webservice_IF_Portal {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TrackerZone))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TrackerType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Feature_Obituary))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TemplateValue))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Template))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Payment))]
@@ -159,10 +179,12 @@ namespace ImportApp.Webservice_IF_Portal {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TopBreed))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Breed))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Grave))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ContestSponsor))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ContestPrize))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ContestEntry))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Contest))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessItemQuestion))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessItem))]
     public partial class Model {

@@ -11,7 +11,9 @@ namespace ImportApp.Webservice_NorveTia {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(IntroFilm))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Link))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LinkGroup))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeLineType))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PortraitPhotoEffect))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GraveEditor))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(EditorAccessRequest))]
@@ -31,14 +33,19 @@ namespace ImportApp.Webservice_NorveTia {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BusinessItem))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Video))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Audio))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Memory))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Condolence))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Setting))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThemeSiteOwningApp))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThemeSiteLicenceHolderApp))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThemeSiteApp))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThemeSiteMenuItemWithApps))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Translation))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TrackerAction))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Tracker))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GiftTableLink))]
@@ -46,8 +53,11 @@ namespace ImportApp.Webservice_NorveTia {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GiftTable))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Article))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CitationCategory))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Citation))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(VirtualGiftWall))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Payment))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BGMusic))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(HeaderImage))]
@@ -58,7 +68,9 @@ namespace ImportApp.Webservice_NorveTia {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Relation))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(User))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Grave))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(VirtualGift))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Breed))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TopBreed))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Animation))]
@@ -70,7 +82,9 @@ namespace ImportApp.Webservice_NorveTia {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderContent))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MemorialConfiguration))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(SiteType))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolder))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObituaryType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TabModule))]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://tempuri.org/")]

@@ -14,6 +14,7 @@ namespace ImportApp.Webservice_NorveTia {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ResponseObj))]
     public partial class ULWebservice_Mem : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+#if WEBSERVICE_ASYNC
         private System.Threading.SendOrPostCallback addVideoTabModuleOperationCompleted;
         
         private System.Threading.SendOrPostCallback addMapTabModuleOperationCompleted;
@@ -475,6 +476,7 @@ namespace ImportApp.Webservice_NorveTia {
         private System.Threading.SendOrPostCallback addTextTabModuleOperationCompleted;
         
         private System.Threading.SendOrPostCallback addPictureTabModuleOperationCompleted;
+#endif
         
         private bool useDefaultCredentialsSetExplicitly;
         
@@ -513,6 +515,7 @@ namespace ImportApp.Webservice_NorveTia {
             }
         }
         
+#if WEBSERVICE_ASYNC
         public event addVideoTabModuleCompletedEventHandler addVideoTabModuleCompleted;
         
         public event addMapTabModuleCompletedEventHandler addMapTabModuleCompleted;
@@ -706,5 +709,6 @@ namespace ImportApp.Webservice_NorveTia {
         public event AddCommentByCompletedEventHandler AddCommentByCompleted;
         
         public event GetGraveHistoryWithIntervalCompletedEventHandler GetGraveHistoryWithIntervalCompleted;
+#endif
     }
 }

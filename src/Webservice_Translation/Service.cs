@@ -1058,6 +1058,7 @@ namespace ImportApp.Webservice_Translation {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(IntroFilm))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Link))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LinkGroup))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeLineType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(PortraitPhotoEffect))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GraveEditor))]
@@ -1074,30 +1075,40 @@ namespace ImportApp.Webservice_Translation {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Video))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Audio))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Memory))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Condolence))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Setting))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThemeSiteOwningApp))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThemeSiteLicenceHolderApp))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThemeSiteApp))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ThemeSiteMenuItemWithApps))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Translation))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TrackerAction))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Tracker))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GiftTableLink))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GiftTableEntry))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(GiftTable))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Article))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CitationCategory))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Citation))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Template))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BGMusic))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(HeaderImage))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Header))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ObituaryType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TabModule))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Relation))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(SsoRight))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(User))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(SubSiteType))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Grave))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(VirtualGiftWall))]
@@ -1105,6 +1116,7 @@ namespace ImportApp.Webservice_Translation {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Breed))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TopBreed))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(Animation))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderSSO))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderContent))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MemorialConfiguration))]
@@ -1178,6 +1190,7 @@ namespace ImportApp.Webservice_Translation {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(IntroFilmArrayResponseObj))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(CondolenceArrayResponseObj))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LinkGroupArrayResponseObj))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeLineItemResponseObj))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeLineTypeArrayResponseObj))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TimeLineItemArrayResponseObj))]
@@ -1215,10 +1228,13 @@ namespace ImportApp.Webservice_Translation {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(TemplateResponseObj))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(VirtualGiftArrayResponseObj))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(VirtualGiftResponseObj))]
+#endif
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(BooleanResponseObj))]
+#if WEBSERVICE_ASYNC
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(IDResponseObj))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(AnimationArrayResponseObj))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(LicenceHolderResponseObj))]
+#endif
     public class ResponseObj {
         
         private bool isErrorField;

@@ -16,6 +16,7 @@ namespace ImportApp.Webservice_Translation {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(ResponseObj))]
     public partial class ULWebservice_Mem : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
+#if WEBSERVICE_ASYNC
         private System.Threading.SendOrPostCallback getLicenceHolderByDomainForMemOperationCompleted;
         
         private System.Threading.SendOrPostCallback getAnimationsByLicenceHolderIDOperationCompleted;
@@ -381,6 +382,7 @@ namespace ImportApp.Webservice_Translation {
         private System.Threading.SendOrPostCallback getTabModuleByIDOperationCompleted;
         
         private System.Threading.SendOrPostCallback getObituariesByGraveIDOperationCompleted;
+#endif
         
         private bool useDefaultCredentialsSetExplicitly;
         
@@ -419,6 +421,7 @@ namespace ImportApp.Webservice_Translation {
             }
         }
 
+#if WEBSERVICE_ASYNC
         public event getLicenceHolderByDomainForMemCompletedEventHandler getLicenceHolderByDomainForMemCompleted;
 
         public event getAnimationsByLicenceHolderIDCompletedEventHandler getAnimationsByLicenceHolderIDCompleted;
@@ -722,6 +725,7 @@ namespace ImportApp.Webservice_Translation {
         public event updateCondolenceCompletedEventHandler updateCondolenceCompleted;
 
         public event addCondolenceCompletedEventHandler addCondolenceCompleted;
+#endif
     }
 }
 
