@@ -4,6 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 bash scripts/install.sh
 dotnet build tests/ImportApp.Tests/ImportApp.Tests.csproj -c Release -nologo -v q
+dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
 bash scripts/services.sh start
 trap 'bash scripts/services.sh stop' EXIT
 export MONO_IOMAP=all
