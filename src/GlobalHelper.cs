@@ -17,6 +17,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using ImportApp.DRAROVIO.Anzeigen.Business;
 using WinSCP;
+using Grave = ImportApp.Webservice_IF_Portal.Grave;
+using LicenceHolder = ImportApp.Webservice_IF_Portal.LicenceHolder;
 
 public class GlobalHelper
 {

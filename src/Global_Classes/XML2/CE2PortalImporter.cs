@@ -1,6 +1,10 @@
 using ImportApp.Global_Classes;
 using ImportApp.Webservice_IF_Portal;
 using ImportApp.Webservice_NorveTia;
+using Grave = ImportApp.Webservice_IF_Portal.Grave;
+using Template = ImportApp.Webservice_IF_Portal.Template;
+using IDResponseObj = ImportApp.Webservice_IF_Portal.IDResponseObj;
+using TemplateResponseObj = ImportApp.Webservice_IF_Portal.TemplateResponseObj;
 using ImportApp.DRAROVIO.Anzeigen.Business.Extensions;
 using System;
 using System.IO;

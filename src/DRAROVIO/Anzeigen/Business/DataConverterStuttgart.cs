@@ -11,6 +11,8 @@ using ImportApp.DRAROVIO.Anzeigen.Business.Globales;
 using ImportApp.Global_Classes;
 using ImportApp.Webservice_NorveTia;
 using ImportApp.Webservice_IF_Portal;
+using Grave = ImportApp.Webservice_IF_Portal.Grave;
+using TabModule = ImportApp.Webservice_IF_Portal.TabModule;
 using System.Collections.Generic;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
