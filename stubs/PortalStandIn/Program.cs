@@ -5,7 +5,8 @@
 // generated proxies do. Records (licence holders, templates, users, graves, tabs, tab modules,
 // burials, relatives, payments, settings, translations, ...) are XML elements kept in memory,
 // seeded from an XML file; new records get new ids. Uploaded files are written to a folder and
-// served under /files/.
+// served under /files/. Tests add records that the importer only reads by POSTing one record
+// (e.g. <LicenceHolder xmlns="http://tempuri.org/"><id>9400</id>...</LicenceHolder>) to /store.
 // Usage: mono PortalStandIn.exe seed.xml [port] [filesFolder]
 using System;
 using System.Collections.Generic;
@@ -53,6 +54,19 @@ static class Program
                 else Write(res, 404, "text/plain", new byte[0]);
                 return;
             }
+            if (path == "/store")
+            {
+                // Tests add records the importer only reads (licence holders, templates, settings...).
+                var record = XDocument.Load(ctx.Request.InputStream).Root;
+                int id;
+                lock (Store)
+                {
+                    Remove(record.Name.LocalName, Int(record, "id"));
+                    id = Int(record, "id") > 0 ? Keep(record) : Add(record.Name.LocalName, record);
+                }
+                Write(res, 200, "text/plain", Encoding.UTF8.GetBytes(id.ToString()));
+                return;
+            }
             XElement op = XDocument.Load(ctx.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
             XElement result;
             lock (Store) result = Handle(op);
@@ -98,7 +112,7 @@ static class Program
             case "getSubSiteTypeByID": return One("SubSiteType", i("subSiteTypeID"), "SST");
             case "addImportedGrave":
                 int graveID = Add("Grave", p("grave"));
-                foreach (var pay in p("grave").Elements(T + "payments").Elements())
+                foreach (var pay in p("grave").Elements(T + "Payments").Elements())
                 {
                     pay.SetElementValue(T + "graveID", graveID);
                     Add("Payment", pay);
@@ -194,6 +208,12 @@ static class Program
         e2.SetElementValue(T + "id", id);
         Store.Add(e2);
         return id;
+    }
+
+    static int Keep(XElement record)
+    {
+        Store.Add(record);
+        return Int(record, "id");
     }
 
     static bool Replace(string kind, XElement record)

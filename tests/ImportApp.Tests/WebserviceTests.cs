@@ -12,7 +12,7 @@ namespace ImportApp.Tests
 {
     /// <summary>
     /// The SOAP proxies against the PortalStandIn that scripts/services.sh starts on 127.0.0.1:8731
-    /// (licence holder 1 comes from its seed; the tests' own records use licence holders 9400-9499).
+    /// (the tests' records use licence holders 9400-9499).
     /// </summary>
     public class WebserviceTests
     {
@@ -21,7 +21,9 @@ namespace ImportApp.Tests
         [Fact]
         public void GetLicenceHolderByID_ReadsTheLicenceHolderAndItsStandardTemplate()
         {
-            LicenceHolderResponseObj response = _portal.getLicenceHolderByID(1);
+            TestPortal.Store("<LicenceHolder xmlns='http://tempuri.org/'><id>9400</id><standardTemplateID>1</standardTemplateID>"
+                + "<siteType><id>1</id></siteType><standardCultureKey>de-DE</standardCultureKey></LicenceHolder>");
+            LicenceHolderResponseObj response = _portal.getLicenceHolderByID(9400);
 
             Assert.False(response.isError);
             Assert.Equal("de-DE", response.Lh.standardCultureKey);
