@@ -19,6 +19,22 @@ namespace ImportApp.Properties
             }
         }
 
+        /// <summary>
+        /// Mono writes every user setting that still holds its App.config value as empty into the
+        /// user's settings file; setting each one to its own value first keeps it.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties)
+            {
+                if (property.Attributes[typeof(global::System.Configuration.UserScopedSettingAttribute)] != null)
+                {
+                    this[property.Name] = this[property.Name];
+                }
+            }
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string UserName
