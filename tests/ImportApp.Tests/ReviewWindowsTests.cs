@@ -1,0 +1,247 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DRAROVIO.Anzeigen.DataLayer;
+using DRAROVIO.Anzeigen.Views;
+using ImportApp.DRAROVIO.Anzeigen.Business;
+using ImportApp.DRAROVIO.Anzeigen.Business.Events;
+using ImportApp.DRAROVIO.Anzeigen.Business.Interfaces;
+using ImportApp.DRAROVIO.Anzeigen.Views;
+using ImportApp.Webservice_IF_Portal;
+using Xunit;
+
+namespace ImportApp.Tests
+{
+    /// <summary>
+    /// The four review windows, opened as ImportToolController opens them, driven through their
+    /// buttons under Xvfb. Their message boxes are answered by Answering; grave look-ups go to the
+    /// PortalStandIn (licence holders 9200-9299).
+    /// </summary>
+    public class ReviewWindowsTests : IDisposable
+    {
+        private const int LH = 9200;
+        private const DialogResult OK = DialogResult.OK, Cancel = DialogResult.Cancel;
+        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
+        private readonly List<Form> _forms = new List<Form>();
+        private IAnzeige[] _handedOn;
+
+        public ReviewWindowsTests()
+        {
+            // The windows' date boxes and checks expect the German date format.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in _forms) form.Dispose();
+            Thread.CurrentThread.CurrentCulture = _culture;
+            TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = @p0", LH);
+        }
+
+        [Fact]
+        public void Death_SavingAnAd_CompletesEarlierUndatedAdsOfTheSamePerson()
+        {
+            BOTraueranzeige other = Ta("1", "Hans", "Meier", died: new DateTime(2001, 2, 3)), first = Ta("2", "Hans", "Meier"),
+                            dated = Ta("3", "Hans", "Meier", new DateTime(1950, 1, 1), new DateTime(2020, 5, 5)), next = Ta("4", "Eva", "Schulz");
+            TADatenAufbereitungForm form = OpenTa(other, first, dated, next);
+
+            Answering(() => Click(form, "btn_Save"), Cancel);  // the next ad's name was saved: data not taken over
+            Answering(() => Click(form, "btn_Save"), Cancel);
+            Click(form, "btn_Save");                           // the dated ad completes the undated one
+
+            Assert.Equal(new DateTime(1950, 1, 1), first._mMensch.DayOfBirth);
+            Assert.Equal(new DateTime(2020, 5, 5), first._mMensch.DayOfDeath);
+            Assert.Equal(default(DateTime), other._mMensch.DayOfBirth); // another Hans Meier, died 2001
+            Assert.Equal("Eva", Get<TextBox>(form, "tbx_Vorname").Text);
+        }
+
+        [Theory]
+        [InlineData("Anna", "12.03.1950", "05.11.1940")] // death before birth
+        [InlineData("Anna", "12.03.1850", "05.11.2000")] // more than 120 years
+        [InlineData("Anna", "12.03.1950", "05.11.2099")] // death in the future
+        [InlineData("", "12.03.1950", "05.11.2000")]     // no first name
+        public void Death_SaveRefusesImpossibleDatesAndAnEmptyFirstName(string firstName, string born, string died)
+        {
+            BOTraueranzeige ad = Ta("1", "Berta", "Krause");
+            TADatenAufbereitungForm form = OpenTa(ad, Ta("2", "Eva", "Schulz"));
+            Get<TextBox>(form, "tbx_Vorname").Text = firstName;
+            Get<MaskedTextBox>(form, "tbx_BirthDay").Text = born;
+            Get<MaskedTextBox>(form, "tbx_DayOfDeath").Text = died;
+
+            Answering(() => Click(form, "btn_Save"), OK);
+
+            Assert.Equal(DateTime.MaxValue, ad._mMensch.DayOfBirth);
+            Assert.Equal(DateTime.MaxValue, ad._mMensch.DayOfDeath);
+            Assert.Equal(firstName, Get<TextBox>(form, "tbx_Vorname").Text); // the ad stays on screen
+        }
+
+        [Fact]
+        public void Death_GraveFoundOnThePortalIsTakenOver_AndTheLastSaveHandsTheAdsOn()
+        {
+            var portal = new ULWebservice_Portal();
+            int graveId = portal.addImportedGrave(new Grave { firstName = "Karl", lastName = "Portalgrab", licenceHolderID = LH, birthName = "Vogt",
+                                                              cityOfDeath = "Musterstadt", birthday = new DateTime(1931, 4, 5, 12, 0, 0), dayOfDeath = new DateTime(2019, 8, 9, 12, 0, 0) }).id;
+            try
+            {
+                BOTraueranzeige ad = Ta("1", "Karl", "Portalgrab");
+                TADatenAufbereitungForm form = OpenTa(ad);
+                Assert.Equal(1, Get<ListBox>(form, "listBox_DBMems").Items.Count);
+
+                Click(form, "button1");
+                Answering(() => Click(form, "btn_Save"), OK);
+
+                Assert.Equal(new DateTime(1931, 4, 5), ad._mMensch.DayOfBirth);
+                Assert.Equal(new DateTime(2019, 8, 9), ad._mMensch.DayOfDeath);
+                Assert.Equal("Vogt", ad._mMensch.MaidenName);
+                Assert.Equal("Musterstadt", ad._mMensch.DeathCity);
+                Assert.Same(ad, _handedOn.Single());
+            }
+            finally
+            {
+                portal.deleteGraveByID(graveId);
+            }
+        }
+
+        [Fact]
+        public void Death_DuplicateGetsTheIdOfItsOriginalWithANewSuffix_RemovedAdIsNotImported()
+        {
+            BOTraueranzeige ad = Ta("4711", "Anna", "Schmidt", new DateTime(1940, 3, 12), new DateTime(2020, 11, 5));
+            BOTraueranzeige removed = Ta("4712", "Eva", "Schulz");
+            TADatenAufbereitungForm form = OpenTa(ad, removed);
+
+            Answering(() => Click(form, "duplicateButton"), OK);
+            Answering(() => Click(form, "duplicateButton"), OK, Cancel); // the copy's saved name shows again: not taken over
+            Answering(() => Click(form, "button3"), OK);                 // remove the copy of the copy
+            Answering(() => Click(form, "button3"), OK, Cancel, Cancel);
+            Click(form, "btn_XML2Schreiben");
+
+            string[] ids = _handedOn.Cast<BOTraueranzeige>().Select(a => a.extid).ToArray();
+            Assert.Equal(4, ids.Length);
+            Assert.Equal("4711", ids[0]);
+            Assert.All(new[] { ids[1], ids[2] }, id => Assert.Matches("^4711-D-[0-9a-f-]{36}$", id));
+            Assert.NotEqual(ids[1], ids[2]);
+            Assert.Equal(new DateTime(1940, 3, 12), ((BOTraueranzeige)_handedOn[1])._mMensch.DayOfBirth);
+            Assert.Equal(new[] { false, false, true, true }, _handedOn.Select(a => a.NotImport));
+        }
+
+        [Fact]
+        public void Wedding_SavedWeddingDayMakesAllValid_AndConfirmingHandsTheAdsOn()
+        {
+            var ad = new BOHochzeitsanzeige(1) { extid = "HZ1" };
+            ad._mMenschPartner1.FirstName = "Paul";
+            ad._mMenschPartner2.FirstName = "Paula";
+            ad.WeddingDay = DateTime.MaxValue;
+            var form = Open(new HZDatenAufbereitungsForm(LH));
+            form.HZAufbereitetEvent += (s, a) => _handedOn = a.AufbereiteteAnzeigen;
+            form.SetAnzeigen(new IAnzeige[] { ad });
+
+            Answering(() => Click(form, "btn_Save"), OK);       // no wedding day: refused
+            Assert.Null(_handedOn);
+            Get<MaskedTextBox>(form, "tbx_BirthDay").Text = "07.06.2019";
+            Answering(() => Click(form, "btn_Save"), OK);
+
+            Assert.Equal(new DateTime(2019, 6, 7), ad.WeddingDay);
+            Assert.Same(ad, _handedOn.Single());
+        }
+
+        [Fact]
+        public void Birth_SavedBirthDayMakesAllValid_AndConfirmingHandsTheAdsOn()
+        {
+            var ad = new BOBabyAnzeige(1) { extid = "BA1" };
+            ad._mMensch_Baby.FirstName = "Mia";
+            var form = Open(new BADatenAufbereitungsForm(LH));
+            form.HZAufbereitetEvent += (s, a) => _handedOn = a.AufbereiteteAnzeigen;
+            form.SetAnzeigen(new IAnzeige[] { ad });
+
+            Answering(() => Click(form, "btn_Save"), OK);       // no birth day: refused
+            Assert.Null(_handedOn);
+            Get<MaskedTextBox>(form, "tbx_BirthDay").Text = "01.02.2024";
+            Get<TextBox>(form, "tbx_firstName_Mother").Text = "Lena";
+            Answering(() => Click(form, "btn_Save"), OK);
+
+            Assert.Equal(new DateTime(2024, 2, 1), ad._mMensch_Baby.DayOfBirth);
+            Assert.Equal("Lena", ad._mMensch_Mother.FirstName);
+            Assert.Same(ad, _handedOn.Single());
+        }
+
+        [Fact]
+        public void Congratulation_RemovedAdIsNotImported_SavedJubileeDayIsKept()
+        {
+            var kept = new BoGlueckwunschAnzeige(1) { Extid = "GW1", StrPDFFilePath = "/tmp/gw9200.pdf" };
+            kept._mMensch.FirstName = "Otto";
+            var removed = new BoGlueckwunschAnzeige(2) { Extid = "GW2", StrPDFFilePath = "/tmp/gw9200.pdf" };
+            removed._mMensch.FirstName = "Ida";
+            var form = Open(new GwDatenAufbereitungsForm(LH));
+            form.HzAufbereitetEvent += (s, a) => _handedOn = a.AufbereiteteAnzeigen;
+            form.SetAnzeigen(new IAnzeige[] { kept, removed });
+
+            Get<MaskedTextBox>(form, "tbx_DateOfJubilee").Text = "24.12.2025";
+            Click(form, "btn_Save");
+            Answering(() => Click(form, "AdDeleteButton"), OK, OK);
+
+            Assert.Equal(new DateTime(2025, 12, 24), kept.OdBaseDateOfJubilee);
+            Assert.False(kept.NotImport);
+            Assert.True(removed.NotImport);
+            Assert.Equal(2, _handedOn.Length);
+        }
+
+        private static BOTraueranzeige Ta(string extid, string firstName, string lastName, DateTime? born = null, DateTime? died = null)
+        {
+            var ad = new BOTraueranzeige(1, null) { extid = extid, StrPDFFilePath = "/tmp/ta9200.pdf", od_base_date_published = "20240101" };
+            ad._mMensch.FirstName = firstName;
+            ad._mMensch.LastName = lastName;
+            if (born.HasValue) ad._mMensch.DayOfBirth = born.Value;
+            if (died.HasValue) ad._mMensch.DayOfDeath = died.Value;
+            return ad;
+        }
+
+        private TADatenAufbereitungForm OpenTa(params IAnzeige[] ads)
+        {
+            TestDb.InsertConfig(LH, "Prüfverlag", 1);
+            LHConfig lh = new DBConnection().GetConfigs().Cast<LHConfig>().Single(c => c.ID == LH);
+            var form = Open(new TADatenAufbereitungForm(ads, lh.ID, lh, "/tmp/"));
+            form.TAAufbereitetEvent += (s, a) => _handedOn = a.AufbereiteteAnzeigen;
+            return form;
+        }
+
+        private T Open<T>(T form) where T : Form
+        {
+            _forms.Add(form);
+            form.Show();
+            return form;
+        }
+
+        private static T Get<T>(Form form, string field)
+        {
+            return (T)form.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static void Click(Form form, string button)
+        {
+            Get<Button>(form, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Runs the action and answers the message boxes it shows, in order; all answers must be used.
+        /// </summary>
+        private static void Answering(Action action, params DialogResult[] answers)
+        {
+            var queue = new Queue<DialogResult>(answers);
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && f.GetType().Name == "MessageBoxForm");
+                    if (box != null && queue.Count > 0) box.DialogResult = queue.Dequeue();
+                };
+                timer.Start();
+                action();
+            }
+            Assert.Empty(queue);
+        }
+    }
+}
