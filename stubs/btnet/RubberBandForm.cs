@@ -61,6 +61,7 @@ namespace btnet
             // The caller copies the area from the screen: the owner must be painted again under it.
             Hide();
             if (_owner != null) _owner.Refresh();
+            Application.DoEvents();
             Close();
         }
 
@@ -80,7 +81,10 @@ namespace btnet
             {
                 using (Pen pen = new Pen(Color.Red, 2))
                 {
-                    e.Graphics.DrawRectangle(pen, new Rectangle(PointToClient(lastLoc), lastSize));
+                    // drawn just outside the selection, so that the frame is never part of the picture
+                    Rectangle r = new Rectangle(PointToClient(lastLoc), lastSize);
+                    r.Inflate(2, 2);
+                    e.Graphics.DrawRectangle(pen, r);
                 }
             }
         }
