@@ -1865,7 +1865,6 @@ namespace DRAROVIO.Anzeigen.Views
             this.tbx_DayOfDeath.TextChanged += new System.EventHandler(this.tbx_DayOfDeath_TextChanged);
             this.tbx_DayOfDeath.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
             this.tbx_DayOfDeath.Validating += new System.ComponentModel.CancelEventHandler(this.tbx_DayOfDeath_Validating);
-            this.tbx_DayOfDeath.Leave += new System.EventHandler(this.tbx_DayOfDeath_Leave);
             // 
             // tbx_BirthDay
             // 
@@ -1879,7 +1878,6 @@ namespace DRAROVIO.Anzeigen.Views
             this.tbx_BirthDay.TextChanged += new System.EventHandler(this.tbx_BirthDay_TextChanged);
             this.tbx_BirthDay.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyDown);
             this.tbx_BirthDay.Validating += new System.ComponentModel.CancelEventHandler(this.tbx_BirthDay_Validating);
-            this.tbx_BirthDay.Leave += new System.EventHandler(this.tbx_BirthDay_Leave);
             // 
             // tbx_Erschienen
             // 
