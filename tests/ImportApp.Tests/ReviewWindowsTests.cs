@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -49,7 +50,7 @@ namespace ImportApp.Tests
                             dated = Ta("3", "Hans", "Meier", new DateTime(1950, 1, 1), new DateTime(2020, 5, 5)), next = Ta("4", "Eva", "Schulz");
             TADatenAufbereitungForm form = OpenTa(other, first, dated, next);
 
-            Answering(() => Click(form, "btn_Save"), Cancel);  // the next ad's name was saved: data not taken over
+            Answering(() => Click(form, "btn_Save"), Cancel);  // showing the next Hans Meier offers the saved data: no
             Answering(() => Click(form, "btn_Save"), Cancel);
             Click(form, "btn_Save");                           // the dated ad completes the undated one
 
@@ -171,9 +172,9 @@ namespace ImportApp.Tests
         [Fact]
         public void Congratulation_RemovedAdIsNotImported_SavedJubileeDayIsKept()
         {
-            var kept = new BoGlueckwunschAnzeige(1) { Extid = "GW1", StrPDFFilePath = "/tmp/gw9200.pdf" };
+            var kept = new BoGlueckwunschAnzeige(1) { Extid = "GW1", StrPDFFilePath = Path.Combine(Path.GetTempPath(), "gw9200.pdf") };
             kept._mMensch.FirstName = "Otto";
-            var removed = new BoGlueckwunschAnzeige(2) { Extid = "GW2", StrPDFFilePath = "/tmp/gw9200.pdf" };
+            var removed = new BoGlueckwunschAnzeige(2) { Extid = "GW2", StrPDFFilePath = Path.Combine(Path.GetTempPath(), "gw9200.pdf") };
             removed._mMensch.FirstName = "Ida";
             var form = Open(new GwDatenAufbereitungsForm(LH));
             form.HzAufbereitetEvent += (s, a) => _handedOn = a.AufbereiteteAnzeigen;
@@ -191,7 +192,7 @@ namespace ImportApp.Tests
 
         private static BOTraueranzeige Ta(string extid, string firstName, string lastName, DateTime? born = null, DateTime? died = null)
         {
-            var ad = new BOTraueranzeige(1, null) { extid = extid, StrPDFFilePath = "/tmp/ta9200.pdf", od_base_date_published = "20240101" };
+            var ad = new BOTraueranzeige(1, null) { extid = extid, StrPDFFilePath = Path.Combine(Path.GetTempPath(), "ta9200.pdf"), od_base_date_published = "20240101" };
             ad._mMensch.FirstName = firstName;
             ad._mMensch.LastName = lastName;
             if (born.HasValue) ad._mMensch.DayOfBirth = born.Value;
@@ -203,7 +204,7 @@ namespace ImportApp.Tests
         {
             TestDb.InsertConfig(LH, "Prüfverlag", 1);
             LHConfig lh = new DBConnection().GetConfigs().Cast<LHConfig>().Single(c => c.ID == LH);
-            var form = Open(new TADatenAufbereitungForm(ads, lh.ID, lh, "/tmp/"));
+            var form = Open(new TADatenAufbereitungForm(ads, lh.ID, lh, Path.GetTempPath()));
             form.TAAufbereitetEvent += (s, a) => _handedOn = a.AufbereiteteAnzeigen;
             return form;
         }
