@@ -495,7 +495,7 @@ public class GlobalHelper
                 IFLogger.logError("Fehler beim Hochladen einer Datei durch SFTP.", false);
 
                 /* Fehlermeldung per NET */
-                SmtpClient SmtpServer = new SmtpClient("smtp.1und1.de");
+                SmtpClient SmtpServer = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
                 SmtpServer.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
                 MailMessage errorMail = new MailMessage("support@obituaries.example", "team@company.example", "LH" + lhCon.ID + ": Fehler beim Hochladen einer Datei. Datei: " + strFilePath + " konnte nicht gefunden werden. ", "");
                 errorMail.CC.Add("support@company-intl.example");
@@ -507,7 +507,7 @@ public class GlobalHelper
         }
         else
         {
-            SmtpClient SmtpServer = new SmtpClient("smtp.1und1.de");
+            SmtpClient SmtpServer = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
             SmtpServer.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
             MailMessage errorMail = new MailMessage("support@obituaries.example", "team@company.example", "LH" + lh.id + ": Fehler beim Hochladen einer Datei. Datei: " + strFilePath + " konnte nicht gefunden werden. Anzeigennr.: " + obiNo, @"Nutzer: " + strCurrentImportUser);
             errorMail.CC.Add("support@company.example");
@@ -643,7 +643,7 @@ public class GlobalHelper
         _FTPSession = new Session();
         string fopaIp = lhCon.SftpServerIP;
         string fopaUser = "appserver";
-        string fopaPassword = "<SFTP_PASSWORD>";
+        string fopaPassword = ImportApp.Properties.Settings.Default.SftpPassword;
         SessionOptions sessionOptions = new SessionOptions
         {
             Protocol = Protocol.Sftp,
@@ -774,7 +774,7 @@ public class GlobalHelper
     }
     public static void ReportError(string subject, string message)
     {
-        SmtpClient SmtpServer = new SmtpClient("smtp.1und1.de");
+        SmtpClient SmtpServer = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
         SmtpServer.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
         String senderAddress = "support@obituaries.example";
         String receiverAddress = "team@company.example";

@@ -149,7 +149,7 @@ namespace ImportApp.Global_Classes
                         // under the original name.
                         File.Move(strFullFilename, strDir + @"temp_x\" + Path.GetFileName(strFullFilename));
 
-                        string strArgs = " -dNOPAUSE -dBATCH -dNOPROMPT -dNOPAGEPROMPT -dQUIET -sDEVICE=pdfwrite -dCompatibilityLevel=1.4 -dPDFSETTINGS=/ebook -sOutputFile=\"" + strFullFilename.Replace(@"\", "/") + "\" \"" + strDir + @"temp_x\" + Path.GetFileName(strFullFilename).Replace(@"\", "/") + "\"";
+                        string strArgs = " -dNOPAUSE -dBATCH -dNOPROMPT -dNOPAGEPROMPT -dQUIET -sDEVICE=pdfwrite -dCompatibilityLevel=1.4 -dPDFSETTINGS=/ebook -sOutputFile=\"" + strFullFilename.Replace(@"\", "/") + "\" \"" + (strDir + @"temp_x\" + Path.GetFileName(strFullFilename)).Replace(@"\", "/") + "\"";
 
                         Process p = new Process();
                         string getExeFile = Properties.Settings.Default.GhostScriptExeName;

@@ -38,27 +38,27 @@ namespace ImportApp.Global_Classes
 
                 /* Check if installation path is correct and executables found */
                 string strGhostScriptExeName = ImportApp.Properties.Settings.Default.GhostScriptExeName;
-                // Ghostscript is located from the Path variable; if Path is unset this returns
-                // null and the Split below throws, which ends up in the catch.
-                string strEnvironmentVariables = Environment.GetEnvironmentVariable("Path");
-                string[] paths = strEnvironmentVariables.Split(';');
+                // Ghostscript is located from the PATH variable (named Path on Windows, where the
+                // name's case does not matter, PATH on Linux).
+                string strEnvironmentVariables = Environment.GetEnvironmentVariable("PATH");
+                string[] paths = strEnvironmentVariables.Split(Path.PathSeparator);
                 string strGhostPath = "";
                 foreach (string path in paths)
                 {
-                    // The last Path entry containing "\gs\" wins, so with several Ghostscript
-                    // installs the later one in Path is used.
-                    if (path.Contains("\\gs\\"))
+                    // The last PATH entry containing "\gs\" or the configured executable wins, so
+                    // with several Ghostscript installs the later one in PATH is used.
+                    if (path.Contains("\\gs\\") || File.Exists(Path.Combine(path, strGhostScriptExeName)))
                         strGhostPath = path;
                 }
                 if (strGhostPath == string.Empty)
                     throw new Exception("Es wurde kein Pfad zu Ghostscript in den Umgebungsvariablen gefunden. Bitte prüfen.");
 
-                if (!strGhostPath.EndsWith("\\"))
-                    strGhostPath += "\\";
+                if (!strGhostPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                    strGhostPath += Path.DirectorySeparatorChar;
 
                 // Example: Path entry "C:\gs\bin" plus setting "gswin64c" gives
-                // "C:\gs\bin\gswin64c.exe".
-                string strGhostExe = strGhostPath + strGhostScriptExeName + ".exe";
+                // "C:\gs\bin\gswin64c.exe"; PATH entry "/usr/bin" plus "gs" gives "/usr/bin/gs".
+                string strGhostExe = strGhostPath + strGhostScriptExeName + (Path.DirectorySeparatorChar == '\\' ? ".exe" : "");
                 if (!File.Exists(strGhostExe))
                 {
                     IFLogger.logError("Datei: " + strGhostExe + " wurde nicht gefunden. Bitte prüfen. Eventuell müssen Sie den Namen der GhostScriptdatei anpassen.", false);

@@ -183,5 +183,76 @@ namespace ImportApp.Properties
                 return ((string)(this["ImportDbConnectionString"]));
             }
         }
+    
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string SmtpHost
+        {
+            get
+            {
+                return ((string)(this["SmtpHost"]));
+            }
+            set
+            {
+                this["SmtpHost"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("2525")]
+        public int SmtpPort
+        {
+            get
+            {
+                return ((int)(this["SmtpPort"]));
+            }
+            set
+            {
+                this["SmtpPort"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("stubs/WinRAR")]
+        public string WinRarFolder
+        {
+            get
+            {
+                return ((string)(this["WinRarFolder"]));
+            }
+            set
+            {
+                this["WinRarFolder"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("appserver")]
+        public string SftpPassword
+        {
+            get
+            {
+                return ((string)(this["SftpPassword"]));
+            }
+            set
+            {
+                this["SftpPassword"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1:2121")]
+        public string Elrovel125FtpServer
+        {
+            get
+            {
+                return ((string)(this["Elrovel125FtpServer"]));
+            }
+            set
+            {
+                this["Elrovel125FtpServer"] = value;
+            }
+        }
     }
 }

@@ -205,7 +205,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             try
             {
-                string uploadUrl = "ftp://203.0.113.10/live/" + Path.GetFileNameWithoutExtension(folder) + ".zip";
+                string uploadUrl = "ftp://" + Properties.Settings.Default.Elrovel125FtpServer + "/live/" + Path.GetFileNameWithoutExtension(folder) + ".zip";
                 FtpWebRequest reqFTP;
                 // Create FtpWebRequest object
                 reqFTP = (FtpWebRequest)FtpWebRequest.Create(uploadUrl);
@@ -234,7 +234,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             try
             {
-                 string uploadUrl = "ftp://203.0.113.10/live/backup/" + Path.GetFileNameWithoutExtension(folder) + ".zip";
+                 string uploadUrl = "ftp://" + Properties.Settings.Default.Elrovel125FtpServer + "/live/backup/" + Path.GetFileNameWithoutExtension(folder) + ".zip";
                  FtpWebRequest reqFTP;
                  // Create FtpWebRequest object
                  reqFTP = (FtpWebRequest)FtpWebRequest.Create(uploadUrl);

@@ -36,8 +36,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Globales
 
                 SmtpClient mailClient = new SmtpClient();
                 mailClient.UseDefaultCredentials = false;
-                mailClient.Port = 25;
-                mailClient.Host = "smtp.1und1.de";
+                mailClient.Port = ImportApp.Properties.Settings.Default.SmtpPort;
+                mailClient.Host = ImportApp.Properties.Settings.Default.SmtpHost;
                 mailClient.Credentials = new NetworkCredential("<smtp-user>", "<smtp-password>");
                 mailClient.EnableSsl = false;
                 mailClient.Send(messageToBeSend);

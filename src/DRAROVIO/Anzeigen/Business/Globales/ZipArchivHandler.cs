@@ -58,7 +58,7 @@ namespace DRAROVIO.Anzeigen.Business.Globales
 
         public string unzipFile(string strArchivFile)
         {
-            string[] _zipFile = strArchivFile.Split('\\');
+            string[] _zipFile = strArchivFile.Split('\\', '/');
 
             ///Check if folder Exists if so delete this
             if (Directory.Exists(strArchivFile.Replace(_zipFile[_zipFile.Length - 1], "") + @"TempZip\" + Path.GetFileNameWithoutExtension(_zipFile[_zipFile.Length - 1])))
@@ -83,7 +83,7 @@ namespace DRAROVIO.Anzeigen.Business.Globales
 
         public void deleteExistFolder(string strArchivFile)
         {
-            string[] _zipFile = strArchivFile.Split('\\');
+            string[] _zipFile = strArchivFile.Split('\\', '/');
 
             ///Check if folder Exists if so delete this
             if (Directory.Exists(strArchivFile.Replace(_zipFile[_zipFile.Length - 1], "") + @"TempZip\" + DateTime.Now.ToString("yyyy_MM_dd")))
@@ -242,7 +242,7 @@ namespace DRAROVIO.Anzeigen.Business.Globales
 
             try
             {
-                string[] _tempFileName = fileToUnrar.Split('\\');
+                string[] _tempFileName = fileToUnrar.Split('\\', '/');
                 string _ueberschreiben = " E ";
                 string _eingabeaufforderung = "-ibck ";
                 string _kopieren_Ueberschreiben = "-o+ ";
@@ -259,7 +259,7 @@ namespace DRAROVIO.Anzeigen.Business.Globales
                 }
 
                 string folder = string.Empty;
-                string _tempUnzipFolder = "TempZip" + @"\";
+                string _tempUnzipFolder = "TempZip" + Path.DirectorySeparatorChar;
 
                 switch (this.lhID)
                 {
@@ -293,22 +293,24 @@ namespace DRAROVIO.Anzeigen.Business.Globales
                         break;
                 }
                 
+                // The folder's closing backslash is doubled so that Mono, which reads \" as an
+                // escaped quote, still ends the argument there.
                 cmdLine = arg + " \"" + fileToUnrar + "\" \"" + fileToUnrar.Replace(_tempFileName[_tempFileName.Length - 1], "") + _tempUnzipFolder + folder
-                    + "\"";
+                    + "\\\"";
                 // create own process
                 processStartInfo = new ProcessStartInfo();
 
                 //Winrar Pfad Vars
                 string programFolder = string.Empty;
-                // Only these two fixed install paths are searched. If neither holds a winrar*.exe,
-                // the [0] index throws and the method returns an empty string.
+                // Without the x86 install the WinRarFolder setting names the folder. If it holds
+                // no winrar*.exe, the [0] index throws and the method returns an empty string.
                 if (System.IO.Directory.Exists(@"C:\Program Files (x86)\Winrar"))
                 {
                     programFolder = @"C:\Program Files (x86)\Winrar";
                 }
                 else
                 {
-                    programFolder = @"C:\Program Files\Winrar";
+                    programFolder = ImportApp.Properties.Settings.Default.WinRarFolder;
                 }
 
                 DirectoryInfo dir = new DirectoryInfo(programFolder);

@@ -188,7 +188,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
 						image.ScaleToFit(400, 600);
 						image.SetAbsolutePosition(0, 0);
 						//Define document page size same as image
-						document.SetPageSize(new iTextSharp.text.Rectangle(0, 0, image.ScaledWidth, image.ScaledHeight, 0));
+						document.SetPageSize(new iTextSharp.text.Rectangle(0, 0, image.ScaledWidth, image.ScaledHeight));
 						document.NewPage();
 						writer.DirectContent.AddImage(image);
 					}

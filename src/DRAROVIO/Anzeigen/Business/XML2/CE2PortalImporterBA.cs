@@ -677,7 +677,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                         // Mail is sent before logging; if Send throws, the error is not logged
                         // here, and the exception reaches AddObituaryTabModule, which then returns
                         // -1.
-                        SmtpClient client = new SmtpClient("smtp.1und1.de");
+                        SmtpClient client = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
                         client.Credentials = new System.Net.NetworkCredential("mailer@mail.example", "<SMTP_PASSWORD>");
                         MailMessage message = new MailMessage("support@portal.example", "team@mail.example", "LH" + iLhID.ToString() + ": Anzeige wurde unvollständig eingelesen: " + strFileName, "Nutzer: " + _strCurrentImportUser);
                         client.Send(message);
@@ -691,7 +691,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                 }
                 else
                 {
-                    SmtpClient client = new SmtpClient("smtp.1und1.de");
+                    SmtpClient client = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
                     client.Credentials = new System.Net.NetworkCredential("mailer@mail.example", "<SMTP_PASSWORD>");
                     MailMessage message = new MailMessage("support@portal.example", "team@mail.example", "LH" + iLhID.ToString() + ": Fehler beim Hochladen einer Datei. Datei: " + strFileToUpload + " konnte nicht gefunden werden.", "Nutzer: " + _strCurrentImportUser);
                     client.Send(message);

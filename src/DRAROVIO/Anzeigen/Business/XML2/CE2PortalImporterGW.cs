@@ -752,7 +752,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                     // After the last failed attempt, a mail is sent and the error logged, and null
                     // is returned. If sending the mail throws, the exception reaches
                     // AddObituaryTabModule, which returns -1.
-                    var smtpClient = new SmtpClient("smtp.1und1.de");
+                    var smtpClient = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
                     smtpClient.Credentials =
                         new System.Net.NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
                     MailMessage msgMail = new MailMessage("support@portal.example", "team@company.example",
@@ -772,7 +772,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
 
             // This path is reached only when the file does not exist locally. The alert mail names
             // the full path.
-            var smtpClient2 = new SmtpClient("smtp.1und1.de");
+            var smtpClient2 = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
             smtpClient2.Credentials = new System.Net.NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
             MailMessage msgMail2 = new MailMessage("support@portal.example", "team@company.example",
                 "LH" + iLhId + ": Fehler beim Hochladen einer Datei. Datei: " +

@@ -830,7 +830,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                     if (strUrlPfad == null || (strUrlPfad != null && !strUrlPfad.ToLower().Contains("mediaserver")))
                     {
                         // email um das team zu informieren
-                        SmtpClient smtp = new SmtpClient("smtp.1und1.de");
+                        SmtpClient smtp = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
                         smtp.Credentials = new NetworkCredential("datenbuero@mail.example", "<SMTP_PASSWORD>");
                         MailMessage objMail = new MailMessage("support@portal.example", "team@mail.example",
                             "LH" + iLhID + ": Anzeige wurde unvollständig eingelesen: " + strFileName,
@@ -849,7 +849,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                 else
                 {
                     // email um das team zu informieren
-                    SmtpClient smtp = new SmtpClient("smtp.1und1.de");
+                    SmtpClient smtp = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
                     smtp.Credentials = new NetworkCredential("datenbuero@mail.example", "<SMTP_PASSWORD>");
                     MailMessage objMail = new MailMessage("support@portal.example", "team@mail.example",
                         "LH" + iLhID + ": Fehler beim Hochladen einer Datei. Datei: " + strFilePath + " konnte nicht gefunden werden.",

@@ -3594,7 +3594,7 @@ namespace DRAROVIO.Anzeigen.Business.XML2
 
                     if (strResult == null || !strResult.ToLower().Contains(@"mediaserver"))
                     {
-                        SmtpClient emailClient = new SmtpClient(@"smtp.1und1.de")
+                        SmtpClient emailClient = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort)
                         {
                             Credentials = new NetworkCredential(@"<SMTP_USER>", @"<SMTP_PASSWORD>")
                         };
@@ -3609,7 +3609,7 @@ namespace DRAROVIO.Anzeigen.Business.XML2
 
                 {
 
-                    SmtpClient emailClient = new SmtpClient(@"smtp.1und1.de")
+                    SmtpClient emailClient = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort)
                     {
                         Credentials = new NetworkCredential(@"<SMTP_USER>", @"<SMTP_PASSWORD>")
                     };
