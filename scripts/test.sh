@@ -8,5 +8,9 @@ dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
 bash scripts/services.sh start
 trap 'bash scripts/services.sh stop' EXIT
 export MONO_IOMAP=all
-xvfb-run -a mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-  tests/ImportApp.Tests/bin/Release/net48/ImportApp.Tests.dll -noshadow -parallel none
+XUNIT="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+TESTS=tests/ImportApp.Tests/bin/Release/net48/ImportApp.Tests.dll
+xvfb-run -a mono "$XUNIT" "$TESTS" -noshadow -parallel none -noclass ImportApp.Tests.StartUpTests
+# The start-up tests need the program's entry assembly, which only a run without xunit's own
+# AppDomain gives them.
+xvfb-run -a mono "$XUNIT" "$TESTS" -noshadow -parallel none -appdomains denied -class ImportApp.Tests.StartUpTests

@@ -8,11 +8,11 @@ using Xunit;
 namespace ImportApp.Tests
 {
     /// <summary>
-    /// The start-up tests. Compiled once StartUpScript is in the build (it needs GlobalHelper), and
-    /// run with the runner's "-appdomains denied": in the AppDomain xunit makes otherwise,
+    /// The start-up tests. Run (scripts/test.sh) with the runner's "-appdomains denied":
+    /// in the AppDomain xunit makes otherwise,
     /// Assembly.GetEntryAssembly() is null and runStartUpTests fails before its checks.
     /// </summary>
-    public partial class OutsideLibrariesTests
+    public class StartUpTests
     {
         [Fact]
         public void RunStartUpTests_PassesWithDatabaseAndGhostscript_AndFailsWithAMessageWithoutGhostscript()
