@@ -12,7 +12,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
     /// Feed 83 does no conversion here. It only deletes the XML files in the data folder, except
     /// those whose name contains ".pdf.xml".
     /// </summary>
-    public class DataConverter83
+    public class DataConverterLh83Lh161Lh162Lh224
     {
         const string AVM_NR = "ExternalId";                
         const string DECEASED_NAME = "Caption";

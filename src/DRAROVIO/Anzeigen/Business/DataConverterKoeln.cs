@@ -12,9 +12,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
     /// Reads only the first CSV in the folder; header rows, the export title row and rows with an
     /// empty first field are skipped.
     /// </summary>
-    class DataConverterBonn
+    class DataConverterKoeln
     {
-        public void convert(string folderPath, LHConfig lhConfig)
+        public void convert(LHConfig lhConfig, string folderPath)
         {
             try
             {
@@ -62,7 +62,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                     }
                                     catch (Exception ex)
                                     {
-                                        IFLogger.logError("DataConverterBonn.convert() | Failure while getting the partner No: " + ex.Message ,false);
+                                        IFLogger.logError("DataConverterKoeln.convert() | Failure while getting the partner No: " + ex.Message ,false);
                                         obit.partnerNo = "";
                                     }
                                     //parse vor und nachnamen
@@ -107,7 +107,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             }
             catch (Exception ex)
             {
-                IFLogger.logError("DataConverterBonn.convert() | Failure while converting data from Bonn: " + ex.Message, false);
+                IFLogger.logError("DataConverterKoeln.convert() | Failure while converting data from Bonn: " + ex.Message, false);
             }
 
         }
