@@ -137,7 +137,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
         internal static DateTime ParseDatum(string value)
         {
             DateTime dt;
-            if (DateTime.TryParseExact(value.Trim(), new[] { "yyyyMMdd", "dd.MM.yyyy", "d.M.yyyy", "yyyy-MM-dd", "yyyy.MM.dd", "dd.MM.yyyy HH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
+            if (DateTime.TryParseExact(value.Trim(), new[] { "yyyyMMdd", "d.M.yyyy", "yyyy-MM-dd", "yyyy.MM.dd", "dd.MM.yyyy HH:mm:ss" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
             {
                 return dt;
             }

@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using ImportApp.DRAROVIO.Anzeigen.Business;
+using ImportApp.DRAROVIO.Anzeigen.Business.Controller;
+using ImportApp.DRAROVIO.Anzeigen.Business.Interfaces;
+using ImportApp.Global_Classes;
+using Xunit;
+
+namespace ImportApp.Tests
+{
+    /// <summary>
+    /// What ImportToolController runs for a delivery: the licence holder's DataConverter, then
+    /// AnzeigenKonvertierController, whose KonvertierungFertigEvent hands the ads to the review window.
+    /// </summary>
+    public class ConverterTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "issue7_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+
+        public ConverterTests() { Directory.CreateDirectory(_dir); }
+
+        public void Dispose() { Directory.Delete(_dir, true); }
+
+        private static LHConfig Lh(int id, int anzeigenTyp, bool hasXml1 = true, bool hasPdfFiles = false)
+        {
+            return new LHConfig(id, "Verlag " + id, 0, false, "", false, false, anzeigenTyp, "V", hasXml1, "", "", "", "", hasPdfFiles,
+                0, "", 0, "", "", "", "", true, true, false, false, false, false, "", "", false, "", false, "", "", false, "", "", false);
+        }
+
+        private IAnzeige[] Anzeigen(LHConfig lh)
+        {
+            IAnzeige[] result = null;
+            var controller = new AnzeigenKonvertierController(lh, _dir);
+            controller.KonvertierungFertigEvent += (s, a) => result = a.Anzeigen;
+            controller.Start();
+            return result;
+        }
+
+        private const string Yaf = "<classifieds xmlns=\"http://www.markt.de/yaf\">{0}</classifieds>";
+
+        [Fact]
+        public void Lh15Daily_CsvDelivery_BecomesDeathNoticesWithNamesDateAndPdf()
+        {
+            File.WriteAllText(_dir + "export.csv",
+                "AS-Nummer;Rubrik;x;x;x;ET;x;x;x;GP;Name\n" +
+                "4711;TA;x;x;x;20240105;x;x;x;1234567-99;Anna Maria Schmidt\n", Encoding.Default);
+            LHConfig lh = Lh(9701, 1);
+
+            new DataConverterKoeln().convert(lh, _dir);
+            IAnzeige[] ads = Anzeigen(lh);
+
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(ads));
+            Assert.Equal("Traueranzeige", ta.gibAnzeigenTyp());
+            Assert.Equal("4711", ta.extid);
+            Assert.Equal("Anna Maria", ta._mMensch.FirstName);
+            Assert.Equal("Schmidt", ta._mMensch.LastName);
+            Assert.Equal("20240105", ta.od_base_date_published);
+            Assert.Equal("1234567", ta.od_base_partner_no);
+            Assert.Equal(_dir + "4711.1.eps.pdf", ta.StrPDFFilePath);
+        }
+
+        [Fact]
+        public void Lh83_PdfXmlDelivery_KeepsTheAdFiles_ReadsDatesAndStorno_AndSkipsABrokenFile()
+        {
+            File.WriteAllText(_dir + "auftrag.xml", "<sonstiges/>");
+            File.WriteAllText(_dir + "0815.pdf.xml", string.Format(Yaf,
+                "<classified><source>Westkurier</source><extid>0815</extid><image>0815.pdf</image>" +
+                "<attribute key=\"od_deceased_firstname\">Karl</attribute><attribute key=\"od_deceased_lastname\">Huber</attribute>" +
+                "<attribute key=\"od_deceased_dayofbirth\">12.03.1940</attribute><attribute key=\"od_deceased_dayofdeath\">20201105</attribute>" +
+                "<attribute key=\"od_base_storno\">1</attribute></classified>"));
+            File.WriteAllText(_dir + "0816.pdf.xml", "<classifieds><classified>");
+            LHConfig lh = Lh(9783, 1);
+
+            new DataConverterLh83Lh161Lh162Lh224().convert(lh, _dir);
+            IAnzeige[] ads = Anzeigen(lh);
+
+            Assert.False(File.Exists(_dir + "auftrag.xml"));
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(ads));
+            Assert.Equal("Karl Huber", ta.ToString());
+            Assert.Equal("Westkurier", ta.source);
+            Assert.Equal(new DateTime(1940, 3, 12), ta._mMensch.DayOfBirth);
+            Assert.Equal(new DateTime(2020, 11, 5), ta._mMensch.DayOfDeath);
+            Assert.Equal("1", ta.od_base_storno);
+            Assert.Contains(File.ReadAllLines(IFLogger.getLogFilePath("ErrorLog", DateTime.Now)), l => l.Contains("0816.pdf.xml"));
+        }
+
+        [Fact]
+        public void PdfImport_GivesOneAdPerPdfOfTheLicenceHoldersKind()
+        {
+            File.WriteAllText(_dir + "hochzeit1.pdf", "");
+            File.WriteAllText(_dir + "hochzeit2.pdf", "");
+            File.WriteAllText(_dir + "liste.xml", "<x/>");
+
+            IAnzeige[] ads = Anzeigen(Lh(9703, 3, hasXml1: false, hasPdfFiles: true));
+
+            Assert.Equal(2, ads.Length);
+            Assert.All(ads, a => Assert.Equal("Hochzeitsanzeige", a.gibAnzeigenTyp()));
+            Assert.Equal(new[] { "hochzeit1", "hochzeit2" }, ads.Cast<BOHochzeitsanzeige>().Select(a => a.extid).OrderBy(x => x));
+        }
+    }
+}
