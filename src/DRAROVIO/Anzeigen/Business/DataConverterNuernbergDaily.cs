@@ -236,7 +236,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 var tmpLhObj = GlobalHelper.Webservice.getLicenceHolderByID(iLhID);
                 LicenceHolder licenceHolder = tmpLhObj.Lh;
 
-                return GlobalHelper.FTPTransfer(strFileName, grave, licenceHolder, "", licenseholderConfig);
+                return GlobalHelper.FTPTransfer(strFileName, grave, licenceHolder, "", licenseholderConfig, "", "");
             }else
             {
                 string filePath = strFileName;

@@ -1,0 +1,27 @@
+using System.IO;
+
+namespace ImportApp.Global_Classes
+{
+    /// <summary>
+    /// Turns a notice delivered as JPG into "name.pdf" in the target folder, through
+    /// GlobalHelper.ConvertJpgsToPdf (which writes "name_converted.pdf" beside the JPG).
+    /// </summary>
+    class JPG2PDFKonverter
+    {
+        public bool ConvertImage(string srcDir, string dstDir, string jpgFileName)
+        {
+            string converted = GlobalHelper.ConvertJpgsToPdf(jpgFileName, srcDir);
+            if (converted == "")
+            {
+                return false;
+            }
+            string target = Path.Combine(dstDir, jpgFileName.Replace(".jpg", ".pdf"));
+            if (File.Exists(target))
+            {
+                File.Delete(target);
+            }
+            File.Move(Path.Combine(srcDir, converted), target);
+            return true;
+        }
+    }
+}
