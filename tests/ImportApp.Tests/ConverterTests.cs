@@ -98,5 +98,36 @@ namespace ImportApp.Tests
             Assert.All(ads, a => Assert.Equal("Hochzeitsanzeige", a.gibAnzeigenTyp()));
             Assert.Equal(new[] { "hochzeit1", "hochzeit2" }, ads.Cast<BOHochzeitsanzeige>().Select(a => a.extid).OrderBy(x => x));
         }
+        [Fact]
+        public void Lh125_PdfDelivery_TakesTheIssueDateFromTheFileName_OrToday()
+        {
+            File.WriteAllText(_dir + "05.03.2021_Meier.pdf", "");
+            File.WriteAllText(_dir + "anzeige.pdf", "");
+            LHConfig lh = Lh(9725, 1);
+
+            new DataConverterELROVEL125().Convert(_dir, "05.03.2021");
+            var ads = Anzeigen(lh).Cast<BOTraueranzeige>().OrderBy(a => a.extid).ToArray();
+
+            Assert.Equal(new[] { "05.03.2021_Meier.pdf", "anzeige.pdf" }, ads.Select(a => a.extid));
+            Assert.Equal("20210305", ads[0].od_base_date_published);
+            Assert.Equal(DateTime.Now.ToString("yyyyMMdd"), ads[1].od_base_date_published);
+            Assert.Equal("05.03.2021_Meier.pdf", ads[0]._mMensch.FirstName);
+            Assert.Equal(_dir + "anzeige.pdf", ads[1].StrPDFFilePath);
+        }
+
+        [Fact]
+        public void Storno_AnOrderWithActionDeleteIsACancellationOfItsAdNumber()
+        {
+            File.WriteAllText(_dir + "storno.xml", "<auftrag><anzeigennummer id=\"A-77\"/><action>delete</action><et_anfang>05.03.2021</et_anfang></auftrag>");
+            File.WriteAllText(_dir + "neu.xml", "<auftrag><anzeigennummer id=\"A-78\"/><action>insert</action><et_anfang>05.03.2021</et_anfang></auftrag>");
+
+            var storno = new XMLAnalyzer62(_dir + "storno.xml");
+            var neu = new XMLAnalyzer62(_dir + "neu.xml");
+
+            Assert.False(storno.checkStorno());
+            Assert.Equal("A-77", storno.getAdNoForStorno());
+            Assert.Null(storno.Et_anfang);
+            Assert.True(neu.checkStorno());
+        }
     }
 }
