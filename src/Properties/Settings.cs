@@ -183,5 +183,19 @@ namespace ImportApp.Properties
                 return ((string)(this["ImportDbConnectionString"]));
             }
         }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8732/services/OCRWebService.asmx")]
+        public string ImportApp_OCR_WEBSERVICE_OCRWebService
+        {
+            get
+            {
+                return ((string)(this["ImportApp_OCR_WEBSERVICE_OCRWebService"]));
+            }
+            set
+            {
+                this["ImportApp_OCR_WEBSERVICE_OCRWebService"] = value;
+            }
+        }
     }
 }
