@@ -86,7 +86,7 @@ namespace Docs.Word
             Document doc = new Document();
             Section section = new Section();
             doc.Sections.Add(section);
-            new Reader(section.Nodes, s => { Section next = new Section(); doc.Sections.Add(next); return next.Nodes; }).Read(rtf.Contents, 12f);
+            new Reader(section.Nodes, () => { Section next = new Section(); doc.Sections.Add(next); return next.Nodes; }).Read(rtf.Contents, 12f);
             return doc;
         }
 
@@ -94,14 +94,14 @@ namespace Docs.Word
         private class Reader
         {
             private NodeList _nodes;
-            private readonly System.Func<NodeList, NodeList> _newSection;
+            private readonly System.Func<NodeList> _newSection;
             private Paragraph _par = new Paragraph { Textruns = new TextrunList() };
             private bool _inTable;
             private Table _table;
             private Row _row = new Row();
             private Cell _cell = new Cell();
 
-            public Reader(NodeList nodes, System.Func<NodeList, NodeList> newSection)
+            public Reader(NodeList nodes, System.Func<NodeList> newSection)
             {
                 _nodes = nodes;
                 _newSection = newSection;
@@ -147,7 +147,7 @@ namespace Docs.Word
                     case "row":
                         if (_table == null) { _table = new Table(); _nodes.Add(_table); }
                         _table.Rows.Add(_row); _row = new Row(); break;
-                    case "sect": EndParagraph(); _table = null; _nodes = _newSection(_nodes); break;
+                    case "sect": if (_par.Textruns.Count > 0) EndParagraph(); _table = null; _nodes = _newSection(); break;
                 }
                 return fontSize;
             }
@@ -168,7 +168,7 @@ namespace Docs.Word
                 Group text = Find(shape, "shptxt");
                 if (text == null) return;
                 Textbox box = new Textbox();
-                new Reader(box.Nodes, nodes => nodes).Read(text.Contents, fontSize);
+                new Reader(box.Nodes, () => box.Nodes).Read(text.Contents, fontSize);
                 _par.Textruns.Add(new Textrun { Type = TextrunType.Field, Text = string.Empty, Style = new Style { FontSize = fontSize }, Fields = new Fields { Textbox = box } });
             }
 

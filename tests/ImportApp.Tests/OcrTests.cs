@@ -11,7 +11,7 @@ namespace ImportApp.Tests
     /// The OCR of death notices through the OCR service's proxy and the stand-in that
     /// scripts/services.sh starts on 127.0.0.1:8732.
     /// </summary>
-    public class OcrTests : IDisposable
+    public partial class OcrTests : IDisposable
     {
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "ocrtests-" + Guid.NewGuid().ToString("N"));
 

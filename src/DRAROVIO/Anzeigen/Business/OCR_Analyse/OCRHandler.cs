@@ -4,7 +4,6 @@ using ImportApp.DRAROVIO.Anzeigen.Business.Interfaces;
 using System;
 using System.IO;
 using System.Net.Mail;
-using DRAROVIO.Anzeigen.Business.XML2;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
 {
