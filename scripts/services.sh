@@ -6,7 +6,8 @@
 # an SMTP listener (aiosmtpd, 2525, mails into
 # $RUN/mail), an FTP server (pyftpdlib, 2121, user importer/importer, root $RUN/ftp) and an SFTP
 # server (sshd, 2255, user appserver/appserver as in the SftpPassword setting, writable folder
-# $RUN/sftp, host key $RUN/sshd/host_key) for the outside hosts the program mails and uploads to.
+# $RUN/sftp, host key $RUN/sshd/host_key) for the outside hosts the program mails and uploads to;
+# OcrStandIn (stubs/OcrStandIn), the stand-in for the online OCR web service, on port 8732.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
@@ -124,6 +125,30 @@ stop_daemons() {
   done
 }
 
+OCR_DIR="${TMPDIR:-/tmp}/importapp-ocr-standin"
+
+start_ocr_standin() {
+  if [ -f "$OCR_DIR/pid" ] && kill -0 "$(cat "$OCR_DIR/pid")" 2>/dev/null; then
+    return
+  fi
+  mkdir -p "$OCR_DIR"
+  nohup /usr/bin/python3 stubs/OcrStandIn/ocr_standin.py 8732 >"$OCR_DIR/log" 2>&1 &
+  echo $! >"$OCR_DIR/pid"
+  for _ in $(seq 1 60); do
+    (exec 3<>/dev/tcp/127.0.0.1/8732) 2>/dev/null && return
+    sleep 0.5
+  done
+  echo "OcrStandIn did not start, see $OCR_DIR/log" >&2
+  return 1
+}
+
+stop_ocr_standin() {
+  if [ -f "$OCR_DIR/pid" ]; then
+    kill "$(cat "$OCR_DIR/pid")" 2>/dev/null || true
+    rm -f "$OCR_DIR/pid"
+  fi
+}
+
 case "${1:-start}" in
   start)
     start_mariadb
@@ -133,10 +158,12 @@ case "${1:-start}" in
     start_smtp
     start_ftp
     start_sshd
+    start_ocr_standin
     ;;
   stop)
     stop_portal_sites
     stop_portal_standin
     stop_daemons
+    stop_ocr_standin
     ;;
 esac
