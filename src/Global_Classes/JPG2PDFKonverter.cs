@@ -8,8 +8,14 @@ namespace ImportApp.Global_Classes
     /// </summary>
     class JPG2PDFKonverter
     {
+        /// <summary>
+        /// The folders come with a trailing backslash; it becomes the platform's separator because
+        /// Mono's Bitmap hands the path to libgdiplus, past MONO_IOMAP.
+        /// </summary>
         public bool ConvertImage(string srcDir, string dstDir, string jpgFileName)
         {
+            srcDir = srcDir.Replace('\\', Path.DirectorySeparatorChar);
+            dstDir = dstDir.Replace('\\', Path.DirectorySeparatorChar);
             string converted = GlobalHelper.ConvertJpgsToPdf(jpgFileName, srcDir);
             if (converted == "")
             {

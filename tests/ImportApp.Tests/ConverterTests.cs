@@ -61,6 +61,51 @@ namespace ImportApp.Tests
         }
 
         [Fact]
+        public void Lh15AdSheets_PelrotoDelivery_KeepsObituaryRubricsNotYetOnThePortal()
+        {
+            TestPortal.Store("<TabModule xmlns=\"http://tempuri.org/\"><description>A2.pdf</description><licenceHolderID>9715</licenceHolderID></TabModule>");
+            File.WriteAllText(_dir + "PELROTO_export.HTM", "<root>" +
+                "<Anzeige><EDVNr>A1</EDVNr><Stichwort>Erika Muster</Stichwort><Datum>20240105</Datum><Bild>A1.jpg</Bild><Rubrik>5100</Rubrik><Kunden-EMail>k@example.org</Kunden-EMail></Anzeige>" +
+                "<Anzeige><EDVNr>A2</EDVNr><Stichwort>Schon Da</Stichwort><Bild>A2.jpg</Bild><Rubrik>5120</Rubrik></Anzeige>" +
+                "<Anzeige><EDVNr>A3</EDVNr><Stichwort>Auto</Stichwort><Bild>A3.jpg</Bild><Rubrik>7000</Rubrik></Anzeige></root>");
+            LHConfig lh = Lh(9715, 1);
+
+            new DataConverterKoelnAnzBlaetter().convert(lh, _dir);
+            IAnzeige[] ads = Anzeigen(lh);
+
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(ads));
+            Assert.Equal("A1", ta.extid);
+            Assert.Equal("Erika Muster", ta._mMensch.FirstName);
+            Assert.Equal("20240105", ta.od_base_date_published);
+            Assert.Equal("k@example.org", ta.od_base_customer_email);
+            Assert.Equal(_dir + "A1.pdf", ta.StrPDFFilePath);
+        }
+
+        [Fact]
+        public void Lh37_CaltaniaOrders_BecomeAds_AJpgOnlyOrderGetsItsPdf()
+        {
+            const string order = "<auftrag><Medienhaus>Caltania Kurier</Medienhaus><jobnummer>{0}</jobnummer><erscheinungstermin>2024-01-05</erscheinungstermin>" +
+                "<name>Huber</name><vorname>Karl</vorname><geburtsdatum>1940-03-12</geburtsdatum><sterbedatum>2023-12-30</sterbedatum><ort>Ulm</ort>{1}</auftrag>";
+            File.WriteAllText(_dir + "o1.xml", string.Format(order, "J1", "<pdf>J1.pdf</pdf>"));
+            File.WriteAllText(_dir + "o2.xml", string.Format(order, "J2", "<pdf></pdf><jpg>J2.jpg</jpg>"));
+            using (var bmp = new System.Drawing.Bitmap(20, 30))
+                bmp.Save(_dir + "J2.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            LHConfig lh = Lh(9737, 1);
+
+            new DataConverterCALTANIA().convert(lh, _dir, "05.01.2024");
+            var ads = Anzeigen(lh).Cast<BOTraueranzeige>().OrderBy(a => a.extid).ToArray();
+
+            Assert.Equal(new[] { "J1", "J2" }, ads.Select(a => a.extid));
+            Assert.Equal("Caltania Kurier", ads[0].source);
+            Assert.Equal("Karl Huber", ads[0].ToString());
+            Assert.Equal("20240105", ads[0].od_base_date_published);
+            Assert.Equal(new DateTime(1940, 3, 12), ads[0]._mMensch.DayOfBirth);
+            Assert.Equal("Ulm", ads[0]._mMensch.DeathCity);
+            Assert.Equal(_dir + "J2.pdf", ads[1].StrPDFFilePath);
+            Assert.True(File.Exists(_dir + "J2.pdf"));
+        }
+
+        [Fact]
         public void Lh83_PdfXmlDelivery_KeepsTheAdFiles_ReadsDatesAndStorno_AndSkipsABrokenFile()
         {
             File.WriteAllText(_dir + "auftrag.xml", "<sonstiges/>");

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Security;
 using System.Xml;
@@ -68,8 +69,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             foreach (ObituaryCALTANIA entry in adList)
             {
+                // XMLAnalyzerCALTANIA gives the issue date as dd.MM.yyyy HH:mm:ss, the start form publishDate as dd.MM.yyyy.
                 DateTime issueDateTime;
-                DateTime.TryParse(entry.issueDate, out issueDateTime);
+                DateTime.TryParseExact(entry.issueDate, new[] { "dd.MM.yyyy HH:mm:ss", "dd.MM.yyyy" }, CultureInfo.InvariantCulture, DateTimeStyles.None, out issueDateTime);
 
                 adsXml += "\n<classified><source>" + SecurityElement.Escape(entry.source) + "</source>";
                 adsXml += "\n\t<extid>" + SecurityElement.Escape(entry.avmNr) + "</extid>";
