@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -103,6 +105,33 @@ namespace ImportApp.Tests
             Assert.Equal("Ulm", ads[0]._mMensch.DeathCity);
             Assert.Equal(_dir + "J2.pdf", ads[1].StrPDFFilePath);
             Assert.True(File.Exists(_dir + "J2.pdf"));
+        }
+
+        [Fact]
+        public void Lh80_ClassifiedDelivery_TakesTheFilesIssuedUpToThePublishDate()
+        {
+            const string file = "<classifieds><classified><source>Nordkurier</source><extid>{0}</extid><image>{0}.pdf</image>" +
+                "<attribute key=\"od_base_date_published\">{1}</attribute><attribute key=\"od_deceased_firstname\">Ida</attribute></classified></classifieds>";
+            File.WriteAllText(_dir + "a.xml", string.Format(file, "N1", "20240105"));
+            File.WriteAllText(_dir + "b.xml", string.Format(file, "N2", "20240201"));
+            LHConfig lh = Lh(9780, 1);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                new DataConverterLh80Lh96Lh220().convert(lh, _dir, "05.01.2024");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            IAnzeige[] ads = Anzeigen(lh);
+
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(ads));
+            Assert.Equal("N1", ta.extid);
+            Assert.Equal("Ida", ta._mMensch.FirstName);
+            Assert.False(File.Exists(_dir + "a.xml"));
+            Assert.True(File.Exists(_dir + "b.xml"));
         }
 
         [Fact]
