@@ -160,6 +160,21 @@ namespace ImportApp.Tests
         }
 
         [Fact]
+        public void EpsBranch_EachEpsBecomesAPdfAndOneAdWithoutXml()
+        {
+            File.WriteAllText(_dir + "ta7001.eps", "%!PS-Adobe-3.0 EPSF-3.0\n%%BoundingBox: 0 0 100 100\nnewpath 10 10 moveto 90 90 lineto stroke\nshowpage\n");
+            LHConfig lh = Lh(9770, 1);
+
+            new DataConverterEPS().convertEPSwithoutBAT(_dir);
+            IAnzeige[] ads = Anzeigen(lh);
+
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(ads));
+            Assert.Equal("ta7001", ta.extid);
+            Assert.Equal(_dir + "ta7001.pdf", ta.StrPDFFilePath);
+            Assert.True(File.Exists(_dir + "ta7001.pdf"));
+        }
+
+        [Fact]
         public void PdfImport_GivesOneAdPerPdfOfTheLicenceHoldersKind()
         {
             File.WriteAllText(_dir + "hochzeit1.pdf", "");
