@@ -84,6 +84,24 @@ namespace ImportApp.Tests
         }
 
         [Fact]
+        public void Lh230_ClassifiedFilePerNotice_AreMergedIntoAds_AFileWithoutClassifiedIsSkipped()
+        {
+            const string ad = "<classified><extid>{0}</extid><image>{0}.pdf</image>" +
+                "<attribute key=\"od_firstname_partner1\">Lena</attribute><attribute key=\"od_firstname_partner2\">Tom</attribute></classified>";
+            File.WriteAllText(_dir + "h1.xml", string.Format(Yaf, string.Format(ad, "H1")));
+            File.WriteAllText(_dir + "h2.xml", string.Format(Yaf, string.Format(ad, "H2")));
+            File.WriteAllText(_dir + "leer.xml", "<classifieds/>");
+            LHConfig lh = Lh(9730, 3);
+
+            new DataConverterLh230().Convert(lh, _dir);
+            var ads = Anzeigen(lh).Cast<BOHochzeitsanzeige>().OrderBy(a => a.StrPDFFilePath).ToArray();
+
+            Assert.Equal(new[] { _dir + "H1.pdf", _dir + "H2.pdf" }, ads.Select(a => a.StrPDFFilePath));
+            Assert.Equal("Lena", ads[0]._mMenschPartner1.FirstName);
+            Assert.Equal("Tom", ads[0]._mMenschPartner2.FirstName);
+        }
+
+        [Fact]
         public void Lh37_CaltaniaOrders_BecomeAds_AJpgOnlyOrderGetsItsPdf()
         {
             const string order = "<auftrag><Medienhaus>Caltania Kurier</Medienhaus><jobnummer>{0}</jobnummer><erscheinungstermin>2024-01-05</erscheinungstermin>" +
