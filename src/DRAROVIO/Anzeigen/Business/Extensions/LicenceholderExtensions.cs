@@ -15,5 +15,14 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Extensions
             List<int> nordWestZeitungherIds = new List<int> { 1, 5, 6, 7, 16 };
             return nordWestZeitungherIds.Contains(licenceholderId);
         }
+
+        /// <summary>
+        /// The licence holder that shows DORDERIA ads as its SelvaRix issue. Its id is not in the
+        /// code; 226 is assumed.
+        /// </summary>
+        public static bool IsSelvaRix(this int licenceholderId)
+        {
+            return licenceholderId == 226;
+        }
     }
 }
