@@ -443,9 +443,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
                     }
                 }
 
-                // The billing prompt appears only when at least one notice failed. It records the
+                // The billing prompt appears when at least one notice was imported. It records the
                 // number of successful imports against the source zip name.
-                if (aryErrCE.Count > 0)
+                if (importCounter > 0)
                 {
                     if (MessageBox.Show("Import vollständig. Eintrag in DB zur Abrechnung?", "Frage",
                             MessageBoxButtons.YesNo) == DialogResult.Yes)
