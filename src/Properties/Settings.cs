@@ -19,6 +19,22 @@ namespace ImportApp.Properties
             }
         }
 
+        /// <summary>
+        /// Mono writes every user setting that still holds its App.config value as empty into the
+        /// user's settings file; setting each one to its own value first keeps it.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty property in this.Properties)
+            {
+                if (property.Attributes[typeof(global::System.Configuration.UserScopedSettingAttribute)] != null)
+                {
+                    this[property.Name] = this[property.Name];
+                }
+            }
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string UserName
@@ -181,6 +197,36 @@ namespace ImportApp.Properties
             get
             {
                 return ((string)(this["ImportDbConnectionString"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("UPifAeSneL5TmbEFPEbyMGdb+ya5m7a9")]
+        public string FtpCryptKey
+        {
+            get
+            {
+                return ((string)(this["FtpCryptKey"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("vwXnCLM0ge8=")]
+        public string FtpCryptIV
+        {
+            get
+            {
+                return ((string)(this["FtpCryptIV"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1:8736,127.0.0.1:8736")]
+        public string WebLiveServers
+        {
+            get
+            {
+                return ((string)(this["WebLiveServers"]));
             }
         }
     }
