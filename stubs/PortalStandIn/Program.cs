@@ -5,7 +5,8 @@
 // generated proxies do. Records (licence holders, templates, users, graves, tabs, tab modules,
 // burials, relatives, payments, settings, translations, ...) are XML elements kept in memory,
 // seeded from an XML file; new records get new ids. Uploaded files are written to a folder and
-// served under /files/. Tests add records that the importer only reads by POSTing one record
+// served under /MEDIASERVER/ (the importers take an upload path as valid only when it names the
+// media server). Tests add records that the importer only reads by POSTing one record
 // (e.g. <LicenceHolder xmlns="http://tempuri.org/"><id>9400</id>...</LicenceHolder>) to /store.
 // Usage: mono PortalStandIn.exe seed.xml [port] [filesFolder]
 using System;
@@ -48,7 +49,7 @@ static class Program
             string path = ctx.Request.Url.AbsolutePath;
             if (ctx.Request.HttpMethod == "GET")
             {
-                string file = path.StartsWith("/files/") ? Path.Combine(FilesDir, Uri.UnescapeDataString(path.Substring(7))) : null;
+                string file = path.StartsWith("/MEDIASERVER/") ? Path.Combine(FilesDir, Uri.UnescapeDataString(path.Substring(13))) : null;
                 if (path == "/") Write(res, 200, "text/plain", Encoding.UTF8.GetBytes("PortalStandIn"));
                 else if (file != null && File.Exists(file)) Write(res, 200, "application/octet-stream", File.ReadAllBytes(file));
                 else Write(res, 404, "text/plain", new byte[0]);
@@ -177,7 +178,7 @@ static class Program
                 string rel = lh + "/" + s("graveID") + "/" + Path.GetFileName(s("fileName").Replace('\\', '/'));
                 Directory.CreateDirectory(Path.GetDirectoryName(Path.Combine(FilesDir, rel)));
                 File.WriteAllBytes(Path.Combine(FilesDir, rel), Convert.FromBase64String(s("f")));
-                return new XElement(T + "r", Prefix + "files/" + rel);
+                return new XElement(T + "r", Prefix + "MEDIASERVER/" + rel);
         }
         throw new NotSupportedException("operation " + op.Name.LocalName + " is not served by the stand-in");
     }
