@@ -8,10 +8,11 @@ namespace ImportApp.Global_Classes.FTPWinScpUploader
 {
     /// <summary>
     /// Uploads an ad's image (the deceased's portrait) by SFTP with WinSCP to the licence holder's
-    /// upload folder, scaled into width x height, under "portrait/" with a new unique name. The
-    /// upload folder is the media server's "content/LH&lt;ID&gt;" folder (as for
+    /// upload folder, scaled into width x height, under "profile/" with a new unique name (not a
+    /// folder named "portrait": the importer takes a path with "portrait" for a standard portrait).
+    /// The upload folder is the media server's "content/LH&lt;ID&gt;" folder (as for
     /// GlobalHelper.FTPTransfer), so the returned path is the media server URL's path followed by
-    /// "/content/LH&lt;ID&gt;/portrait/&lt;name&gt;".
+    /// "/content/LH&lt;ID&gt;/profile/&lt;name&gt;".
     /// </summary>
     public class FTPUploader : IAdUpload
     {
@@ -40,7 +41,7 @@ namespace ImportApp.Global_Classes.FTPWinScpUploader
                         HostName = serverProperties.ServerIp,
                         SshHostKeyFingerprint = serverProperties.ServerFingerPrint
                     });
-                    string folder = serverProperties.UploadFolder + "/portrait/";
+                    string folder = serverProperties.UploadFolder + "/profile/";
                     if (!session.FileExists(folder))
                     {
                         session.CreateDirectory(folder);
@@ -54,7 +55,7 @@ namespace ImportApp.Global_Classes.FTPWinScpUploader
                 File.Delete(localFile);
             }
 
-            return new Uri(mediaServerUrl).AbsolutePath.TrimEnd('/') + "/content/LH" + licenceHolderId + "/portrait/" + fileName;
+            return new Uri(mediaServerUrl).AbsolutePath.TrimEnd('/') + "/content/LH" + licenceHolderId + "/profile/" + fileName;
         }
     }
 }
