@@ -35,10 +35,14 @@ namespace ImportApp.Global_Classes.FTPWinScpUploader
             {
                 using (Session session = new Session())
                 {
+                    // The same SFTP account as GlobalHelper.FTPTransfer uses.
                     session.Open(new SessionOptions
                     {
                         Protocol = Protocol.Sftp,
                         HostName = serverProperties.ServerIp,
+                        UserName = "appserver",
+                        Password = ImportApp.Properties.Settings.Default.SftpPassword,
+                        PortNumber = 2255,
                         SshHostKeyFingerprint = serverProperties.ServerFingerPrint
                     });
                     string folder = serverProperties.UploadFolder + "/profile/";
