@@ -18,6 +18,13 @@ namespace ImportApp.Webservice_IF_Portal
         }
         
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getAllLicenceHolders", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public LicenceHolderArrayResponseObj getAllLicenceHolders() {
+            object[] results = this.Invoke("getAllLicenceHolders", new object[0]);
+            return ((LicenceHolderArrayResponseObj)(results[0]));
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getTemplateByID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public TemplateResponseObj getTemplateByID(int templateID) {
             object[] results = this.Invoke("getTemplateByID", new object[] {

@@ -4,7 +4,7 @@ namespace ImportApp.Webservice_NorveTia
 {
     /// <summary>
     /// A condolence on a grave, as the member service sends it; the generated code for it is
-    /// missing. Only the members MappingExtension reads.
+    /// missing. Only the members MappingExtension and FreigabeTool use.
     /// </summary>
     [Serializable]
     [System.Xml.Serialization.XmlType(Namespace = "http://tempuri.org/")]
@@ -17,11 +17,12 @@ namespace ImportApp.Webservice_NorveTia
         public string message { get; set; }
         public string email { get; set; }
         public bool containsBlackWord { get; set; }
+        public bool visible { get; set; }
     }
 
     /// <summary>
     /// A virtual gift left on a grave, shown with its animation. Only the members MappingExtension
-    /// reads.
+    /// and FreigabeTool use.
     /// </summary>
     [Serializable]
     [System.Xml.Serialization.XmlType(Namespace = "http://tempuri.org/")]
@@ -34,5 +35,6 @@ namespace ImportApp.Webservice_NorveTia
         public string text { get; set; }
         public Animation animation { get; set; }
         public bool containsBlackWord { get; set; }
+        public bool visible { get; set; }
     }
 }

@@ -125,6 +125,46 @@ namespace ImportApp.Webservice_NorveTia
             return ((IDResponseObj)(results[0]));
         }
         
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getAllInvisibleObjects", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public AllInvisibleObjectsResponseObj getAllInvisibleObjects(int licenceHolderID) {
+            object[] results = this.Invoke("getAllInvisibleObjects", new object[] {
+                        licenceHolderID});
+            return ((AllInvisibleObjectsResponseObj)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getCondolenceByID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public CondolenceResponseObj getCondolenceByID(int condolenceID) {
+            object[] results = this.Invoke("getCondolenceByID", new object[] {
+                        condolenceID});
+            return ((CondolenceResponseObj)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/updateCondolence", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public BooleanResponseObj updateCondolence(Condolence condolence) {
+            object[] results = this.Invoke("updateCondolence", new object[] {
+                        condolence});
+            return ((BooleanResponseObj)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/getVirtualGiftByID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public VirtualGiftResponseObj getVirtualGiftByID(int virtualGiftID) {
+            object[] results = this.Invoke("getVirtualGiftByID", new object[] {
+                        virtualGiftID});
+            return ((VirtualGiftResponseObj)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/updateVirtualGift", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public BooleanResponseObj updateVirtualGift(VirtualGift virtualGift) {
+            object[] results = this.Invoke("updateVirtualGift", new object[] {
+                        virtualGift});
+            return ((BooleanResponseObj)(results[0]));
+        }
+        
         private bool IsLocalFileSystemWebService(string url) {
             if (((url == null) 
                         || (url == string.Empty))) {
@@ -192,6 +232,28 @@ namespace ImportApp.Webservice_NorveTia
     public class SettingResponseObj : ResponseObj
     {
         public Setting Setting { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://tempuri.org/")]
+    public class AllInvisibleObjectsResponseObj : ResponseObj
+    {
+        public Condolence[] condolences { get; set; }
+        public VirtualGift[] virtualGifts { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://tempuri.org/")]
+    public class CondolenceResponseObj : ResponseObj
+    {
+        public Condolence condolence { get; set; }
+    }
+
+    [Serializable]
+    [XmlType(Namespace = "http://tempuri.org/")]
+    public class VirtualGiftResponseObj : ResponseObj
+    {
+        public VirtualGift virtualGift { get; set; }
     }
 
     /// <summary>

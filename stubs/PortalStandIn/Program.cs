@@ -3,8 +3,8 @@
 // /ULWebservice_Portal.asmx, /ULWebservice_Mem.asmx, /Translation/ULWebservice_Mem.asmx and the
 // media server's /UploadObituary.asmx (PutFile), speaking SOAP 1.1 document/literal as the
 // generated proxies do. Records (licence holders, templates, users, graves, tabs, tab modules,
-// burials, relatives, payments, settings, translations, ...) are XML elements kept in memory,
-// seeded from an XML file; new records get new ids. Uploaded files are written to a folder and
+// burials, relatives, payments, settings, translations, condolences, virtual gifts, ...) are XML
+// elements kept in memory, seeded from an XML file; new records get new ids. Uploaded files are written to a folder and
 // served under /MEDIASERVER/ (the importers take an upload path as valid only when it names the
 // media server). Tests add records that the importer only reads by POSTing one record
 // (e.g. <LicenceHolder xmlns="http://tempuri.org/"><id>9400</id>...</LicenceHolder>) to /store.
@@ -107,6 +107,7 @@ static class Program
         switch (op.Name.LocalName)
         {
             case "getLicenceHolderByID": return One("LicenceHolder", lh, "Lh");
+            case "getAllLicenceHolders": return R(Arr("lhs", All("LicenceHolder")));
             case "getTemplateByID": return One("Template", i("templateID"), "template");
             case "getUserByID": return One("User", i("userID"), "user");
             case "getGraveByID": return One("Grave", i("graveID"), "grave");
@@ -172,6 +173,11 @@ static class Program
             case "addTranslation":
                 Store.Remove(Translation(s("key"), lh, s("culture")));
                 return Bool(Add("Translation", new XElement(T + "Translation", new XElement(T + "id", 0), op.Elements())) > 0);
+            case "getAllInvisibleObjects": return R(Arr("condolences", Invisible("Condolence", lh)), Arr("virtualGifts", Invisible("VirtualGift", lh)));
+            case "getCondolenceByID": return One("Condolence", i("condolenceID"), "condolence");
+            case "updateCondolence": return Bool(Replace("Condolence", p("condolence")));
+            case "getVirtualGiftByID": return One("VirtualGift", i("virtualGiftID"), "virtualGift");
+            case "updateVirtualGift": return Bool(Replace("VirtualGift", p("virtualGift")));
             case "addTimeLineItem": return Id(Add("TimeLineItem", new XElement(T + "TimeLineItem", new XElement(T + "id", 0), op.Elements())));
             case "addTimeLineItemAsObj": return Id(Add("TimeLineItem", p("item")));
             case "PutFile":
@@ -193,6 +199,12 @@ static class Program
     static XElement Translation(string key, int lh, string culture)
     {
         return All("Translation").FirstOrDefault(e => Str(e, "key") == key && Int(e, "licenceHolderID") == lh && Str(e, "culture") == culture);
+    }
+
+    /// <summary>The condolences or virtual gifts not yet released (visible false) on the licence holder's graves.</summary>
+    static IEnumerable<XElement> Invisible(string kind, int lh)
+    {
+        return All(kind).Where(e => Str(e, "visible") == "false" && Int(Get("Grave", Int(e, "graveID")), "licenceHolderID") == lh);
     }
 
     /// <summary>The tab modules with an order number, of the licence holder directly or through their grave.</summary>

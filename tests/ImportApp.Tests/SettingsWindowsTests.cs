@@ -20,7 +20,7 @@ namespace ImportApp.Tests
         /// <summary>
         /// Clicks the window's button as a user would and closes the message box the click opens.
         /// </summary>
-        private static void Click(Form form, string buttonName)
+        internal static void Click(Form form, string buttonName)
         {
             var closer = new Timer { Interval = 200 };
             closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) f.Close(); };
