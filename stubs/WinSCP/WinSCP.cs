@@ -108,8 +108,9 @@ namespace WinSCP
                 if (remove)
                     File.Delete(localPath);
             }
+            // SSH.NET reads the mode's decimal digits as the octal digits ("777" is passed as 777).
             if (permissions != null)
-                client.ChangePermissions(target, Convert.ToInt16(permissions.Octal, 8));
+                client.ChangePermissions(target, short.Parse(permissions.Octal));
         }
 
         public RemovalOperationResult RemoveFiles(string path)
