@@ -1,4 +1,5 @@
 using ImportApp.Global_Classes;
+using ImportApp.Webservice_IF_Portal;
 using ImportApp.Properties;
 using ImportApp.DRAROVIO.Anzeigen.Business.Controller;
 using ImportApp.DRAROVIO.Anzeigen.Business.Events;
