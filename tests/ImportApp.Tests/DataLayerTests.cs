@@ -9,9 +9,14 @@ using Xunit;
 
 namespace ImportApp.Tests
 {
-    public class DataLayerTests
+    public class DataLayerTests : IDisposable
     {
         private const int LH = 9001;
+
+        public void Dispose()
+        {
+            TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = @p0", LH);
+        }
 
         private static LHConfig ReadConfig(int id) =>
             new DBConnection().GetConfigs().Cast<LHConfig>().Single(c => c.ID == id);

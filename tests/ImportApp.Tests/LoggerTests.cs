@@ -23,6 +23,7 @@ namespace ImportApp.Tests
             IFLogger.logError("Fehler " + marker);
             IFLogger.logError("Zweiter " + marker, false);
             IFLogger.SetLHConfig(null);
+            TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = 9002");
 
             string[] lines = File.ReadAllLines(file).Where(l => l.Contains(marker)).ToArray();
             Assert.Equal(2, lines.Length);

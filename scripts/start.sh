@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Starts ImportApp under Mono on this machine: installs what is needed, builds, starts MariaDB and
+# the stand-ins (scripts/services.sh), adds the sample licence holders (db/sample_data.sql) and
+# opens the main window (under Xvfb when no display is set). The program folder is the working
+# folder; the services keep running afterwards (`bash scripts/services.sh stop` ends them).
+set -euo pipefail
+cd "$(dirname "$0")/.."
+bash scripts/install.sh
+dotnet build ImportApp.csproj -c Release -nologo -v q
+dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
+bash scripts/services.sh start
+mysql -u root db_anzeigenimporter < db/sample_data.sql
+cd bin/Release/net48
+export MONO_IOMAP=all LANG=de_DE.UTF-8
+if [ -n "${DISPLAY:-}" ]; then
+  exec mono ImportApp.exe
+else
+  exec xvfb-run -a -s "-screen 0 1280x1024x24" mono ImportApp.exe
+fi
