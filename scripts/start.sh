@@ -11,6 +11,9 @@ dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
 bash scripts/services.sh start
 mysql -u root db_anzeigenimporter < db/sample_data.sql
 cd bin/Release/net48
+# The download folder is kept in c:\dontDelete\start.conf, which MONO_IOMAP maps to c:/dontDelete/start.conf
+# under the program folder; that folder must exist.
+mkdir -p c:/dontDelete
 export MONO_IOMAP=all LANG=de_DE.UTF-8
 if [ -n "${DISPLAY:-}" ]; then
   exec mono ImportApp.exe
