@@ -10,6 +10,8 @@ dotnet build ImportApp.csproj -c Release -nologo -v q
 dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
 bash scripts/services.sh start
 mysql -u root db_anzeigenimporter < db/sample_data.sql
+# The sample licence holders' folders on the local FTP server (vFolder_ON_FTP), where deliveries go.
+mkdir -p /tmp/importapp-services/ftp/lh83 /tmp/importapp-services/ftp/lh230
 cd bin/Release/net48
 # The download folder is kept in c:\dontDelete\start.conf, which MONO_IOMAP maps to c:/dontDelete/start.conf
 # under the program folder; that folder must exist.

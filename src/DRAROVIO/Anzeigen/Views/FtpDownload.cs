@@ -159,8 +159,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
                 lo.chk = chks[i];
                 lo.position = i;
 
-                startThread(lo);
                 done[i] = true;
+                startThread(lo);
                 loObjs.Add(lo);
             }
 
@@ -742,7 +742,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
                 }
                 // The trailing separator keeps a sibling folder with the same prefix out: base
                 // "C:\dl\A" does not match "C:\dl\AB\x.pdf".
-                string basePath = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + "\\";
+                string basePath = Path.GetFullPath(baseFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
                 string fullPath = Path.GetFullPath(baseFolder + "\\" + relativePath);
                 return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
             }
