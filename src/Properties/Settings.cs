@@ -183,5 +183,15 @@ namespace ImportApp.Properties
                 return ((string)(this["ImportDbConnectionString"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("C:\\Temp\\import\\")]
+        public string ObituaryImportFolder
+        {
+            get
+            {
+                return ((string)(this["ObituaryImportFolder"]));
+            }
+        }
     }
 }
