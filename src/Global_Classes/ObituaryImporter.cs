@@ -13,9 +13,10 @@ namespace ImportApp.Global_Classes
     /// </summary>
     class ObituaryImporter
     {
-        // The import folder is a setting (C:\Temp\import\ on Windows); the backup folder lies in it.
+        // The import folder (C:\Temp\import\ at first) is a setting, ending in a separator;
+        // the backup folder lies in it.
         public string extractZipFolder = Properties.Settings.Default.ObituaryImportFolder;
-        private string zipBackupFolder = Path.Combine(Properties.Settings.Default.ObituaryImportFolder, "backup") + Path.DirectorySeparatorChar;
+        private string zipBackupFolder = Properties.Settings.Default.ObituaryImportFolder + @"backup\";
         public string xmlFileName = "";
         int reporterID = 1;
         string standardPortraitFotoPath = "http://mediaserver.example/standard/portrait.jpg";
@@ -57,7 +58,7 @@ namespace ImportApp.Global_Classes
                 // Appends to the field itself, so a second importZipFile call on the same instance
                 // nests the new folder inside the previous one's folder. Use a fresh instance per
                 // zip.
-                extractZipFolder = extractZipFolder + tmpFolderName + Path.DirectorySeparatorChar;
+                extractZipFolder = extractZipFolder + tmpFolderName + @"\";
                 // A leftover folder from an earlier run of the same zip name is removed first so
                 // stale files are not mixed into this import.
                 if (Directory.Exists(extractZipFolder))

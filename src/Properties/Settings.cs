@@ -185,7 +185,7 @@ namespace ImportApp.Properties
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("C:\\Temp\\import\\")]
+        [global::System.Configuration.DefaultSettingValueAttribute("/tmp/import/")]
         public string ObituaryImportFolder
         {
             get
