@@ -201,12 +201,6 @@ namespace ImportApp.Properties
         }
 
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("/tmp/import/")]
-        public string ObituaryImportFolder
-        {
-            get
-            {
-                return ((string)(this["ObituaryImportFolder"]));
         [global::System.Configuration.DefaultSettingValueAttribute("UPifAeSneL5TmbEFPEbyMGdb+ya5m7a9")]
         public string FtpCryptKey
         {
@@ -233,6 +227,16 @@ namespace ImportApp.Properties
             get
             {
                 return ((string)(this["WebLiveServers"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("/tmp/import/")]
+        public string ObituaryImportFolder
+        {
+            get
+            {
+                return ((string)(this["ObituaryImportFolder"]));
             }
         }
     }
