@@ -5,6 +5,7 @@ cd "$(dirname "$0")/.."
 bash scripts/install.sh
 dotnet build tests/ImportApp.Tests/ImportApp.Tests.csproj -c Release -nologo -v q
 dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
+dotnet build src/TraueranzeigenImporter/TraueranzeigenImporter.csproj -c Release -nologo -v q
 bash scripts/services.sh start
 trap 'bash scripts/services.sh stop' EXIT
 export MONO_IOMAP=all
