@@ -13,8 +13,10 @@ namespace ImportApp.Global_Classes
     /// </summary>
     class ObituaryImporter
     {
-        public string extractZipFolder = @"C:\Temp\import\";
-        private string zipBackupFolder = @"C:\Temp\import\backup\";
+        // The import folder (C:\Temp\import\ at first) is a setting, ending in a separator;
+        // the backup folder lies in it.
+        public string extractZipFolder = Properties.Settings.Default.ObituaryImportFolder;
+        private string zipBackupFolder = Properties.Settings.Default.ObituaryImportFolder + @"backup\";
         public string xmlFileName = "";
         int reporterID = 1;
         string standardPortraitFotoPath = "http://mediaserver.example/standard/portrait.jpg";
