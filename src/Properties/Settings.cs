@@ -313,5 +313,15 @@ namespace ImportApp.Properties
                 this["ImportApp_OCR_WEBSERVICE_OCRWebService"] = value;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("/tmp/import/")]
+        public string ObituaryImportFolder
+        {
+            get
+            {
+                return ((string)(this["ObituaryImportFolder"]));
+            }
+        }
     }
 }
