@@ -5,7 +5,6 @@ using System.Net;
 using System.Windows.Forms;
 using DRAROVIO.Anzeigen.DataLayer;
 using ImportApp.DRAROVIO.Anzeigen.Business;
-using ImportApp.DRAROVIO.Anzeigen.Business.Adapter;
 using ImportApp.DRAROVIO.Anzeigen.Business.Controller;
 using ImportApp.DRAROVIO.Anzeigen.Business.Interfaces;
 using UglyToad.PdfPig.Content;
@@ -138,29 +137,45 @@ namespace ImportApp.Tests
         }
 
         [Fact]
-        public void RegionTagAdapter_SetsTheBookingAreaOfTheZipCodes_AndKeepsItWithoutAMatch()
+        public void Start_WithReviewedAds_TakesTheRegionOfTheZipCode_WritesTheXml2File_AndImportsIt()
         {
-            string assets = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "assets");
-            string file = Path.Combine(assets, "9609RegionTag.csv");
-            Directory.CreateDirectory(assets);
-            File.WriteAllLines(file, new[] { "DUI;47051;47053", "MOER;47441" });
+            // The data folder as the main window passes it, ending with a separator: the XML2 file
+            // is written into it, named after the delivery's XML file.
+            string folder = NewFolder(9608) + "/";
+            string regions = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "assets", "9608RegionTag.csv");
             try
             {
-                var ads = new[] { Ad("47053,47441", ""), Ad("12345", "ALT"), Ad("", "ALT") };
-                var adapted = new RegionTagToZipCodeAdapter(Config(9609, 1), ads).adapt();
+                Directory.CreateDirectory(Path.GetDirectoryName(regions));
+                File.WriteAllLines(regions, new[] { "DUI;47051;47053", "MOER;47441" });
+                LHConfig lh = Config(9608, 1);
+                File.WriteAllText(Path.Combine(folder, "lieferung.xml"), "<lieferung/>");
+                WritePdf(folder, "ad9608");
+                var ad = new BOTraueranzeige(1, lh) { source = "Testzeitung", extid = "AD9608" + Run, image = "ad9608.pdf", od_base_date_published = "20261210" };
+                ad._mMensch.FirstName = "Karl";
+                ad._mMensch.LastName = "Muster";
+                ad._mMensch.DeathZip = "47053";
 
-                Assert.Equal(new[] { "DUI,MOER", "ALT", "ALT" }, Array.ConvertAll(adapted, a => ((BOTraueranzeige)a).od_base_booking_area));
+                AnswerQuestions(() => new PortalImportController(lh, folder, new IAnzeige[] { ad }).Start());
+
+                Assert.Contains(">DUI<", File.ReadAllText(Path.Combine(folder, "lieferung_xml2.xml")));
+                var module = GlobalHelper.Webservice.getAdByOrderNo("AD9608" + Run, 9608).module;
+                Assert.Contains("DUI", GlobalHelper.Webservice.getGraveByID(module.graveID).grave.regionTag);
             }
             finally
             {
-                File.Delete(file);
-                TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = @p0", 9609);
+                File.Delete(regions);
+                CleanUp(9608, folder);
             }
         }
 
         // helpers ------------------------------------------------------------------------------
 
         private static void Import(string folder, LHConfig lh)
+        {
+            AnswerQuestions(() => new PortalImportController(folder, lh).Start());
+        }
+
+        private static void AnswerQuestions(Action import)
         {
             // Every question the import asks is answered with its first button (OK or Yes), as
             // the user goes on with the import.
@@ -173,7 +188,7 @@ namespace ImportApp.Tests
             timer.Start();
             try
             {
-                new PortalImportController(folder, lh).Start();
+                import();
             }
             finally
             {
@@ -221,11 +236,14 @@ namespace ImportApp.Tests
             File.WriteAllText(Path.Combine(folder, "ads_xml2.xml"),
                 "<classifieds xmlns=\"http://www.portal.example/iff\" version=\"1.0\" customer=\"Test\">" + string.Join("", classifieds) + "</classifieds>");
             foreach (string name in classifieds.Select(c => c.Split(new[] { "<image>", ".eps</image>" }, StringSplitOptions.None)[1]))
-            {
-                var builder = new PdfDocumentBuilder();
-                builder.AddPage(PageSize.A6).AddText("Anzeige " + name, 12, new PdfPoint(20, 200), builder.AddStandard14Font(Standard14Font.Helvetica));
-                File.WriteAllBytes(Path.Combine(folder, name + ".pdf"), builder.Build());
-            }
+                WritePdf(folder, name);
+        }
+
+        private static void WritePdf(string folder, string name)
+        {
+            var builder = new PdfDocumentBuilder();
+            builder.AddPage(PageSize.A6).AddText("Anzeige " + name, 12, new PdfPoint(20, 200), builder.AddStandard14Font(Standard14Font.Helvetica));
+            File.WriteAllBytes(Path.Combine(folder, name + ".pdf"), builder.Build());
         }
 
         // The account folder of the SFTP server that scripts/services.sh starts (sshd on port 2255).
@@ -235,13 +253,6 @@ namespace ImportApp.Tests
         {
             byte[] key = Convert.FromBase64String(File.ReadAllText("/tmp/importapp-services/sshd/host_key.pub").Split(' ')[1]);
             return "ssh-ed25519 255 " + BitConverter.ToString(System.Security.Cryptography.MD5.Create().ComputeHash(key)).Replace('-', ':').ToLowerInvariant();
-        }
-
-        private static IAnzeige Ad(string zip, string area)
-        {
-            var ad = new BOTraueranzeige(1, null) { od_base_booking_area = area };
-            ad._mMensch.DeathZip = zip;
-            return ad;
         }
 
         private static void AssertJpeg(string url)
