@@ -406,7 +406,7 @@ namespace DRAROVIO.Anzeigen.Views
         {
             try
             {
-                webBrowser1.Url = null;
+                webBrowser1.Url = new Uri("about:blank"); // .NET reads null as about:blank; Mono throws on null and would skip the rest of the reset
                 this.tbx_Vorname.Text = "";
                 this.tbx_Nachname.Text = "";
                 this.tbx_Geborene.Text = "";
@@ -1011,13 +1011,13 @@ namespace DRAROVIO.Anzeigen.Views
                             loopAnzeige._mMensch.DeathCity = _mAngezeigteTraueranzeige._mMensch.DeathCity;
                             loopAnzeige._mMensch.MaidenName = _mAngezeigteTraueranzeige._mMensch.MaidenName;
                         }
-                        else if (loopAnzeige._mMensch.DayOfBirth != null && loopAnzeige._mMensch.DayOfBirth.Equals(default(DateTime)) && loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfDeath.CompareTo(loopAnzeige._mMensch.DayOfDeath) == 0)
+                        else if (loopAnzeige._mMensch.DayOfBirth != null && loopAnzeige._mMensch.DayOfBirth.Equals(default(DateTime)) && loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfDeath.CompareTo(_mAngezeigteTraueranzeige._mMensch.DayOfDeath) == 0)
                         {
                             loopAnzeige._mMensch.DayOfBirth = _mAngezeigteTraueranzeige._mMensch.DayOfBirth;
                             loopAnzeige._mMensch.DeathCity = _mAngezeigteTraueranzeige._mMensch.DeathCity;
                             loopAnzeige._mMensch.MaidenName = _mAngezeigteTraueranzeige._mMensch.MaidenName;
                         }
-                        else if (loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfDeath.Equals(default(DateTime)) && loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfBirth.CompareTo(loopAnzeige._mMensch.DayOfBirth) == 0)
+                        else if (loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfDeath.Equals(default(DateTime)) && loopAnzeige._mMensch.DayOfDeath != null && loopAnzeige._mMensch.DayOfBirth.CompareTo(_mAngezeigteTraueranzeige._mMensch.DayOfBirth) == 0)
                         {
                             loopAnzeige._mMensch.DayOfDeath = _mAngezeigteTraueranzeige._mMensch.DayOfDeath;
                             loopAnzeige._mMensch.DeathCity = _mAngezeigteTraueranzeige._mMensch.DeathCity;
