@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
-# Starts (start) or stops (stop) the services the program and the tests use, all on 127.0.0.1:
-# MariaDB with the import database db/schema.sql;
-# PortalSites (stubs/PortalSites), the stand-in for the portals' web live servers, on port 8736.
-# PortalStandIn (stubs/PortalStandIn), the stand-in for the portal's SOAP web services, on port 8731;
-# an SMTP listener (aiosmtpd, 2525, mails into
+# Starts (start) or stops (stop) the services the program and the tests use, all on 127.0.0.1,
+# with their logs and pid files in $RUN: MariaDB with the import database db/schema.sql;
+# PortalSites (stubs/PortalSites), the stand-in for the portals' web live servers, on port 8736;
+# PortalStandIn (stubs/PortalStandIn), the stand-in for the portal's SOAP web services, on port 8731
+# (uploaded files in $RUN/portal-files); an SMTP listener (aiosmtpd, 2525, mails into
 # $RUN/mail), an FTP server (pyftpdlib, 2121, user importer/importer, root $RUN/ftp) and an SFTP
 # server (sshd, 2255, user appserver/appserver as in the SftpPassword setting, writable folder
 # $RUN/sftp, host key $RUN/sshd/host_key) for the outside hosts the program mails and uploads to;
@@ -25,56 +25,6 @@ SQL
   mysql -u root db_anzeigenimporter < db/schema.sql
 }
 
-SITES_DIR="${TMPDIR:-/tmp}/importapp-portal-sites"
-
-start_portal_sites() {
-  if [ -f "$SITES_DIR/pid" ] && kill -0 "$(cat "$SITES_DIR/pid")" 2>/dev/null; then
-    return
-  fi
-  mkdir -p "$SITES_DIR"
-  nohup /usr/bin/python3 stubs/PortalSites/portal_sites.py 8736 API_KEY_PLACEHOLDER >"$SITES_DIR/log" 2>&1 &
-  echo $! >"$SITES_DIR/pid"
-  for _ in $(seq 1 20); do
-    (exec 3<>/dev/tcp/127.0.0.1/8736) 2>/dev/null && return
-    sleep 0.5
-  done
-  echo "PortalSites did not start, see $SITES_DIR/log" >&2
-  return 1
-}
-
-stop_portal_sites() {
-  if [ -f "$SITES_DIR/pid" ]; then
-    kill "$(cat "$SITES_DIR/pid")" 2>/dev/null || true
-    rm -f "$SITES_DIR/pid"
-  fi
-}
-
-STANDIN_DIR="${TMPDIR:-/tmp}/importapp-portal-standin"
-STANDIN_EXE=stubs/PortalStandIn/bin/Release/net48/PortalStandIn.exe
-
-start_portal_standin() {
-  if [ -f "$STANDIN_DIR/pid" ] && kill -0 "$(cat "$STANDIN_DIR/pid")" 2>/dev/null; then
-    return
-  fi
-  [ -f "$STANDIN_EXE" ] || dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
-  mkdir -p "$STANDIN_DIR/files"
-  nohup mono "$STANDIN_EXE" stubs/PortalStandIn/seed.xml 8731 "$STANDIN_DIR/files" >"$STANDIN_DIR/log" 2>&1 &
-  echo $! >"$STANDIN_DIR/pid"
-  for _ in $(seq 1 60); do
-    (exec 3<>/dev/tcp/127.0.0.1/8731) 2>/dev/null && return
-    sleep 0.5
-  done
-  echo "PortalStandIn did not start, see $STANDIN_DIR/log" >&2
-  return 1
-}
-
-stop_portal_standin() {
-  if [ -f "$STANDIN_DIR/pid" ]; then
-    kill "$(cat "$STANDIN_DIR/pid")" 2>/dev/null || true
-    rm -f "$STANDIN_DIR/pid"
-  fi
-}
-
 RUN=/tmp/importapp-services
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 
@@ -83,8 +33,23 @@ start_daemon() { # name port command...
   listening "$port" && return 0
   setsid nohup "$@" >"$RUN/$name.log" 2>&1 </dev/null &
   echo $! >"$RUN/$name.pid"
-  for _ in $(seq 50); do listening "$port" && return 0; sleep 0.1; done
+  for _ in $(seq 300); do listening "$port" && return 0; sleep 0.1; done
   echo "$name did not start: $(cat "$RUN/$name.log")" >&2; return 1
+}
+
+start_portal_sites() {
+  start_daemon portal-sites 8736 /usr/bin/python3 stubs/PortalSites/portal_sites.py 8736 API_KEY_PLACEHOLDER
+}
+
+start_portal_standin() {
+  local exe=stubs/PortalStandIn/bin/Release/net48/PortalStandIn.exe
+  [ -f "$exe" ] || dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
+  mkdir -p "$RUN/portal-files"
+  start_daemon portal-standin 8731 mono "$exe" stubs/PortalStandIn/seed.xml 8731 "$RUN/portal-files"
+}
+
+start_ocr_standin() {
+  start_daemon ocr-standin 8732 /usr/bin/python3 stubs/OcrStandIn/ocr_standin.py 8732
 }
 
 start_smtp() {
@@ -119,51 +84,24 @@ CFG
 }
 
 stop_daemons() {
-  for name in smtp ftp sshd; do
+  for name in portal-sites portal-standin ocr-standin smtp ftp sshd; do
     [ -f "$RUN/$name.pid" ] && kill "$(cat "$RUN/$name.pid")" 2>/dev/null || true
     rm -f "$RUN/$name.pid"
   done
 }
 
-OCR_DIR="${TMPDIR:-/tmp}/importapp-ocr-standin"
-
-start_ocr_standin() {
-  if [ -f "$OCR_DIR/pid" ] && kill -0 "$(cat "$OCR_DIR/pid")" 2>/dev/null; then
-    return
-  fi
-  mkdir -p "$OCR_DIR"
-  nohup /usr/bin/python3 stubs/OcrStandIn/ocr_standin.py 8732 >"$OCR_DIR/log" 2>&1 &
-  echo $! >"$OCR_DIR/pid"
-  for _ in $(seq 1 60); do
-    (exec 3<>/dev/tcp/127.0.0.1/8732) 2>/dev/null && return
-    sleep 0.5
-  done
-  echo "OcrStandIn did not start, see $OCR_DIR/log" >&2
-  return 1
-}
-
-stop_ocr_standin() {
-  if [ -f "$OCR_DIR/pid" ]; then
-    kill "$(cat "$OCR_DIR/pid")" 2>/dev/null || true
-    rm -f "$OCR_DIR/pid"
-  fi
-}
-
 case "${1:-start}" in
   start)
     start_mariadb
+    mkdir -p "$RUN"
     start_portal_sites
     start_portal_standin
-    mkdir -p "$RUN"
+    start_ocr_standin
     start_smtp
     start_ftp
     start_sshd
-    start_ocr_standin
     ;;
   stop)
-    stop_portal_sites
-    stop_portal_standin
     stop_daemons
-    stop_ocr_standin
     ;;
 esac
