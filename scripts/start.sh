@@ -16,6 +16,8 @@ cd bin/Release/net48
 # The download folder is kept in c:\dontDelete\start.conf, which MONO_IOMAP maps to c:/dontDelete/start.conf
 # under the program folder; that folder must exist.
 mkdir -p c:/dontDelete
+# Mono's file dialogs fail when the user has no Desktop folder.
+mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all LANG=de_DE.UTF-8
 if [ -n "${DISPLAY:-}" ]; then
   exec mono ImportApp.exe

@@ -8,6 +8,8 @@ dotnet build stubs/PortalStandIn/PortalStandIn.csproj -c Release -nologo -v q
 dotnet build src/TraueranzeigenImporter/TraueranzeigenImporter.csproj -c Release -nologo -v q
 bash scripts/services.sh start
 trap 'bash scripts/services.sh stop' EXIT
+# Mono's file dialogs fail when the user has no Desktop folder.
+mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all
 XUNIT="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 TESTS=tests/ImportApp.Tests/bin/Release/net48/ImportApp.Tests.dll
