@@ -14,8 +14,10 @@ mysql -u root db_anzeigenimporter < db/sample_data.sql
 mkdir -p /tmp/importapp-services/ftp/lh83 /tmp/importapp-services/ftp/lh230
 cd bin/Release/net48
 # The download folder is kept in c:\dontDelete\start.conf, which MONO_IOMAP maps to c:/dontDelete/start.conf
-# under the program folder; that folder must exist.
+# under the program folder when writing and reading; that folder must exist. File.Exists takes the
+# name as it stands, so a link of that name lets ReadConf find a folder saved in an earlier run.
 mkdir -p c:/dontDelete
+if [ -f c:/dontDelete/start.conf ]; then ln -sfn c:/dontDelete/start.conf 'c:\dontDelete\start.conf'; fi
 # Mono's file dialogs fail when the user has no Desktop folder.
 mkdir -p "$HOME/Desktop"
 export MONO_IOMAP=all LANG=de_DE.UTF-8
