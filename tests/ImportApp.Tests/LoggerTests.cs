@@ -34,6 +34,7 @@ namespace ImportApp.Tests
         public void LogDebugMsg_GoesToTheDebugLogAndNotTheErrorLog()
         {
             string marker = Guid.NewGuid().ToString();
+            IFLogger.SetLHConfig(null);
             IFLogger.logDebugMsg("Debug " + marker);
 
             Assert.Contains(File.ReadAllLines(IFLogger.getLogFilePath("DebugLog", DateTime.Now)), l => l.EndsWith("| LH - | Debug " + marker));
