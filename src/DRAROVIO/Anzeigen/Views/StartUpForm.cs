@@ -102,6 +102,8 @@ namespace DRAROVIO.Anzeigen.Views
         public StartUpForm(ArrayList aryConfigs)
         {
             InitializeComponent();
+            // Mono lays a tool strip text box out 0 pixels wide; the designer's width of 50 is kept here.
+            toolStripTextBoxFilterLhId.TextBox.MinimumSize = new System.Drawing.Size(50, 0);
             // Must be exactly "true", case-sensitive; any other value removes the Prominente menu
             // entry for this session.
             if (ImportApp.Properties.Settings.Default.ShowProminent != "true")
@@ -1006,8 +1008,12 @@ namespace DRAROVIO.Anzeigen.Views
 
             // Only values starting with "http" (and so also https) are opened; anything else is
             // ignored.
+            // On Linux, Mono's Process.Start(url) reaches no browser: xdg-open opens the URL.
             if (lhConfig.PortalUrl.StartsWith("http"))
-                Process.Start(lhConfig.PortalUrl);
+                if (Environment.OSVersion.Platform == PlatformID.Unix)
+                    Process.Start("xdg-open", lhConfig.PortalUrl);
+                else
+                    Process.Start(lhConfig.PortalUrl);
         }
 
         private void FilterLhList(int anzeigenTyp, int licenceHolderId)
