@@ -21,4 +21,4 @@ VALUES
   (902, 'Glückwunschzeitung', 4, 'GWZ', 0, 1,
    'http://127.0.0.1:8731/ULWebservice_Portal.asmx', 'http://127.0.0.1:8731/ULWebservice_Mem.asmx', 'http://127.0.0.1:8731/UploadObituary.asmx',
    'ftp://0.0.0.0', 21, 'MCkYT4u2h+o=', 'MCkYT4u2h+o=', '902', '', 1, '', 'http://127.0.0.1:8731/', '', '');
-INSERT IGNORE INTO tbl_importuser (iid, vUserName) VALUES (1, 'Erika Muster'), (2, 'Jonas Beispiel');
+REPLACE INTO tbl_importuser (iid, vUserName) VALUES (1, 'Erika Muster'), (2, 'Jonas Beispiel');

@@ -19,7 +19,7 @@ CREATE TABLE IF NOT EXISTS tbl_config (
   vWSMemUrl VARCHAR(255) NOT NULL DEFAULT '',
   vWSObituaryUrl VARCHAR(255) NOT NULL DEFAULT '',
   bHasPdfFiles TINYINT(1) NOT NULL DEFAULT 0,
-  iOwnerID INT NOT NULL DEFAULT 0,
+  iOwnerID INT NOT NULL DEFAULT -1, -- -1: none set; the import takes the portal's standard grave owner
   vIpAddress VARCHAR(255) NOT NULL DEFAULT 'ftp://0.0.0.0',
   iPort INT NOT NULL DEFAULT 21,
   vFtpUser VARCHAR(255) NOT NULL DEFAULT '',

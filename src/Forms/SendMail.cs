@@ -49,7 +49,8 @@ namespace ImportApp.Forms
 
         private void button1_Click(object sender, EventArgs e)
         {
-            MailManager.SendSupportMail(LHConfig.EmptyPackageMailRecipients, _licenceHolder.email, tbx_Subject.Text, tbx_Body.Text);
+            // MailManager turns only "\r\n" into line breaks; the text box's are "\n" under Mono.
+            MailManager.SendSupportMail(LHConfig.EmptyPackageMailRecipients, _licenceHolder.email, tbx_Subject.Text, string.Join("\r\n", tbx_Body.Lines));
             MessageBox.Show("Die Mail wurde gesendet.");
             this.Close();
         }

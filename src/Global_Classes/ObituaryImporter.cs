@@ -163,7 +163,7 @@ namespace ImportApp.Global_Classes
         /// Method to imports the obituarys from the xml file
         /// </summary>
         /// <param name="xmlFileName"></param>
-        private void ImportObituarys(string xmlFileName)
+        internal void ImportObituarys(string xmlFileName)
         {
             XmlDocument xDoc = new XmlDocument();
             // Relies on importZipFile having run first on this instance; it sets both the folder
@@ -309,7 +309,7 @@ namespace ImportApp.Global_Classes
                         obiID = 0; //because every single aneige has his own image
                         // od_lfd is parsed here as the module order; a missing or non-numeric
                         // value throws and stops the import.
-                        AddTabModule(graveID, obiID, int.Parse(od_lfd), reporterID, tabID);
+                        AddTabModule(graveID, obiID, int.Parse(od_lfd), reporterID, tabID, UpLoadImage(image, graveID, lh.id));
                     }
                 }
             }
@@ -536,7 +536,8 @@ namespace ImportApp.Global_Classes
         /// <param name="orderID"></param>
         /// <param name="userID"></param>
         /// <param name="tabID"></param>
-        private void AddTabModule(int graveID, int obiID, int orderID, int userID,int tabID)
+        /// <param name="imagePath">the notice image's address on the media server</param>
+        private void AddTabModule(int graveID, int obiID, int orderID, int userID,int tabID, string imagePath)
         {
             Webservice_IF_Portal.TabModule tabModule = new Webservice_IF_Portal.TabModule();
             tabModule.graveID = graveID;
@@ -547,6 +548,7 @@ namespace ImportApp.Global_Classes
             tabModule.title = "Traueranzeige";
             tabModule.userID = userID;
             tabModule.visible = true;
+            tabModule.obiImageFullRes = imagePath;
             GlobalHelper.Webservice.addTextTabModule(tabModule);
         }
 

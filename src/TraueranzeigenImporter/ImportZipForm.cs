@@ -5,8 +5,8 @@ using ImportApp.Global_Classes;
 namespace TraueranzeigenImporter
 {
     /// <summary>
-    /// Form that imports a ZIP of death notices and then opens one review window per notice listed
-    /// in the manifest.
+    /// Form that imports a ZIP of death notices, opens one review window per notice listed in the
+    /// manifest and then brings the notices into the portal.
     /// </summary>
     public class ImportZipForm : Form
     {
@@ -129,7 +129,7 @@ namespace TraueranzeigenImporter
 
         /// <summary>
         /// Loads the manifest from the extract folder, builds an ObituaryEntry for each entry node,
-        /// and shows each one for review.
+        /// shows each one for review, then imports them.
         /// </summary>
         private void ValidateObituaryEntries()
         {
@@ -237,6 +237,9 @@ namespace TraueranzeigenImporter
                     validationForm.ShowDialog();
                 }
 
+            // Once every entry is validated, the same importer that unpacked the ZIP brings its
+            // notices into the portal.
+            _obi.ImportObituarys(_obi.xmlFileName);
         }
     }
 }

@@ -169,7 +169,8 @@ static class Program
             case "getPaymentItemsByGraveID": return R(Arr("payments", All("Payment").Where(e => Int(e, "graveID") == i("graveID"))));
             case "updatePaymentItem": return Bool(Replace("Payment", p("payment")));
             case "sendSearchAgentForLicenceHolder": return Get("LicenceHolder", lh) == null ? Error("no licence holder " + lh) : Bool(true);
-            case "getTranslation": return Translation(s("key"), lh, s("culture"));
+            // No culture given: the standard culture de-DE, as the importer itself takes then.
+            case "getTranslation": return Translation(s("key"), lh, s("culture") == "" ? "de-DE" : s("culture"));
             case "addTranslation":
                 Store.Remove(Translation(s("key"), lh, s("culture")));
                 return Bool(Add("Translation", new XElement(T + "Translation", new XElement(T + "id", 0), op.Elements())) > 0);

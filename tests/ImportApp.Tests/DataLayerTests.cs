@@ -15,7 +15,8 @@ namespace ImportApp.Tests
 
         public void Dispose()
         {
-            TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = @p0", LH);
+            TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = @p0; DELETE FROM tbl_abrechnungen WHERE iLicenceHolderID = @p0;"
+                + " DELETE FROM tbl_statistics WHERE iLicenceHolderID = @p0; DELETE FROM tbl_log WHERE iLicenceHolderID = @p0", LH);
         }
 
         private static LHConfig ReadConfig(int id) =>
@@ -100,10 +101,19 @@ namespace ImportApp.Tests
         [Fact]
         public void GetImportUser_ListsTheNamesInIdOrder()
         {
-            TestDb.Execute("DELETE FROM tbl_importuser");
-            TestDb.Execute("INSERT INTO tbl_importuser (iid, vUserName) VALUES (2, 'Zweite'), (1, 'Erste')");
+            // The users there (the start's sample users among them) are put back afterwards.
+            TestDb.Execute("CREATE TABLE IF NOT EXISTS tbl_importuser_saved AS SELECT * FROM tbl_importuser");
+            try
+            {
+                TestDb.Execute("DELETE FROM tbl_importuser");
+                TestDb.Execute("INSERT INTO tbl_importuser (iid, vUserName) VALUES (2, 'Zweite'), (1, 'Erste')");
 
-            Assert.Equal(new ArrayList { "Erste", "Zweite" }, new DBConnection().GetImportUser());
+                Assert.Equal(new ArrayList { "Erste", "Zweite" }, new DBConnection().GetImportUser());
+            }
+            finally
+            {
+                TestDb.Execute("DELETE FROM tbl_importuser; INSERT INTO tbl_importuser SELECT * FROM tbl_importuser_saved; DROP TABLE tbl_importuser_saved");
+            }
         }
 
         [Fact]

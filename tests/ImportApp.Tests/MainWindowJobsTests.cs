@@ -21,6 +21,8 @@ namespace ImportApp.Tests
     /// </summary>
     public class MainWindowJobsTests
     {
+        private const string MailFolder = "/tmp/importapp-services/mail/new";
+
         private static LHConfig Config(int lhId, string columns, params object[] values)
         {
             TestDb.InsertConfig(lhId, "Hauptfensterverlag" + lhId, 1, columns, values);
@@ -32,6 +34,7 @@ namespace ImportApp.Tests
         {
             TestPortal.Store("<LicenceHolder xmlns='http://tempuri.org/'><id>9150</id><email>portal9150@verlag.example</email>"
                 + "<portalName>Gedenkportal 9150</portalName></LicenceHolder>");
+            string[] before = Directory.GetFiles(MailFolder);
             try
             {
                 var window = new SendMail { LHConfig = Config(9150, "vWSPortalUrl, vEmptyPackageMailRecipients",
@@ -41,14 +44,17 @@ namespace ImportApp.Tests
 
                 string mail = null;
                 for (int i = 0; i < 50 && mail == null; i++, Thread.Sleep(100))
-                    mail = Directory.GetFiles("/tmp/importapp-services/mail/new").Select(File.ReadAllText).FirstOrDefault(m => m.Contains("Gedenkportal 9150: kein Anzeigenpaket"));
+                    mail = Directory.GetFiles(MailFolder).Except(before).Select(File.ReadAllText).FirstOrDefault(m => m.Contains("Gedenkportal 9150: kein Anzeigenpaket"));
                 Assert.NotNull(mail);
                 Assert.Contains("From: portal9150@verlag.example", mail);
                 Assert.Contains("To: leer9150@verlag.example, satz9150@verlag.example", mail);
+                Assert.Contains("Herren,<br /><br />", mail);
             }
             finally
             {
                 TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = @p0", 9150);
+                foreach (string file in Directory.GetFiles(MailFolder).Except(before))
+                    File.Delete(file);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
@@ -14,11 +15,13 @@ namespace ImportApp.Tests
 {
     public class ObituaryZipImportTests
     {
-        const string Manifest = "<?xml version=\"1.0\" encoding=\"utf-8\"?><classifieds>"
-            + "<classified><source>Testzeitung</source><image>9901.eps</image><extid>9901</extid>"
-            + "<attribute key=\"od_deceased_firstname\">Anna</attribute><attribute key=\"od_deceased_lastname\">Muster</attribute>"
-            + "<attribute key=\"od_deceased_birthday\">01.02.1930</attribute><attribute key=\"od_lfd\">7</attribute></classified>"
-            + "<classified><image>9902.eps</image><attribute key=\"od_deceased_firstname\">Karl</attribute></classified></classifieds>";
+        // The stand-in keeps its graves while it runs, so each run uses new names.
+        static readonly string Run = DateTime.Now.ToString("HHmmssfff");
+
+        static string Entry(string image, string firstName, string lastName, string birthday, string lfd) =>
+            "<classified><source>Testzeitung</source><image>" + image + "</image><extid>" + lfd + "</extid>"
+            + "<attribute key=\"od_deceased_firstname\">" + firstName + "</attribute><attribute key=\"od_deceased_lastname\">" + lastName + "</attribute>"
+            + "<attribute key=\"od_deceased_birthday\">" + birthday + "</attribute><attribute key=\"od_lfd\">" + lfd + "</attribute></classified>";
 
         static string MakeZip(string name, params string[] nameAndText)
         {
@@ -81,9 +84,11 @@ namespace ImportApp.Tests
         }
 
         [Fact]
-        public void ChoosingAZip_BacksItUpAndUnpacksIt_AndValidationShowsEachManifestEntry()
+        public void ChoosingAZip_UnpacksIt_ValidationShowsEachEntry_AndImportsEachNoticeIntoThePortal()
         {
-            string zip = MakeZip("ta9901.zip", "manifest.xml", Manifest, "9901.pdf", "%PDF-1.4");
+            string manifest = "<?xml version=\"1.0\" encoding=\"utf-8\"?><classifieds>"
+                + Entry("9901.eps", "Anna", "Muster" + Run, "19300201", "7") + Entry("9902.eps", "Karl", "Beispiel" + Run, "", "8") + "</classifieds>";
+            string zip = MakeZip("ta9901.zip", "manifest.xml", manifest, "9901.pdf", "%PDF-1.4", "9901.eps", "Bild Anna", "9902.eps", "Bild Karl");
             var shown = new List<ValidateObituaryForm>();
             using (var form = OpenZipInWindow(zip))
             {
@@ -99,10 +104,19 @@ namespace ImportApp.Tests
 
             Assert.Equal(2, shown.Count);
             ObituaryEntry anna = shown[0].ObituaryEntryObject;
-            Assert.Equal(new[] { "Testzeitung", "9901", "Anna", "Muster", "01.02.1930", "7" },
+            Assert.Equal(new[] { "Testzeitung", "7", "Anna", "Muster" + Run, "19300201", "7" },
                 new[] { anna.source, anna.extid, anna.od_deceased_firstname, anna.od_deceased_lastname, anna.od_deceased_birthday, anna.od_lfd });
             Assert.Equal("%PDF-1.4", File.ReadAllText(shown[0].StrPDFFilePath));
             Assert.Equal("Karl", shown[1].ObituaryEntryObject.od_deceased_firstname);
+
+            foreach (string[] person in new[] { new[] { "Anna", "Muster" + Run }, new[] { "Karl", "Beispiel" + Run } })
+            {
+                var grave = GlobalHelper.Webservice.detailSearch(person[0], person[1], "", "", 0, 0, 10).graves.Single();
+                var tabs = GlobalHelper.Webservice.getTabItemsByGraveID(grave.id).tabs;
+                Assert.Equal(new[] { "Traueranzeigen", "Über" }, tabs.Select(t => t.title));
+                var notice = GlobalHelper.Webservice.getTabModulesByTabID(tabs[0].id).modules.Single();
+                Assert.Equal("Bild " + person[0], new WebClient().DownloadString(notice.obiImageFullRes));
+            }
         }
 
         [Fact]

@@ -48,6 +48,8 @@ namespace ImportApp.Tests
                 var module = GlobalHelper.Webservice.getAdByOrderNo("AD" + lhId + Run, lhId).module;
                 Assert.NotNull(module);
                 Assert.Contains(firstName, GlobalHelper.Webservice.getGraveByID(module.graveID).grave.firstName);
+                // No owner set for the holder (the schema's default): the portal's standard grave owner.
+                Assert.Equal(1, lh.OwnerID);
                 Assert.Equal(5, GlobalHelper.MemWebservice.getTabItemsByGraveID(module.graveID).tabs.Length);
                 AssertJpeg(module.obiImageThumb);
                 AssertJpeg(module.obiImageFullRes);
@@ -203,9 +205,9 @@ namespace ImportApp.Tests
                 + "<standardTemplateID>1</standardTemplateID><standardGraveOwnerID>1</standardGraveOwnerID><stdPortrait>portrait.jpg</stdPortrait>"
                 + "<siteType><id>1</id></siteType><standardCultureKey>de-DE</standardCultureKey></LicenceHolder>");
             var settings = ImportApp.Properties.Settings.Default;
-            TestDb.InsertConfig(lhId, "Importverlag" + lhId, typ, "vWSPortalUrl, vWSMemUrl, vWSObituaryUrl, iOwnerID" + extraColumns,
+            TestDb.InsertConfig(lhId, "Importverlag" + lhId, typ, "vWSPortalUrl, vWSMemUrl, vWSObituaryUrl" + extraColumns,
                 new object[] { settings.ImportApp_Webservice_IF_Portal_ULWebservice_Portal, settings.ImportApp_Webservice_NorveTia_ULWebservice_Mem,
-                settings.ImportApp_WSMediaserver_UploadObituary, 1 }.Concat(extraValues).ToArray());
+                settings.ImportApp_WSMediaserver_UploadObituary }.Concat(extraValues).ToArray());
             return new DBConnection().GetConfigs().Cast<LHConfig>().Single(c => c.ID == lhId);
         }
 
@@ -265,6 +267,7 @@ namespace ImportApp.Tests
         {
             TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = @p0", lhId);
             TestDb.Execute("DELETE FROM tbl_abrechnungen WHERE iLicenceHolderID = @p0", lhId);
+            TestDb.Execute("DELETE FROM tbl_statistics WHERE iLicenceHolderID = @p0", lhId);
             Directory.Delete(folder, true);
         }
     }

@@ -1,12 +1,16 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DRAROVIO.Anzeigen.Business.Globales;
 using DRAROVIO.Anzeigen.DataLayer;
 using ImportApp.DRAROVIO.Anzeigen.Business;
 using ImportApp.DRAROVIO.Anzeigen.Business.Extensions;
 using ImportApp.DRAROVIO.Anzeigen.Business.Globales;
+using ImportApp.DRAROVIO.Anzeigen.Views;
 using ImportApp.Forms;
 using ImportApp.Properties;
 using Xunit;
@@ -68,6 +72,47 @@ namespace ImportApp.Tests
                 Assert.Equal(saved, ((LHConfig)LHManager.aryConfigs[0]).Instructions);
                 var shown = new RichTextBox { Rtf = saved.DecodeRtfInstructions() };
                 Assert.Equal(@"Traueranzeigen C:\Daten pruefen", shown.Text.TrimEnd('\n'));
+            }
+            finally
+            {
+                TestDb.Execute("DELETE FROM tbl_config WHERE iLhID = @p0", LH);
+            }
+        }
+
+        [Fact]
+        public void FtpEinstellungen_ShowsThePasswords_OnlyAfterTheRightPassword_AndTheWindowGoesOn()
+        {
+            string stored = new SecurityManager(Settings.Default.FtpCryptKey, Settings.Default.FtpCryptIV).encryptData("verlag-ftp");
+            TestDb.InsertConfig(LH, "Passwortverlag", 1, "vFtpUser, vFtpPass", stored, stored);
+            try
+            {
+                var window = new FtpEinstellungen();
+                window.createElements(new ArrayList(new DBConnection().GetConfigs().Cast<LHConfig>().Where(c => c.ID == LH).ToList()), Path.GetTempPath());
+                window.Show();
+                var show = window.Controls.OfType<Button>().Single(b => b.Text == "Passwörter anzeigen");
+                var entered = new List<string>();
+                var typer = new Timer { Interval = 100 };
+                typer.Tick += (s, e) =>
+                {
+                    foreach (Form prompt in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        var box = prompt.Controls.OfType<TextBox>().Single();
+                        box.Text = entered.Count == 0 ? "falsch" : "PASSWORD_PLACEHOLDER";
+                        entered.Add(box.Text);
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { new KeyPressEventArgs('\r') });
+                    }
+                };
+                typer.Start();
+                show.PerformClick();
+                typer.Stop();
+
+                Assert.Equal(new[] { "falsch", "PASSWORD_PLACEHOLDER" }, entered);
+                var password = (TextBox)window.Controls.Find("tb_pass_PASSWORTVERLAG", true).Single();
+                Assert.False(password.UseSystemPasswordChar);
+                Assert.Equal("verlag-ftp", password.Text);
+                show.PerformClick();
+                Assert.True(password.UseSystemPasswordChar);
+                window.Close();
             }
             finally
             {

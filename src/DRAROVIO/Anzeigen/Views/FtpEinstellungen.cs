@@ -307,7 +307,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
                 {
                     foreach (TextBox tb in passtb)
                         tb.UseSystemPasswordChar = false;
-                    ((TextBox)sender).Parent.Dispose();
+                    // Closed, not disposed: Mono's modal loop never returns from a dialog disposed here.
+                    ((Form)((TextBox)sender).Parent).Close();
                 }
             }
         }
