@@ -15,5 +15,10 @@ namespace org.pdfbox.pdmodel
         {
             return new PDDocument { Document = PdfDocument.Open(System.IO.File.ReadAllBytes(filename)) };
         }
+
+        public void close()
+        {
+            Document.Dispose();
+        }
     }
 }

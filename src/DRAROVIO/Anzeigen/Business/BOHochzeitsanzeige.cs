@@ -105,9 +105,15 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         private static string parseUsingPDFBox(string filename)
         {
             PDDocument doc = PDDocument.load(filename);
-
-            PDFTextStripper stripper = new PDFTextStripper();
-            return stripper.getText(doc);
+            try
+            {
+                PDFTextStripper stripper = new PDFTextStripper();
+                return stripper.getText(doc);
+            }
+            finally
+            {
+                doc.close();
+            }
         }
         /// <summary>
         /// Same record layout as the jubilee notice, but with partner names, birth names and the
