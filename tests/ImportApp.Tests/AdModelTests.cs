@@ -44,6 +44,19 @@ namespace ImportApp.Tests
 
                 Assert.Equal(Born, ta._mMensch.DayOfBirth);
                 Assert.Equal(Died, ta._mMensch.DayOfDeath);
+
+                // Notices that write the markers out.
+                builder = new PdfDocumentBuilder();
+                page = builder.AddPage(PageSize.A4);
+                font = builder.AddStandard14Font(Standard14Font.Helvetica);
+                page.AddText("geboren am 12.03.1940", 12, new PdfPoint(50, 680), font);
+                page.AddText("gestorben am 05.11.2020", 12, new PdfPoint(50, 660), font);
+                File.WriteAllBytes(pdf, builder.Build());
+                ta = new BOTraueranzeige(2, lh);
+                ta.StrPDFFilePath = pdf;
+
+                Assert.Equal(Born, ta._mMensch.DayOfBirth);
+                Assert.Equal(Died, ta._mMensch.DayOfDeath);
             }
             finally
             {

@@ -275,9 +275,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             try
             {
                 int indexOfStern = -1;
-                // The patterns are tried in this order and the first hit wins. "geboren" is a
-                // prefix of "geboren am", so the last entry can never match on its own.
-                string[] strPattern = { "*", "geboren", "geboren am" }; 
+                int patternLength = 0;
+                // The patterns are tried in this order and the first hit wins. "geboren am" is
+                // tried before its prefix "geboren", so the longer marker is matched whole.
+                string[] strPattern = { "*", "geboren am", "geboren" }; 
                 foreach(string pattern in strPattern)
                 {
                     // IndexOf(string) without a StringComparison is culture-sensitive, and the
@@ -286,6 +287,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     if (pdftext.IndexOf(pattern) != -1)
                     {
                         indexOfStern = pdftext.IndexOf(pattern);
+                        patternLength = pattern.Length;
                         break;
                     }
                 }
@@ -307,11 +309,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     // 1940", the year starts at offset 10, so 14 characters are taken.
                     string substr2 = pdftext.Substring(indexOfStern, index2);
 
-                    // Substring(1) drops only one character, which is enough for the one-character
-                    // marker "*". For "geboren" the remaining letters stay in the text and
-                    // TryParse then fails, so MaxValue is stored. Spaces are removed so "12. 03.
-                    // 1940" parses as "12.03.1940" under the current culture.
-                    string neuesStrDatum = substr2.Substring(1).Replace(" ", "");
+                    // The whole matched marker is dropped, so no marker letters stay in the text.
+                    // Spaces are removed so "12. 03. 1940" parses as "12.03.1940" under the
+                    // current culture.
+                    string neuesStrDatum = substr2.Substring(patternLength).Replace(" ", "");
                     DateTime dtIn;
                     bool IsConvertible = DateTime.TryParse(neuesStrDatum, out dtIn);
                     if (!IsConvertible)
@@ -337,14 +338,16 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             try
             {
                 int indexOfStern = -1;
-                // "gestorben" comes before "gestorben am" and covers it, so the longer pattern is
-                // never what decides the match.
-                string[] strPattern = { "†", "gestorben", "gestorben am" };
+                int patternLength = 0;
+                // "gestorben am" comes before its prefix "gestorben", so the longer marker is
+                // matched whole.
+                string[] strPattern = { "†", "gestorben am", "gestorben" };
                 foreach (string pattern in strPattern)
                 {
                     if (pdftext.IndexOf(pattern) != -1)
                     {
                         indexOfStern = pdftext.IndexOf(pattern);
+                        patternLength = pattern.Length;
                         break;
                     }
                 }
@@ -359,10 +362,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     int index2 = mc[0].Index + 4;
                     string substr2 = pdftext.Substring(indexOfStern, index2);
 
-                    // As with the birth date, dropping one character only fits the
-                    // single-character marker "†". Text found after "gestorben" does not parse and
-                    // becomes MaxValue.
-                    string neuesStrDatum = substr2.Substring(1).Replace(" ", "");
+                    // As with the birth date, the whole matched marker is dropped before
+                    // parsing.
+                    string neuesStrDatum = substr2.Substring(patternLength).Replace(" ", "");
                     DateTime dtIn;
                     bool IsConvertible = DateTime.TryParse(neuesStrDatum, out dtIn);
                     if (!IsConvertible)
@@ -385,11 +387,17 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
         private static string ParseUsingPdfBox(string filename)
         {
-            // The PDDocument is never closed here, so the file handle stays open until it is
-            // collected.
+            // The PDDocument is closed once the text has been read.
             PDDocument document = PDDocument.load(filename);
-            PDFTextStripper stripper = new PDFTextStripper();
-            return stripper.getText(document);
+            try
+            {
+                PDFTextStripper stripper = new PDFTextStripper();
+                return stripper.getText(document);
+            }
+            finally
+            {
+                document.close();
+            }
         }
 
         /// <summary>
@@ -534,9 +542,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         }
 
         /// <summary>
-        /// Returns yyyyMMdd when the hour is 0, otherwise yyyyMMddHHmm. Example: 10 Dec 2011 14:05
-        /// gives "201112101405", while 10 Dec 2011 00:30 gives "20111210", so the minutes are
-        /// dropped. Years with fewer than four digits produce "NULL".
+        /// Returns yyyyMMdd when the time is exactly midnight, otherwise yyyyMMddHHmm. Example: 10
+        /// Dec 2011 14:05 gives "201112101405", and 10 Dec 2011 00:30 gives "201112100030".
+        /// Years with fewer than four digits produce "NULL".
         /// </summary>
         private string formatDateTimeForXML2(DateTime dtInput)
         {
@@ -562,8 +570,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 if (strTempDay.Length == 1)
                     strTempDay = "0" + strTempDay;
 
-                if (tempHour == 0)
-                    return strTempYear + strTempMonth + strTempDay;
+                if (tempHour == 0 && tempMinute == 0)
+                    return formatDateForXML2(dtInput);
                 if (strTempHour.Length == 1)
                     strTempHour = "0" + strTempHour;
                 if (strTempMinute.Length == 1)
