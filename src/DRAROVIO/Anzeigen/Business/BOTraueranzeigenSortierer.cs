@@ -82,6 +82,14 @@ namespace DRAROVIO.Anzeigen.Business
                             {
                                 mVs.DatumGeboren = mTA._mMensch.DayOfBirth;
                                 mVs.DatumGestorben = mTA._mMensch.DayOfDeath;
+                                foreach (BOTraueranzeige mUnz in _aryUnzugeordneteTraueranzeigen.ToArray())
+                                {
+                                    if (mUnz._mMensch.gibVollenNamenDesLebewesens().Equals(mVs.FullName))
+                                    {
+                                        mVs.ZugeordneteTraueranzeigen.Add(mUnz);
+                                        _aryUnzugeordneteTraueranzeigen.Remove(mUnz);
+                                    }
+                                }
                             }
 
                             if (bHasAlreadyDeklaration)
@@ -99,8 +107,8 @@ namespace DRAROVIO.Anzeigen.Business
                             else
                             {
                                 // Notices with no dates whose person has no dated notice yet are
-                                // set aside. They are available through UngenaueAnzeigen and are
-                                // not attached.
+                                // set aside. They stay in UngenaueAnzeigen unless a later dated
+                                // notice for the person attaches them.
                                 _aryUnzugeordneteTraueranzeigen.Add(mTA);
                             }
                         }
