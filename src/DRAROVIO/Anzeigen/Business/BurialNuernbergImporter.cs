@@ -44,10 +44,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             {
                 XmlDocument doc = new XmlDocument();
                 doc.Load(burialXmlFile);
-                // Index 1 takes the second top-level node, on the assumption that node 0 is the
-                // XML declaration. A file without a declaration would make this index the wrong
-                // node or go out of range.
-                XmlNode jobsNode = doc.ChildNodes[1];
+                // Takes the root element, whether or not an XML declaration or comments come
+                // before it.
+                XmlNode jobsNode = doc.DocumentElement;
 
                 foreach (XmlNode node in jobsNode.ChildNodes)
                 {
