@@ -106,6 +106,29 @@ namespace ImportApp.Tests
         }
 
         [Fact]
+        public void Import_EndsWhenTheUserKeepsTheJpgFilesOfTheFolder()
+        {
+            string folder = NewFolder(9609);
+            try
+            {
+                LHConfig lh = Config(9609, 1);
+                WriteXml2(folder, Classified("AD9609" + Run, "ad9609", Deceased("Hans")));
+                File.WriteAllText(Path.Combine(folder, "alt.jpg"), "");
+
+                // The first question asks to delete the folder's JPG files, "or else the program ends
+                // here": cancelled, it is the only question.
+                Assert.Equal(1, AnswerQuestions(() => new PortalImportController(folder, lh).Start(), 0));
+
+                Assert.True(File.Exists(Path.Combine(folder, "alt.jpg")));
+                Assert.Null(GlobalHelper.Webservice.getAdByOrderNo("AD9609" + Run, 9609).module);
+            }
+            finally
+            {
+                CleanUp(9609, folder);
+            }
+        }
+
+        [Fact]
         public void Import_WithSftpTransfer_UploadsTheAdsImagesAndTheScaledPortraitToTheSftpServer()
         {
             string folder = NewFolder(9607);
@@ -157,8 +180,12 @@ namespace ImportApp.Tests
                 ad._mMensch.LastName = "Muster";
                 ad._mMensch.DeathZip = "47053";
 
-                AnswerQuestions(() => new PortalImportController(lh, folder, new IAnzeige[] { ad }).Start());
+                var controller = new PortalImportController(lh, folder, new IAnzeige[] { ad });
+                int finished = 0;
+                controller.AnzeigenImportiertEvent += (s, a) => finished++;
+                AnswerQuestions(controller.Start);
 
+                Assert.Equal(1, finished);
                 Assert.Contains(">DUI<", File.ReadAllText(Path.Combine(folder, "lieferung_xml2.xml")));
                 var module = GlobalHelper.Webservice.getAdByOrderNo("AD9608" + Run, 9608).module;
                 Assert.Contains("DUI", GlobalHelper.Webservice.getGraveByID(module.graveID).grave.regionTag);
@@ -177,15 +204,21 @@ namespace ImportApp.Tests
             AnswerQuestions(() => new PortalImportController(folder, lh).Start());
         }
 
-        private static void AnswerQuestions(Action import)
+        private static int AnswerQuestions(Action import, int cancelled = -1)
         {
             // Every question the import asks is answered with its first button (OK or Yes), as
-            // the user goes on with the import.
+            // the user goes on with the import; the question numbered cancelled (from 0) is cancelled.
+            int asked = 0;
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    box.Controls.OfType<Button>().First().PerformClick();
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
+                {
+                    if (asked++ == cancelled)
+                        box.DialogResult = DialogResult.Cancel;
+                    else
+                        box.Controls.OfType<Button>().First().PerformClick();
+                }
             };
             timer.Start();
             try
@@ -196,6 +229,7 @@ namespace ImportApp.Tests
             {
                 timer.Dispose();
             }
+            return asked;
         }
 
         /// <summary>The licence holder in the database and in the stand-in, its services the stand-in's.</summary>

@@ -38,6 +38,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
         /// </summary>
         private readonly bool _bWriteXml2 = true;
         private string _strPathToXml2;
+        private bool _bConversionAborted;
 
         public PortalImportController(LHConfig lhCon, string strDataFolder, IAnzeige[] aryAufbereiteteAnzeigen)
         {
@@ -139,13 +140,12 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
 
                 // The exchange file is named after the first XML file in the data folder and gets
                 // the suffix "_xml2.xml". For example, "ads.xml" becomes "ads_xml2.xml".
-                // Path.GetDirectoryName is applied to the folder path itself, so the file is
-                // written one level up, not inside the folder.
+                // The file is written inside the data folder.
                 if (Directory.GetFiles(_strDataFolder, "*.xml", SearchOption.TopDirectoryOnly).Length != 0)
                 {
                     var pathToXml = Directory.GetFiles(_strDataFolder, "*.xml", SearchOption.TopDirectoryOnly)[0];
                     var filnameXml = Path.GetFileNameWithoutExtension(pathToXml);
-                    xml2Path = Path.Combine(Path.GetDirectoryName(_strDataFolder), filnameXml + "_xml2.xml");
+                    xml2Path = Path.Combine(_strDataFolder, filnameXml + "_xml2.xml");
                 }
                 else
                 {
@@ -275,7 +275,12 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
 
                 var aryValidCE =
                     converter.convertXML2ToCEArrayList(_strPathToXml2, "http://www.portal.example/iff");
+                _bConversionAborted = false;
                 ConvertPDFToJpg(aryValidCE);
+                if (_bConversionAborted)
+                {
+                    return;
+                }
                 string strMsg =
                     "Alle Anzeigen-Bilder wurden erfolgreich konvertiert. Prüfung aller Daten auf Vollständigkeit starten?";
                 if (MessageBox.Show(strMsg, "Frage", MessageBoxButtons.OKCancel) == DialogResult.Cancel)
@@ -455,11 +460,6 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
                         dbLink = null;
                     }
                 }
-
-                if (AnzeigenImportiertEvent != null)
-                {
-                    AnzeigenImportiertEvent(this, new AnzeigenImportiertEventArgs());
-                }
             }
 
             catch (Exception ex)
@@ -530,8 +530,12 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
                             UploadFile(pdf_converter.FullJpeg, g, lhCon.ID, "", tabModuleCE.description);
                         tabModuleCE.fullAdText = ce.AdFullText;
                         // The booking area is appended to the existing region tag, not written
-                        // over it. Each update therefore adds the area again.
-                        tabModuleCE.regionTag += ce.BookingArea;
+                        // over it. It is appended only when the region tag does not contain it yet.
+                        if (string.IsNullOrEmpty(tabModuleCE.regionTag) ||
+                            !tabModuleCE.regionTag.Contains(ce.BookingArea ?? ""))
+                        {
+                            tabModuleCE.regionTag += ce.BookingArea;
+                        }
                         tabModuleCE.lastChangeDate = DateTime.Now;
                         // A null response counts as failure and is logged. It does not stop the
                         // loop.
@@ -749,6 +753,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
                 else
                 {
                     IFLogger.logDebugMsg("Abbruch, da JPG Dateien gefunden wurden");
+                    _bConversionAborted = true;
                     return;
                 }
             }
