@@ -71,8 +71,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
                     foreach (XmlNode anzeige in ImportFile.ChildNodes)
                     {
-                        // An entry is created and added for every child of the root. Children that
-                        // are not "anzeige" therefore produce entries with no fields set.
+                        // An entry is added for every "anzeige" child of the root; other children
+                        // produce none.
                         Obituary entry = new Obituary();
                         if (anzeige.Name.ToLower() == "anzeige")
                         {
@@ -123,7 +123,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                         }
                                     }
                                 }
-                                if (node.Name.ToLower() == "et_anfang" && node.Name.ToLower() != "")
+                                if (node.Name.ToLower() == "et_anfang" && node.InnerText != "")
                                 {
                                     string datum = node.InnerText;
                                     // The date must be exactly "dd.MM.yyyy". For example,
@@ -146,8 +146,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                 }
 
                             }
+                            entry.xmlFile = file;
+                            obituaryList.Add(entry);
                         }
-                        obituaryList.Add(entry);
                     }
 
                 }
