@@ -24,6 +24,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             foreach (string file in files)
             {
+                if (String.Equals(Path.GetFileName(file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
                
                 // A file that fails to read or parse is logged and skipped, so one bad export
                 // never stops the rest of the batch.
@@ -58,14 +62,15 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     }
 
                     // Every field falls back to an empty string when its node or attribute is
-                    // missing. lastName and category are always empty, and xmlFile is never set
-                    // here.
+                    // missing. lastName and category are always empty, and xmlFile holds the
+                    // source file path.
                     Obituary o = new Obituary
                         {
                             firstName =
                                 GetAttributeValueFromXml(doc, "descendant::LinkedDocs/Motif/MotifHead/DocAttr",
                                                          "strKeyword"),
                             lastName = String.Empty,
+                            xmlFile = file,
                             partnerNo =
                                 GetAttributeValueFromXml(doc, "descendant::LinkedDocs/Motif/MotifHead/DocAttr/Advertiser/OrigId",
                                                          "strDocId"),
@@ -266,8 +271,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             // separator; without one, the file lands next to the folder instead of inside it.
             doc.Save(dataFolder + "organizedAds.xml");
 
-            // Source files are deleted only after the save succeeds. Because Convert never sets
-            // xmlFile, File.Exists receives null here and returns false.
+            // Source files are deleted only after the save succeeds. Convert sets xmlFile to
+            // the path each ad was read from.
             foreach (Obituary o in adList)
             {
                 if (File.Exists(o.xmlFile))
