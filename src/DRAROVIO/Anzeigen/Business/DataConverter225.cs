@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Security;
 using System.Xml;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
@@ -233,20 +234,20 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             foreach (Obituary obi in adList)
             {
-                // Values are concatenated without escaping, except for fullText. A '&' or '<' in a
-                // name, id or title makes LoadXml below throw, and then no file is written at all.
+                // Values from the input files are escaped; the fixed table values are concatenated
+                // as they are.
                 body = body + "\n<classified><source>" + obi.zeitungtitel + "</source>";
-                body = body + "\n\t<extid>" + obi.avmNr + "</extid>";
-                body = body + "\n\t<image>" + obi.pdf_path + "</image>";
+                body = body + "\n\t<extid>" + SecurityElement.Escape(obi.avmNr) + "</extid>";
+                body = body + "\n\t<image>" + SecurityElement.Escape(obi.pdf_path) + "</image>";
                 body = body + "\n\t<attribute key=\"od_base_rubrik\">" + obi.category + "</attribute>";
                 body = body + "\n\t<attribute key=\"od_base_date_published\">" + obi.issueDate + "</attribute>";
-                body = body + "\n\t<attribute key=\"od_deceased_firstname\">" + obi.firstName + "</attribute>";
+                body = body + "\n\t<attribute key=\"od_deceased_firstname\">" + SecurityElement.Escape(obi.firstName) + "</attribute>";
                 body = body + "\n\t<attribute key=\"od_deceased_lastname\">" + obi.lastName + "</attribute>";
                 body = body + "\n\t<attribute key=\"od_base_booking_area\">" + obi.bookingArea + "</attribute>";
                 // Region and booking area deliberately carry the same value.
                 body = body + "\n\t<attribute key=\"od_base_region\">" + obi.bookingArea + "</attribute>";
                 body = body + "\n\t<attribute key=\"od_base_customer_email\"></attribute>";
-                body = body + "\n\t<attribute key=\"od_base_partner_code\">" + obi.partnerNo + "</attribute>";
+                body = body + "\n\t<attribute key=\"od_base_partner_code\">" + SecurityElement.Escape(obi.partnerNo) + "</attribute>";
                 body = body + "\n\t<attribute key=\"od_deceased_birthday\"></attribute>";
                 body = body + "\n\t<attribute key=\"od_deceased_dayofdeath\"></attribute>";
                 body = body + "\n\t<attribute key=\"od_deceased_deathcity\"></attribute>";
