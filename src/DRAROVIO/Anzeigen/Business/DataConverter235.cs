@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
+using System.Security;
 using ImportApp.Global_Classes;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
@@ -125,41 +126,41 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             // The header attributes are fixed text and are the same for every export run.
             string headers = "<?xml version=\"1.0\" encoding=\"ISO-8859-1\" ?>\n" + "<classifieds creation=\"2011-01-11T01:25:29\" customer=\"Sample Publishing House\" version=\"1.1\" xsi:schemaLocation=\"http://www.markt.de/yaf/yaf.xsd\" xmlns=\"http://www.markt.de/yaf\" xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\">";
             string ads = "\n";
-            // Values are concatenated without escaping, so a name holding & or < makes LoadXml
-            // below throw, and the whole feed is lost.
+            // Values are escaped before concatenation, so a name holding & or < is written as
+            // text and LoadXml below can parse the feed.
             foreach (Obituary ad in adList)
             {
                 //Write Header
-                ads = ads + "\n" + "<classified><source>" + ad.zeitungtitel + "</source>";
+                ads = ads + "\n" + "<classified><source>" + SecurityElement.Escape(ad.zeitungtitel) + "</source>";
 
                 //Write ID
-                ads = ads + "\n" + "\t" + "<extid>" + ad.avmNr + "</extid>";
+                ads = ads + "\n" + "\t" + "<extid>" + SecurityElement.Escape(ad.avmNr) + "</extid>";
 
                 //Write Image
-                ads = ads + "\n" + "\t" + "<image>" + ad.pdf_path + "</image>";
-                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_rubrik\">" + ad.category + "</attribute>";
+                ads = ads + "\n" + "\t" + "<image>" + SecurityElement.Escape(ad.pdf_path) + "</image>";
+                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_rubrik\">" + SecurityElement.Escape(ad.category) + "</attribute>";
 
 
                 //Write Issuedate
-                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_date_published\">" + ad.issueDate + "</attribute>";
+                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_date_published\">" + SecurityElement.Escape(ad.issueDate) + "</attribute>";
 
                 //Write firstname
-                ads = ads + "\n" + "\t" + "<attribute key=\"od_deceased_firstname\">" + ad.firstName + "</attribute>";
+                ads = ads + "\n" + "\t" + "<attribute key=\"od_deceased_firstname\">" + SecurityElement.Escape(ad.firstName) + "</attribute>";
 
                 //Write lastname
-                ads = ads + "\n" + "\t" + "<attribute key=\"od_deceased_lastname\">" + ad.lastName + "</attribute>";
+                ads = ads + "\n" + "\t" + "<attribute key=\"od_deceased_lastname\">" + SecurityElement.Escape(ad.lastName) + "</attribute>";
 
                 //Write booking area
-                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_booking_area\">" + ad.bookingArea + "</attribute>";
+                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_booking_area\">" + SecurityElement.Escape(ad.bookingArea) + "</attribute>";
 
                 // The region gets the same value as the booking area.
-                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_region\">" + ad.bookingArea + "</attribute>";
+                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_region\">" + SecurityElement.Escape(ad.bookingArea) + "</attribute>";
 
                 //Write Email
                 ads += "\n" + "\t" + "<attribute key=\"od_base_customer_email\"></attribute>";
 
                 //Write Partnercode
-                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_partner_code\">" + ad.partnerNo + "</attribute>";
+                ads = ads + "\n" + "\t" + "<attribute key=\"od_base_partner_code\">" + SecurityElement.Escape(ad.partnerNo) + "</attribute>";
 
 
                 //Write Birthday
