@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -428,19 +429,19 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 DateTime.TryParse(obiObj.issueDate, out tmpDate);
 
                 body = body + "\n<classified><source>Flussland Kurier</source>";
-                body = body + "\n\t<extid>" + obiObj.avmNr + "</extid>";
-                body = body + "\n\t<image>" + obiObj.pdf_path + "</image>";
+                body = body + "\n\t<extid>" + SecurityElement.Escape(obiObj.avmNr) + "</extid>";
+                body = body + "\n\t<image>" + SecurityElement.Escape(obiObj.pdf_path) + "</image>";
                 body = body + "\n\t<attribute key=\"od_base_rubrik\">" + obiObj.category + "</attribute>";
                 // Datum ohne Bindestriche
                 body = body + "\n\t<attribute key=\"od_base_date_published\">" + tmpDate.ToString("yyyyMMdd") + "</attribute>";
-                body = body + "\n\t<attribute key=\"od_deceased_firstname\">" + obiObj.firstName + "</attribute>";
+                body = body + "\n\t<attribute key=\"od_deceased_firstname\">" + SecurityElement.Escape(obiObj.firstName) + "</attribute>";
                 body = body + "\n\t<attribute key=\"od_deceased_lastname\">" + obiObj.lastName + "</attribute>";
                 // A '&' in the booking area is escaped as an entity, but in the full text it is
                 // replaced by the word "und".
                 body = body + "\n\t<attribute key=\"od_base_booking_area\">" + (obiObj.bookingArea.IndexOf("&") != -1 ? obiObj.bookingArea.Replace("&", "&amp;") : obiObj.bookingArea) + "</attribute>";
                 body = body + "\n\t<attribute key=\"od_base_customer_email\">" + obiObj.customerMail + "</attribute>";
-                body = body + "\n\t<attribute key=\"od_base_partner_code\">" + obiObj.customerNo + "</attribute>";
-                body = body + "\n\t<attribute key=\"od_base_fulltext\">" + (obiObj.fullText.IndexOf("&") != -1 ? obiObj.fullText.Replace("&", "und").Trim() : obiObj.fullText.Trim()) + "</attribute>";
+                body = body + "\n\t<attribute key=\"od_base_partner_code\">" + SecurityElement.Escape(obiObj.customerNo) + "</attribute>";
+                body = body + "\n\t<attribute key=\"od_base_fulltext\">" + SecurityElement.Escape(obiObj.fullText.IndexOf("&") != -1 ? obiObj.fullText.Replace("&", "und").Trim() : obiObj.fullText.Trim()) + "</attribute>";
                 body = body + "\n\t<attribute key=\"od_base_premium\">" + obiObj.isPremium.ToString() + "</attribute>";
                 body = body + "\n</classified>";
             }
