@@ -587,18 +587,17 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 DateTime.TryParse(obi.issueDate, out dt);
 
                 middleOfFile += "\n" + @"<classified><source>Beispiel-Tageblatt</source>";
-                middleOfFile += "\n\t" + String.Format("<extid>{0}</extid>", obi.avmNr);
-                middleOfFile += "\n\t" + String.Format("<image>{0}</image>", obi.pdf_path);
+                middleOfFile += "\n\t" + String.Format("<extid>{0}</extid>", System.Security.SecurityElement.Escape(obi.avmNr));
+                middleOfFile += "\n\t" + String.Format("<image>{0}</image>", System.Security.SecurityElement.Escape(obi.pdf_path));
                 middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_rubrik\">{0}</attribute>", obi.category);
                 middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_date_published\">{0}</attribute>", dt.ToString("yyyyMMdd"));
-                middleOfFile += "\n\t" + String.Format("<attribute key=\"od_deceased_firstname\">{0}</attribute>", obi.firstName);
-                middleOfFile += "\n\t" + String.Format("<attribute key=\"od_deceased_lastname\">{0}</attribute>", obi.lastName);
+                middleOfFile += "\n\t" + String.Format("<attribute key=\"od_deceased_firstname\">{0}</attribute>", System.Security.SecurityElement.Escape(obi.firstName));
+                middleOfFile += "\n\t" + String.Format("<attribute key=\"od_deceased_lastname\">{0}</attribute>", System.Security.SecurityElement.Escape(obi.lastName));
                 // The booking area is only escaped when it contains "&"; the names and the other
-                // fields are inserted as they are, so a "<" or "&" there makes LoadXml below
-                // throw.
+                // fields are escaped before they are inserted.
                 middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_booking_area\">{0}</attribute>", (obi.bookingArea.IndexOf("&", StringComparison.OrdinalIgnoreCase) != -1 ? GlobalHelper.ReplaceXmlSpacialCharacter(obi.bookingArea) : obi.bookingArea));
-                middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_customer_email\">{0}</attribute>", obi.customerMail);
-                middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_partner_code\">{0}</attribute>", obi.customerNo);
+                middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_customer_email\">{0}</attribute>", System.Security.SecurityElement.Escape(obi.customerMail));
+                middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_partner_code\">{0}</attribute>", System.Security.SecurityElement.Escape(obi.customerNo));
                 // fullText must not be null, or Trim throws for the whole feed.
                 middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_fulltext\">{0}</attribute>", GlobalHelper.ReplaceXmlSpacialCharacter(obi.fullText.Trim()));
                 middleOfFile += "\n\t" + String.Format("<attribute key=\"od_base_premium\">{0}</attribute>", obi.isPremium.ToString());
