@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -127,10 +128,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
         private void checkXMLFiles(string _strDataFolder)
         {
-            string[] filesToCheck = Directory.GetFiles(_strDataFolder, "*.xml");
+            string[] filesToCheck = Directory.GetFiles(_strDataFolder, "*.xml").Where(x => !isNoticeOrFeedFile(x)).ToArray();
 
-            // Exactly one XML file is expected. Zero or several files abort the whole run with an
-            // exception before anything is imported.
+            // Exactly one delivery XML file is expected besides kept notice files and the feed.
+            // Zero or several files abort the whole run with an exception before anything is
+            // imported.
             if (filesToCheck != null && filesToCheck.Length == 1)
             {
                 StreamReader reader;
@@ -220,6 +222,13 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             {
                 throw new Exception("MSK_TRAU hat sein Datenformat geändert. ABBRUCH!");
             }
+        }
+
+        private bool isNoticeOrFeedFile(string xmlFile)
+        {
+            if (Path.GetFileName(xmlFile).Equals("organizedAds.xml", StringComparison.OrdinalIgnoreCase)) return true;
+            return Directory.GetFiles(Path.GetDirectoryName(xmlFile), Path.GetFileNameWithoutExtension(xmlFile) + ".*")
+                .Any(x => !x.EndsWith(".xml", StringComparison.OrdinalIgnoreCase));
         }
 
         private void checkUpdatedAnnounces(List<ObituaryST> tmpList, LHConfig lhCon, ArrayList adList, string strDataFolder)
@@ -541,8 +550,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
                     if (o.firstName != null)
                     {
-                        // Only " & " surrounded by spaces is escaped, and only in the first name
-                        // and booking area. Any other ampersand or angle bracket makes LoadXml
+                        // In the first name and booking area only " & " surrounded by spaces is
+                        // escaped. Any other ampersand or angle bracket there makes LoadXml
                         // below fail and aborts the feed.
                         classifieds += "\n\t<attribute key=\"od_deceased_firstname\">" +
                             (o.firstName.IndexOf(" & ") != -1 ? o.firstName.Replace(" & ", " &amp; ") : o.firstName) + "</attribute>";
@@ -550,17 +559,17 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
                     if (o.lastName != null)
                     {
-                        classifieds += "\n\t<attribute key=\"od_deceased_lastname\">" + o.lastName + "</attribute>";
+                        classifieds += "\n\t<attribute key=\"od_deceased_lastname\">" + SecurityElement.Escape(o.lastName) + "</attribute>";
                     }
 
                     if (o.birthName != null)
                     {
-                        classifieds += "\n\t<attribute key=\"od_deceased_birthName\">" + o.birthName + "</attribute>";
+                        classifieds += "\n\t<attribute key=\"od_deceased_birthName\">" + SecurityElement.Escape(o.birthName) + "</attribute>";
                     }
 
                     if (o.deathCity != null)
                     {
-                        classifieds += "\n\t<attribute key=\"od_deceased_deathcity\">" + o.deathCity + "</attribute>";
+                        classifieds += "\n\t<attribute key=\"od_deceased_deathcity\">" + SecurityElement.Escape(o.deathCity) + "</attribute>";
                     }
 
                     // Entfernen AMPS
