@@ -59,7 +59,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     XmlNode root = doc.ChildNodes[1];
                     string decName = string.Empty;
 
-                    // Every child of the root yields one Obituary entry, which is added to the
+                    // Every "anzeige" child of the root yields one Obituary entry, which is added to the
                     // list after the loop over its fields.
                     foreach (XmlNode node1 in root.ChildNodes)
                     {
@@ -77,7 +77,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                     // abandons the rest of the file.
                                     ad.avmNr = node4.Attributes["id"].Value;
                                 }
-                                if (node4.Name.ToLower() == "et_anfang" && node4.Name.ToLower() != "")
+                                if (node4.Name.ToLower() == "et_anfang" && node4.InnerText != "")
                                 {
                                     issueDate = node4.InnerText;
                                     // The date must be exactly dd.MM.yyyy, for example two-digit
@@ -126,8 +126,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         // The external id is built as number#editioncode#date, for example
                         // "4711#LHAL#" followed by the raw dd.MM.yyyy text. Any of the three parts
                         // may be empty, giving "##" separators with nothing between them.
-                        ad.avmNr = ad.avmNr + "#" + quelle + "#" + issueDate;
-                        adList.Add(ad);
+                        if (node1.Name.ToLower() == "anzeige")
+                        {
+                            ad.avmNr = ad.avmNr + "#" + quelle + "#" + issueDate;
+                            adList.Add(ad);
+                        }
                     }
                 }
                 catch(Exception e)
@@ -573,7 +576,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     // comma-separated list.
                     content += "\n\t<attribute key=\"od_base_region\">" + ad.bookingArea + "</attribute>";
                     content += "\n\t<attribute key=\"od_base_customer_email\"></attribute>";
-                    content += "\n\t<attribute key=\"od_base_partner_code\">" + ad.partnerNo + "</attribute>";
+                    content += "\n\t<attribute key=\"od_base_partner_code\">" + ad.customerNo + "</attribute>";
                     content += "\n\t<attribute key=\"od_deceased_birthday\"></attribute>";
                     content += "\n\t<attribute key=\"od_deceased_dayofdeath\"></attribute>";
                     content += "\n\t<attribute key=\"od_deceased_deathcity\"></attribute>";
