@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.IO;
+using System.Security;
 using ImportApp.Global_Classes;
 using ImportApp.Webservice_IF_Portal;
 
@@ -93,10 +94,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     }
                     else if (obi.readyForImport)
                     {
-                        // The duplicate check looks the order up by the PDF file name, not by
-                        // avmNr, and the ad is only queued when the portal returns no module for
-                        // it.
-                        if (GlobalHelper.Webservice.getAdByOrderNo(obi.pdf_path, _lhCon.ID).module == null)
+                        // The duplicate check looks the order up by avmNr, and the ad is only
+                        // queued when the portal returns no module for it.
+                        if (GlobalHelper.Webservice.getAdByOrderNo(obi.avmNr, _lhCon.ID).module == null)
                         {
                             adList.Add(obi);
                         }
@@ -302,8 +302,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         }
 
         /// <summary>
-        /// Builds the file by string concatenation, so field values are not escaped; an "&amp;" or
-        /// "&lt;" in a name makes LoadXml throw.
+        /// Builds the file by string concatenation, escaping each field value before it is
+        /// inserted.
         /// </summary>
         public void writeXml(List<ObituaryKoeln> adList, string _strDataFolder)
         {
@@ -320,27 +320,27 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             {
                 content += "<classified><source>Suedland Kurier</source>";
                 if (oKoeln.avmNr != null)
-                    content += "<extid>" + oKoeln.avmNr + "</extid>";
-                content += "<image>" + oKoeln.pdf_path + "</image>";
-                content += "<attribute key=\"od_base_date_published\">" + oKoeln.issueDate + "</attribute>";
+                    content += "<extid>" + SecurityElement.Escape(oKoeln.avmNr) + "</extid>";
+                content += "<image>" + SecurityElement.Escape(oKoeln.pdf_path) + "</image>";
+                content += "<attribute key=\"od_base_date_published\">" + SecurityElement.Escape(oKoeln.issueDate) + "</attribute>";
                 if (oKoeln.bookingArea != null)
-                    content += "<attribute key=\"od_base_booking_area\">" + oKoeln.bookingArea + "</attribute>";
+                    content += "<attribute key=\"od_base_booking_area\">" + SecurityElement.Escape(oKoeln.bookingArea) + "</attribute>";
                 if (oKoeln.firstName != null)
-                    content += "<attribute key=\"od_deceased_firstname\">" + oKoeln.firstName + "</attribute>";
+                    content += "<attribute key=\"od_deceased_firstname\">" + SecurityElement.Escape(oKoeln.firstName) + "</attribute>";
                 if (oKoeln.lastName != null)
-                    content += "<attribute key=\"od_deceased_lastname\">" + oKoeln.lastName + "</attribute>";
+                    content += "<attribute key=\"od_deceased_lastname\">" + SecurityElement.Escape(oKoeln.lastName) + "</attribute>";
                 if (oKoeln.maiden != null)
-                    content += "<attribute key=\"od_deceased_maiden\">" + oKoeln.maiden + "</attribute>";
+                    content += "<attribute key=\"od_deceased_maiden\">" + SecurityElement.Escape(oKoeln.maiden) + "</attribute>";
                 if (oKoeln.cityOfDeath != null)
-                    content += "<attribute key=\"od_deceased_deathcity\">" + oKoeln.cityOfDeath + "</attribute>";
+                    content += "<attribute key=\"od_deceased_deathcity\">" + SecurityElement.Escape(oKoeln.cityOfDeath) + "</attribute>";
                 if (oKoeln.dayofbirth != null)
-                    content += "<attribute key=\"od_base_deceased_dayofbirth\">" + oKoeln.dayofbirth + "</attribute>";
+                    content += "<attribute key=\"od_base_deceased_dayofbirth\">" + SecurityElement.Escape(oKoeln.dayofbirth) + "</attribute>";
                 if (oKoeln.dayofdeath != null)
-                    content += "<attribute key=\"od_base_deceased_dayofdeath\">" + oKoeln.dayofdeath + "</attribute>";
+                    content += "<attribute key=\"od_base_deceased_dayofdeath\">" + SecurityElement.Escape(oKoeln.dayofdeath) + "</attribute>";
                 if (oKoeln.customerMail != null)
-                    content += "<attribute key=\"od_base_customer_email\">" + oKoeln.customerMail + "</attribute>";
+                    content += "<attribute key=\"od_base_customer_email\">" + SecurityElement.Escape(oKoeln.customerMail) + "</attribute>";
                 if (oKoeln.customerNo != null)
-                    content += "<attribute key=\"od_base_customer_no\">" + oKoeln.customerNo + "</attribute>";
+                    content += "<attribute key=\"od_base_customer_no\">" + SecurityElement.Escape(oKoeln.customerNo) + "</attribute>";
 
                 content += "</classified>";
             }
