@@ -4,6 +4,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
 {
@@ -101,7 +102,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         }
                         else if (elem.Name == "ImageFiles") //Single Tag
                         {
-                            foreach (XElement file in elem.Nodes())
+                            foreach (XElement file in elem.Elements())
                             {
                                 if (file.Name == "PDF")
                                 {
@@ -152,18 +153,17 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 DateTime parsedDOD;
                 DateTime.TryParse(createAdContent.atr_dayofdeath, out parsedDOD);
 
-                // Values are concatenated without XML escaping; a name containing & or < makes
-                // LoadXml below throw and no file is written.
-                adContent += "\n<classified><source>" + createAdContent.atr_edition + "</source>"; //source
-                adContent += "\n\t<extid>" + createAdContent.extID + "</extid>"; //extid
-                adContent += "\n\t<image>" + createAdContent.pdf_path + "</image>"; //image
-                adContent += "\n\t<attribute key=\"od_base_rubrik\">" + createAdContent.zgw_type + "</attribute>";
+                // Text values are XML-escaped before they are concatenated.
+                adContent += "\n<classified><source>" + SecurityElement.Escape(createAdContent.atr_edition) + "</source>"; //source
+                adContent += "\n\t<extid>" + SecurityElement.Escape(createAdContent.extID) + "</extid>"; //extid
+                adContent += "\n\t<image>" + SecurityElement.Escape(createAdContent.pdf_path) + "</image>"; //image
+                adContent += "\n\t<attribute key=\"od_base_rubrik\">" + SecurityElement.Escape(createAdContent.zgw_type) + "</attribute>";
                 adContent += "\n\t<attribute key=\"od_base_date_published\">" + parsedIssDate.ToString("yyyyMMdd") + "</attribute>";
-                adContent += "\n\t<attribute key=\"od_deceased_firstname\">" + createAdContent.atr_firstName + "</attribute>";
-                adContent += "\n\t<attribute key=\"od_deceased_lastname\">" + createAdContent.atr_lastName + "</attribute>";
+                adContent += "\n\t<attribute key=\"od_deceased_firstname\">" + SecurityElement.Escape(createAdContent.atr_firstName) + "</attribute>";
+                adContent += "\n\t<attribute key=\"od_deceased_lastname\">" + SecurityElement.Escape(createAdContent.atr_lastName) + "</attribute>";
                 adContent += "\n\t<attribute key=\"od_deceased_dayofbirth\">" + parsedDOB.ToString("yyyyMMdd") + "</attribute>";
                 adContent += "\n\t<attribute key=\"od_deceased_dayofdeath\">" + parsedDOD.ToString("yyyyMMdd") + "</attribute>";
-                adContent += "\n\t<attribute key=\"od_base_booking_area\">" + createAdContent.zgw_mandant + "</attribute>";
+                adContent += "\n\t<attribute key=\"od_base_booking_area\">" + SecurityElement.Escape(createAdContent.zgw_mandant) + "</attribute>";
                 adContent += "\n\t<attribute key=\"od_base_customer_email\"></attribute>";
                 adContent += "\n\t<attribute key=\"od_base_partner_code\"></attribute>";
                 adContent += "\n\t<attribute key=\"od_base_fulltext\"></attribute>";
