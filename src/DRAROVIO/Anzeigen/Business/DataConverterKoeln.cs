@@ -125,16 +125,16 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             foreach (ObituaryKoeln oKoeln in adList)
             {
                 content += "<classified><source>Rheintal Tagesbote</source>";
-                content += "<extid>" + oKoeln.avmNr + "</extid>";
-                content += "<image>" + oKoeln.pdf_path + "</image>";
-                content += "<attribute key=\"od_base_rubrik\">" + oKoeln.category + "</attribute>";
-                content += "<attribute key=\"od_base_date_published\">" + oKoeln.issueDate + "</attribute>";
-                content += "<attribute key=\"od_deceased_firstname\">" + oKoeln.firstName + "</attribute>";
-                content += "<attribute key=\"od_deceased_lastname\">" + oKoeln.lastName + "</attribute>";
-                content += "<attribute key=\"od_base_rubrik\">" + oKoeln.category + "</attribute>";
-                content += "<attribute key=\"od_base_booking_area\">" + oKoeln.bookingArea + "</attribute>";
-                content += "<attribute key=\"od_base_customer_email\">" + oKoeln.customerMail + "</attribute>";
-                content += "<attribute key=\"od_base_partner_code\">" + oKoeln.customerNo + "</attribute>";
+                content += "<extid>" + System.Security.SecurityElement.Escape(oKoeln.avmNr) + "</extid>";
+                content += "<image>" + System.Security.SecurityElement.Escape(oKoeln.pdf_path) + "</image>";
+                content += "<attribute key=\"od_base_rubrik\">" + System.Security.SecurityElement.Escape(oKoeln.category) + "</attribute>";
+                content += "<attribute key=\"od_base_date_published\">" + System.Security.SecurityElement.Escape(oKoeln.issueDate) + "</attribute>";
+                content += "<attribute key=\"od_deceased_firstname\">" + System.Security.SecurityElement.Escape(oKoeln.firstName) + "</attribute>";
+                content += "<attribute key=\"od_deceased_lastname\">" + System.Security.SecurityElement.Escape(oKoeln.lastName) + "</attribute>";
+                content += "<attribute key=\"od_base_rubrik\">" + System.Security.SecurityElement.Escape(oKoeln.category) + "</attribute>";
+                content += "<attribute key=\"od_base_booking_area\">" + System.Security.SecurityElement.Escape(oKoeln.bookingArea) + "</attribute>";
+                content += "<attribute key=\"od_base_customer_email\">" + System.Security.SecurityElement.Escape(oKoeln.customerMail) + "</attribute>";
+                content += "<attribute key=\"od_base_partner_code\">" + System.Security.SecurityElement.Escape(oKoeln.customerNo) + "</attribute>";
 
 
                 content += "</classified>";
