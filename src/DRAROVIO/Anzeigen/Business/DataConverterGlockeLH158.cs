@@ -181,14 +181,14 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 foreach (ObituaryKoeln oKoeln in adList)
                 {
                     content += "<classified><source>Der Morgenbote</source>";
-                    content += "<extid>" + oKoeln.avmNr + "</extid>";
-                    content += "<image>" + oKoeln.pdf_path + "</image>";
-                    content += "<attribute key=\"od_base_rubrik\">" + oKoeln.category + "</attribute>";
-                    content += "<attribute key=\"od_base_date_published\">" + oKoeln.issueDate + "</attribute>";
+                    content += "<extid>" + System.Security.SecurityElement.Escape(oKoeln.avmNr) + "</extid>";
+                    content += "<image>" + System.Security.SecurityElement.Escape(oKoeln.pdf_path) + "</image>";
+                    content += "<attribute key=\"od_base_rubrik\">" + System.Security.SecurityElement.Escape(oKoeln.category) + "</attribute>";
+                    content += "<attribute key=\"od_base_date_published\">" + System.Security.SecurityElement.Escape(oKoeln.issueDate) + "</attribute>";
                     // The booking area is written only when set, which in the shown code happens
                     // only for configuration 159.
                     if (!String.IsNullOrEmpty(oKoeln.bookingArea))
-                        content += "<attribute key=\"od_base_booking_area\">" + oKoeln.bookingArea + "</attribute>";
+                        content += "<attribute key=\"od_base_booking_area\">" + System.Security.SecurityElement.Escape(oKoeln.bookingArea) + "</attribute>";
 
                     content += "</classified>";
                 }
