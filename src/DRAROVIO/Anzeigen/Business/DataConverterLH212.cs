@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Web;
 using System.Xml;
 using iTextSharp.text.pdf;
@@ -56,8 +57,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         foreach (XmlNode classified in classifieds.ChildNodes)
                         {
                             // An ad counts as complete only when it had a non-empty source. A
-                            // classified with no source element is not added, and its fields stay
-                            // on curObi and carry into the next classified.
+                            // classified with no source element is not added, and its fields are
+                            // discarded before the next classified.
                             anzeigeVorhanden = false;
                             foreach (XmlNode classifiedData in classified.ChildNodes)
                             {
@@ -234,6 +235,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                 //Anzeige komplett
                                 curObi = new Obituary212();
                             }
+                            else
+                            {
+                                curObi = new Obituary212();
+                            }
                         }
                     }
                     catch (Exception ex)
@@ -302,8 +307,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         }
 
         /// <summary>
-        /// The output is built by string concatenation without escaping. A value containing &amp;,
-        /// &lt; or &gt; makes LoadXml throw, and no output file is written for the whole batch. The
+        /// The output is built by string concatenation, with feed values escaped for XML. The
         /// creation timestamp in the header is fixed.
         /// </summary>
         public void writeXml(List<Obituary212> adList, string _strDataFolder)
@@ -315,11 +319,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 adString = adString + "<classified>" + "<source>" + ad.obiIssue + "</source>";
                 if (ad.imagePath != null)
                 {
-                    adString = adString + "<image>" + ad.imagePath  + "</image>";
+                    adString = adString + "<image>" + SecurityElement.Escape(ad.imagePath)  + "</image>";
                 }
                 if (ad.issueDate != null)
                 {
-                    adString = adString + "<attribute key=\"od_base_date_published\">" + ad.issueDate + "</attribute>";
+                    adString = adString + "<attribute key=\"od_base_date_published\">" + SecurityElement.Escape(ad.issueDate) + "</attribute>";
                 }
                 if (ad.regionShortTag != null)
                 {
@@ -328,7 +332,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
                 if (!string.IsNullOrEmpty(ad.partnerNo))
                 {
-                    adString = adString + "<attribute key=\"od_base_partner_code\">" + ad.partnerNo + "</attribute>";
+                    adString = adString + "<attribute key=\"od_base_partner_code\">" + SecurityElement.Escape(ad.partnerNo) + "</attribute>";
                 }
                 if (ad.obituaryTypeId != 0)
                 {
