@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Web;
 using System.Xml;
 using ImportApp.Properties;
@@ -61,7 +62,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         XmlDocument tempDoc = new XmlDocument();
                         string data = Path.Combine(_strDataFolder, file);
                         tempDoc.Load(data);
-                        XmlNode classifieds = tempDoc.ChildNodes[1];
+                        XmlNode classifieds = tempDoc.DocumentElement;
                         bool anzeigeVorhanden = false;
                         bool issueFalsch = false;
                         foreach (XmlNode classified in classifieds.ChildNodes)
@@ -185,33 +186,33 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 adString = adString + "<classified>";
                 if (ad.avmNr != null)
                 {
-                    adString = adString + "<extid>" + ad.avmNr + "</extid>";
+                    adString = adString + "<extid>" + SecurityElement.Escape(ad.avmNr) + "</extid>";
                 }
                 if (ad.firstName != null)
                 {
-                    adString = adString + "<attribute key=\"od_deceased_firstname\">" + ad.firstName + "</attribute>";
+                    adString = adString + "<attribute key=\"od_deceased_firstname\">" + SecurityElement.Escape(ad.firstName) + "</attribute>";
                 }
                 
                
                 if (ad.quelle != null)
                 {
-                    adString = adString + "<source>" + ad.quelle + "</source>";
+                    adString = adString + "<source>" + SecurityElement.Escape(ad.quelle) + "</source>";
                 }
                 if (ad.pdf_path != null)
                 {
-                    adString = adString + "<image>" + ad.pdf_path + "</image>";
+                    adString = adString + "<image>" + SecurityElement.Escape(ad.pdf_path) + "</image>";
                 }
                 if (ad.issueDate != null)
                 {
-                    adString = adString + "<attribute key=\"od_base_date_published\">" + ad.issueDate + "</attribute>";
+                    adString = adString + "<attribute key=\"od_base_date_published\">" + SecurityElement.Escape(ad.issueDate) + "</attribute>";
                 }
                 if (ad.bookingArea != null)
                 {
-                    adString = adString + "<attribute key=\"od_base_booking_area\">" + ad.bookingArea + "</attribute>";
+                    adString = adString + "<attribute key=\"od_base_booking_area\">" + SecurityElement.Escape(ad.bookingArea) + "</attribute>";
                 }
                 if (!string.IsNullOrEmpty(ad.partnerNo))
                 {
-                    adString = adString + "<attribute key=\"od_base_partner_code\">" + ad.partnerNo + "</attribute>";
+                    adString = adString + "<attribute key=\"od_base_partner_code\">" + SecurityElement.Escape(ad.partnerNo) + "</attribute>";
                 }
 
                 adString = adString + "</classified>";
