@@ -25,6 +25,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             foreach (string file in files)
             {
+                if (string.Equals(Path.GetFullPath(file), Path.GetFullPath(_strDataFolder + "organizedAds.xml"), StringComparison.OrdinalIgnoreCase))
+                    continue;
                 try
                 {
                     XmlDocument xmlDoc = new XmlDocument();
