@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Xml;
 using ImportApp.Global_Classes;
@@ -143,17 +144,17 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 // The parsed date goes unused here, because issueDate is written back exactly as
                 // it was read.
                 DateTime.TryParse(o.issueDate, out tParsedDate);
-                extern_body += "\n<classified>" + "<source>" + o.zeitungtitel + "</source>";
-                extern_body += "\n\t<extid>" + o.avmNr + "</extid>";
-                extern_body += "\n\t<image>" + o.pdf_path + "</image>";
-                extern_body += "\n\t<attribute key=\"od_base_rubrik\">" + o.category + "</attribute>";
-                extern_body += "\n\t<attribute key=\"od_base_date_published\">" + o.issueDate + "</attribute>";
+                extern_body += "\n<classified>" + "<source>" + SecurityElement.Escape(o.zeitungtitel) + "</source>";
+                extern_body += "\n\t<extid>" + SecurityElement.Escape(o.avmNr) + "</extid>";
+                extern_body += "\n\t<image>" + SecurityElement.Escape(o.pdf_path) + "</image>";
+                extern_body += "\n\t<attribute key=\"od_base_rubrik\">" + SecurityElement.Escape(o.category) + "</attribute>";
+                extern_body += "\n\t<attribute key=\"od_base_date_published\">" + SecurityElement.Escape(o.issueDate) + "</attribute>";
                 // bookingArea feeds both booking_area and region, and this converter never sets
                 // it, so both come out empty.
-                extern_body += "\n\t<attribute key=\"od_base_booking_area\">" + o.bookingArea + "</attribute>";
-                extern_body += "\n\t<attribute key=\"od_base_region\">" + o.bookingArea + "</attribute>";
-                extern_body += "\n\t<attribute key=\"od_base_customer_email\">" + o.customerMail + "</attribute>";
-                extern_body += "\n\t<attribute key=\"od_base_partner_code\">" + o.partnerNo + "</attribute>";
+                extern_body += "\n\t<attribute key=\"od_base_booking_area\">" + SecurityElement.Escape(o.bookingArea) + "</attribute>";
+                extern_body += "\n\t<attribute key=\"od_base_region\">" + SecurityElement.Escape(o.bookingArea) + "</attribute>";
+                extern_body += "\n\t<attribute key=\"od_base_customer_email\">" + SecurityElement.Escape(o.customerMail) + "</attribute>";
+                extern_body += "\n\t<attribute key=\"od_base_partner_code\">" + SecurityElement.Escape(o.partnerNo) + "</attribute>";
 
                 extern_body += "\n</classified>";
             }
