@@ -115,14 +115,16 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                     string ExtId = innerAdContent.Substring(pos1 + extId1.Length, pos2 - pos1 - extId1.Length);
                                     ExtId = ExtId.Trim();
 
-                                    // The first PDF whose name starts with the trimmed extid wins.
-                                    // For example, extid "4711" matches "4711_a.pdf" but also
+                                    // The first PDF whose name starts with the trimmed extid, followed
+                                    // by nothing or by a character that is not a letter or digit, wins.
+                                    // For example, extid "4711" matches "4711_a.pdf" but not
                                     // "47110.pdf". A node with no matching PDF is left out of the
                                     // feed.
                                     string[] pdfFiles = Directory.GetFiles(_strDataFolder, "*.pdf");
                                     foreach (string pdfFile in pdfFiles)
                                     {
-                                        if (Path.GetFileNameWithoutExtension(pdfFile).StartsWith(ExtId))
+                                        string pdfName = Path.GetFileNameWithoutExtension(pdfFile);
+                                        if (pdfName.StartsWith(ExtId) && (pdfName.Length == ExtId.Length || !char.IsLetterOrDigit(pdfName[ExtId.Length])))
                                         {
                                             ad_content += innerAdContent.Substring(0, pos1 + extId1.Length);
                                             ad_content += ExtId + @"</extid>
