@@ -25,11 +25,16 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
                 foreach (string file in Files)
                 {
+                    if (string.Equals(Path.GetFileName(file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
+                        continue;
+
                     try
                     {
-                        StreamReader fileStream = new StreamReader(file, System.Text.Encoding.Default);
-
-                        string fileText = fileStream.ReadToEnd();
+                        string fileText;
+                        using (StreamReader fileStream = new StreamReader(file, System.Text.Encoding.Default))
+                        {
+                            fileText = fileStream.ReadToEnd();
+                        }
 
                         // If a file has no classified element, IndexOf returns -1 and Substring
                         // throws. That file is logged and skipped.
