@@ -4,6 +4,7 @@ using System.IO;
 using ImportApp.Global_Classes;
 using ImportApp;
 using System.Xml;
+using System.Security;
 using ImportApp.Webservice_IF_Portal;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
@@ -111,7 +112,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         }
 
         /// <summary>
-        /// "Last, First" returns the part after the first comma. "w1 w2 w3" returns all words but
+        /// "Last, First" returns the part before the first comma. "w1 w2 w3" returns all words but
         /// the last, here "w1 w2". A single word is returned unchanged.
         /// </summary>
         private string GetLastName(string value)
@@ -120,7 +121,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             if(value.Contains(","))
             {
                 string[] values = value.Split(',');
-                lastName = values[1].Trim();
+                lastName = values[0].Trim();
                 return lastName;
             }
             else if(value.Contains(" "))
@@ -134,7 +135,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         }
 
         /// <summary>
-        /// Mirrors GetLastName. "Last, First" returns the part before the comma. "w1 w2 w3" returns
+        /// Mirrors GetLastName. "Last, First" returns the part after the comma. "w1 w2 w3" returns
         /// the final word "w3". A single word is returned unchanged, so it ends up as both first
         /// and last name.
         /// </summary>
@@ -144,7 +145,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             if (value.Contains(","))
             {
                 string[] values = value.Split(',');
-                firstName = values[0].Trim();
+                firstName = values[1].Trim();
                 return firstName;
             }
             else if (value.Contains(" "))
@@ -163,21 +164,17 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             foreach (ObituaryNuernberg ad in adList)
             {
                 content += "<classified><source>Koeln</source>";
-                content += "<extid>" + ad.avmNr + "</extid>";
-                content += "<image>" + ad.pdf_path + "</image>";
-                content += "<attribute key=\"od_base_date_published\">" + ad.issueDate + "</attribute>";
-                content += "<attribute key=\"od_deceased_firstname\">" + ad.firstName + "</attribute>";
-                content += "<attribute key=\"od_deceased_lastname\">" + ad.lastName + "</attribute>";
-                content += "<attribute key=\"od_base_booking_area\">" + ad.bookingArea + "</attribute>";
+                content += "<extid>" + SecurityElement.Escape(ad.avmNr) + "</extid>";
+                content += "<image>" + SecurityElement.Escape(ad.pdf_path) + "</image>";
+                content += "<attribute key=\"od_base_date_published\">" + SecurityElement.Escape(ad.issueDate) + "</attribute>";
+                content += "<attribute key=\"od_deceased_firstname\">" + SecurityElement.Escape(ad.firstName) + "</attribute>";
+                content += "<attribute key=\"od_deceased_lastname\">" + SecurityElement.Escape(ad.lastName) + "</attribute>";
+                content += "<attribute key=\"od_base_booking_area\">" + SecurityElement.Escape(ad.bookingArea) + "</attribute>";
                 content += "</classified>";
             }
             string xmlFooter = "</classifieds>";
 
             string xmlString = xmlHeader + content + xmlFooter;
-            // Ampersands are replaced with spaces so that LoadXml does not fail on bare "&" in the
-            // field values.
-            if (xmlString.Contains("&"))
-                xmlString = xmlString.Replace('&', ' ');
             XmlDocument xdoc = new XmlDocument();
             xdoc.LoadXml(xmlString);
             // The folder path must end with a separator, and an existing organizedAds.xml is
