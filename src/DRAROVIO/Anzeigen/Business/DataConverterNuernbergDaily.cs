@@ -101,7 +101,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             }
                             else if (insideNode.Name == CONST_GRAFIK && insideNode.Attributes["format"].Value == CONST_GRAFIK_JPG && inObi.pdf_path == null)
                             {
-                                inObi.pdf_path = insideNode.Attributes["format"].Value.Replace(CONST_GRAFIK_JPG, CONST_GRAFIK_PDF);
+                                inObi.pdf_path = insideNode.Attributes["address"].Value.Replace(CONST_GRAFIK_JPG, CONST_GRAFIK_PDF);
                             }
                             else if (insideNode.Name == CONST_ADTEXT)
                             {
@@ -267,13 +267,13 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             string tmpStr = "";
 
-            // With a comma, the part before it is the first name and the part after it the last
-            // name, e.g. "Anna, Huber" gives first "Anna", last "Huber". Any text after a second
+            // With a comma, the part before it is the last name and the part after it the first
+            // name, e.g. "Huber, Anna" gives last "Huber", first "Anna". Any text after a second
             // comma is dropped.
             if (value.Contains(","))
             {
                 var tmpArray = value.Split(new char[] { ',' });
-                tmpStr = tmpArray[1].Trim();
+                tmpStr = tmpArray[0].Trim();
                 return tmpStr;
             }
             else if (value.Contains(" "))
@@ -300,7 +300,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             if (value.Contains(","))
             {
                 var tmpArray = value.Split(new char[] { ',' });
-                tmpStr = tmpArray[0].Trim();
+                tmpStr = tmpArray[1].Trim();
                 return tmpStr;
             }
             else if (value.Contains(" "))
@@ -323,23 +323,23 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             string xml = "";
             foreach (var ad in adList)
             {
-                xml = xml + "<classified><source>" + ad.issue + "</source>";
-                xml = xml + "<extid>" + ad.avmNr + "</extid>";
-                xml = xml + "<image>" + ad.pdf_path + "</image>";
+                xml = xml + "<classified><source>" + CData(ad.issue) + "</source>";
+                xml = xml + "<extid>" + CData(ad.avmNr) + "</extid>";
+                xml = xml + "<image>" + CData(ad.pdf_path) + "</image>";
 
-                xml = xml + "<attribute key=\"od_base_date_published\">" + ad.issueDate + "</attribute>";
-                xml = xml + "<attribute key=\"od_deceased_firstname\">" + ad.firstName + "</attribute>";
-                xml = xml + "<attribute key=\"od_deceased_lastname\">" + ad.lastName + "</attribute>";
-                xml = xml + "<attribute key=\"od_base_booking_area\">" + ad.bookingArea + "</attribute>";
+                xml = xml + "<attribute key=\"od_base_date_published\">" + CData(ad.issueDate) + "</attribute>";
+                xml = xml + "<attribute key=\"od_deceased_firstname\">" + CData(ad.firstName) + "</attribute>";
+                xml = xml + "<attribute key=\"od_deceased_lastname\">" + CData(ad.lastName) + "</attribute>";
+                xml = xml + "<attribute key=\"od_base_booking_area\">" + CData(ad.bookingArea) + "</attribute>";
 
                 // The location is emitted only when a city is set and occurs in the notice text.
                 // Both city and adText must be non-null for this check.
                 if (ad.city != null && ad.adText.Contains(ad.city))
                 {
-                    xml = xml + "<attribute key=\"od_deceased_location\">" + ad.city + "</attribute>";
+                    xml = xml + "<attribute key=\"od_deceased_location\">" + CData(ad.city) + "</attribute>";
                 }
 
-                xml = xml + "<attribute key=\"od_base_fulltext\">" + ad.adText + "</attribute>";
+                xml = xml + "<attribute key=\"od_base_fulltext\">" + CData(ad.adText) + "</attribute>";
                 xml += "</classified>";
             }
 
@@ -357,6 +357,13 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             // The file name is appended with no separator, so _strDataFolder must already end with
             // a backslash.
             doc.Save(_strDataFolder + "organizedAds.xml");
+        }
+
+        private static string CData(string value)
+        {
+            if (value == null)
+                return null;
+            return "<![CDATA[" + value.Replace("]]>", "]]]]><![CDATA[>") + "]]>";
         }
     }
 
@@ -390,9 +397,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         Mygslprocess.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
 
                         proc = System.Diagnostics.Process.Start(Mygslprocess);
-                        // The wait is capped at 30 seconds per file. A process still running after
-                        // that is left alone and the next file starts.
-                        proc.WaitForExit(30000);
+                        // Each file is converted completely before the next one starts.
+                        proc.WaitForExit();
 
                     }
                 }
@@ -430,9 +436,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     ghostScriptInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
                     proc.StartInfo = ghostScriptInfo;
                     proc.Start();
-                    // Here the cap is 3 seconds per file, so a slow conversion may still be
-                    // writing when the loop moves on.
-                    proc.WaitForExit(3000);
+                    // Each PDF is written completely before the loop moves on.
+                    proc.WaitForExit();
 
                 }
             }
@@ -464,17 +469,21 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         {
                             if (tmpStr.Contains("%%BoundingBox: 0 0"))
                             {
-                                // The "(atend)" placeholder is replaced with 26 characters taken
-                                // from the last "%%BoundingBox: 0 0" line in the file. Files with
+                                // The "(atend)" placeholder is replaced with the whole last
+                                // "%%BoundingBox: 0 0" line in the file. Files with
                                 // "(atend)" but no such line are rewritten unchanged.
-                                tmpStr = tmpStr.Replace("%%BoundingBox: (atend)", tmpStr.Substring(tmpStr.LastIndexOf("%%BoundingBox: 0 0"), 26));
+                                int bbStart = tmpStr.LastIndexOf("%%BoundingBox: 0 0");
+                                int bbEnd = tmpStr.IndexOfAny(new char[] { '\r', '\n' }, bbStart);
+                                if (bbEnd < 0)
+                                    bbEnd = tmpStr.Length;
+                                tmpStr = tmpStr.Replace("%%BoundingBox: (atend)", tmpStr.Substring(bbStart, bbEnd - bbStart));
                             }
                             // The reader must be closed before the same file is reopened for
                             // writing.
                             sr.Close();
                             sr.Dispose();
 
-                            StreamWriter sw = new StreamWriter(item);
+                            StreamWriter sw = new StreamWriter(item, false, System.Text.Encoding.Default);
                             sw.Write(tmpStr);
                             sw.Flush();
                             sw.Close();
