@@ -687,8 +687,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         /////////////////////////////////////////////////////////////////////////////
         private void checkPDF(ObituaryST tmpObi, int p)
         {
-            // No warning is shown when the image path ends in "pdf". A null path throws here.
-            if (tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase)) return;
+            // No warning is shown when the image path ends in "pdf". A null path shows the warning.
+            if (tmpObi.pdf_path != null && tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase)) return;
 
             switch (p)
             {
@@ -727,21 +727,21 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 // published date is written as "00010101".
                 DateTime.TryParse(ad.issueDate, out issueDate);
 
-                body += "\n<classified><source>" + ad.zeitungtitel + "</source>";
-                body += "\n\t<extid>" + ad.avmNr + "</extid>";
-                body += "\n\t<image>" + ad.pdf_path + "</image>";
-                body += "\n\t<attribute key=\"od_base_rubrik\">" + ad.category + "</attribute>";
+                body += "\n<classified><source>" + StripMarkup(ad.zeitungtitel) + "</source>";
+                body += "\n\t<extid>" + StripMarkup(ad.avmNr) + "</extid>";
+                body += "\n\t<image>" + StripMarkup(ad.pdf_path) + "</image>";
+                body += "\n\t<attribute key=\"od_base_rubrik\">" + StripMarkup(ad.category) + "</attribute>";
                 body += "\n\t<attribute key=\"od_base_date_published\">" + issueDate.ToString("yyyyMMdd") + "</attribute>";
-                body += "\n\t<attribute key=\"od_deceased_firstname\">" + ad.firstName + "</attribute>";
-                body += "\n\t<attribute key=\"od_deceased_lastname\">" + ad.lastName + "</attribute>";
+                body += "\n\t<attribute key=\"od_deceased_firstname\">" + StripMarkup(ad.firstName) + "</attribute>";
+                body += "\n\t<attribute key=\"od_deceased_lastname\">" + StripMarkup(ad.lastName) + "</attribute>";
                 // The booking-area attribute is omitted entirely when null. getCorrectArea never
                 // returns null, so it is normally present.
                 if (ad.bookingArea != null)
-                    body += "\n\t<attribute key=\"od_base_booking_area\">" + (ad.bookingArea.IndexOf("&") != -1 ? ad.bookingArea.Replace("&", "&amp;") : ad.bookingArea) + "</attribute>";
-                body += "\n\t<attribute key=\"od_base_customer_email\">" + ad.customerMail + "</attribute>";
-                body += "\n\t<attribute key=\"od_base_partner_code\">" + ad.customerNo + "</attribute>";
+                    body += "\n\t<attribute key=\"od_base_booking_area\">" + StripMarkup(ad.bookingArea.IndexOf("&") != -1 ? ad.bookingArea.Replace("&", "&amp;") : ad.bookingArea) + "</attribute>";
+                body += "\n\t<attribute key=\"od_base_customer_email\">" + StripMarkup(ad.customerMail) + "</attribute>";
+                body += "\n\t<attribute key=\"od_base_partner_code\">" + StripMarkup(ad.customerNo) + "</attribute>";
                 if (ad.fullText != null)
-                    body += "\n\t<attribute key=\"od_base_fulltext\">" + (ad.fullText.IndexOf("&") != -1 ? ad.fullText.Replace("&", "und").Trim() : ad.fullText.Trim()) + "</attribute>";
+                    body += "\n\t<attribute key=\"od_base_fulltext\">" + StripMarkup(ad.fullText.IndexOf("&") != -1 ? ad.fullText.Replace("&", "und").Trim() : ad.fullText.Trim()) + "</attribute>";
                 body += "\n\t<attribute key=\"od_base_premium\">" + ad.isPremium.ToString() + "</attribute>";
                 body += "\n</classified>";
             }
@@ -756,7 +756,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
 
             XmlDocument doc = new XmlDocument();
-            // LoadXml parses the whole string, so any stray markup in the ad fields makes it throw
+            // LoadXml parses the whole string, so a malformed document makes it throw
             // before anything is saved. That means no organizedAds.xml is written and no ad file
             // is deleted.
             doc.LoadXml(xml);
@@ -771,6 +771,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 // every ad in place for the next run.
                 if (File.Exists(ad.xmlFile)) File.Delete(ad.xmlFile);
             }
+        }
+
+        private static string StripMarkup(string value)
+        {
+            return value == null ? null : value.Replace("<", "").Replace(">", "");
         }
 
         ///////////////////////////////////////////////////////////////////////////////
