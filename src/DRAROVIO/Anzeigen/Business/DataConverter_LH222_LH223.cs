@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using System.Collections.Generic;
 using System.Linq;
+using System.Security;
 using ImportApp.Global_Classes;
 
 namespace ImportApp.DRAROVIO.Anzeigen.Business
@@ -271,15 +272,15 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 // The parsed value is not used; issueDate is written exactly as delivered.
                 DateTime.TryParse(createAdContent.issueDate, out DateTime parsedIssDate);
                 adContent += "\n<classified><source>" + createAdContent.zeitungtitel + "</source>"; //source
-                adContent += "\n\t<extid>" + createAdContent.avmNr + "</extid>"; //extid
-                adContent += "\n\t<image>" + createAdContent.pdf_path + "</image>"; //image
+                adContent += "\n\t<extid>" + SecurityElement.Escape(createAdContent.avmNr) + "</extid>"; //extid
+                adContent += "\n\t<image>" + SecurityElement.Escape(createAdContent.pdf_path) + "</image>"; //image
                 adContent += "\n\t<attribute key=\"od_base_rubrik\">" + createAdContent.category + "</attribute>";
-                adContent += "\n\t<attribute key=\"od_base_date_published\">" + createAdContent.issueDate + "</attribute>";
+                adContent += "\n\t<attribute key=\"od_base_date_published\">" + SecurityElement.Escape(createAdContent.issueDate) + "</attribute>";
                 adContent += "\n\t<attribute key=\"od_base_booking_area\">" + createAdContent.bookingArea + "</attribute>";
                 adContent += "\n\t<attribute key=\"od_base_region\">" + createAdContent.bookingArea + "</attribute>";
-                adContent += "\n\t<attribute key=\"od_base_customer_email\">" + createAdContent.customerMail + "</attribute>";
-                // partnerNo is never set by Convert, which stores od_partner_number in customerNo.
-                adContent += "\n\t<attribute key=\"od_base_partner_code\">" + createAdContent.partnerNo + "</attribute>";
+                adContent += "\n\t<attribute key=\"od_base_customer_email\">" + SecurityElement.Escape(createAdContent.customerMail) + "</attribute>";
+                // Convert stores od_partner_number in customerNo.
+                adContent += "\n\t<attribute key=\"od_base_partner_code\">" + SecurityElement.Escape(createAdContent.customerNo) + "</attribute>";
                 adContent += "\n</classified>";
             }
 
@@ -291,7 +292,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             //add strings to a xml document
             XmlDocument yaf = new XmlDocument();
-            // Unescaped values are inserted as in the other converters; a parse failure here
+            // Imported text values are escaped before insertion; a parse failure here
             // throws before any source file is deleted.
             yaf.LoadXml(finishedXmlString);
             //store xml document in specified folder
