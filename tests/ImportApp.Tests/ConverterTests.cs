@@ -65,7 +65,7 @@ namespace ImportApp.Tests
         [Fact]
         public void Lh15AdSheets_PelrotoDelivery_KeepsObituaryRubricsNotYetOnThePortal()
         {
-            TestPortal.Store("<TabModule xmlns=\"http://tempuri.org/\"><description>A2.pdf</description><licenceHolderID>9715</licenceHolderID></TabModule>");
+            TestPortal.Store("<TabModule xmlns=\"http://tempuri.org/\"><description>A2</description><licenceHolderID>9715</licenceHolderID></TabModule>");
             File.WriteAllText(_dir + "PELROTO_export.HTM", "<root>" +
                 "<Anzeige><EDVNr>A1</EDVNr><Stichwort>Erika Muster</Stichwort><Datum>20240105</Datum><Bild>A1.jpg</Bild><Rubrik>5100</Rubrik><Kunden-EMail>k@example.org</Kunden-EMail></Anzeige>" +
                 "<Anzeige><EDVNr>A2</EDVNr><Stichwort>Schon Da</Stichwort><Bild>A2.jpg</Bild><Rubrik>5120</Rubrik></Anzeige>" +

@@ -92,10 +92,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             // category itself is not written to the output.
                             if (newEntry.bookingArea == "5100" || newEntry.bookingArea == "5110" || newEntry.bookingArea == "5120")
                             {
-                                // One web service call per ad, keyed by the derived PDF name; an
-                                // ad is kept only when the service returns no module, i.e. it is
-                                // not known yet.
-                                var globalPageStruckList = GlobalHelper.Webservice.getAdByOrderNo(newEntry.pdf_path, _lhCon.ID);
+                                // One web service call per ad, keyed by its order number; an ad
+                                // is kept only when the service returns no module, i.e. it is not
+                                // known yet.
+                                var globalPageStruckList = GlobalHelper.Webservice.getAdByOrderNo(newEntry.avmNr, _lhCon.ID);
                                 if (globalPageStruckList.module == null)
                                 {
                                     adList.Add(newEntry);
@@ -123,13 +123,13 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             string adContent = "";
             foreach (ObituaryKoeln createAdContent in adList)
             {
-                // No line breaks or escaping; the source name is fixed for every ad.
+                // No line breaks; the source name is fixed for every ad.
                 adContent += "<classified><source>Hügelland Bote</source>"; //source
-                adContent += "<extid>" + createAdContent.avmNr + "</extid>"; //extid
-                adContent += "<image>" + createAdContent.pdf_path + "</image>"; //image
-                adContent += "<attribute key=\"od_deceased_firstname\">" + createAdContent.firstName + "</attribute>";
-                adContent += "<attribute key=\"od_base_date_published\">" + createAdContent.issueDate + "</attribute>";
-                adContent += "<attribute key=\"od_base_customer_email\">" + createAdContent.customerMail + "</attribute>";
+                adContent += "<extid>" + System.Security.SecurityElement.Escape(createAdContent.avmNr) + "</extid>"; //extid
+                adContent += "<image>" + System.Security.SecurityElement.Escape(createAdContent.pdf_path) + "</image>"; //image
+                adContent += "<attribute key=\"od_deceased_firstname\">" + System.Security.SecurityElement.Escape(createAdContent.firstName) + "</attribute>";
+                adContent += "<attribute key=\"od_base_date_published\">" + System.Security.SecurityElement.Escape(createAdContent.issueDate) + "</attribute>";
+                adContent += "<attribute key=\"od_base_customer_email\">" + System.Security.SecurityElement.Escape(createAdContent.customerMail) + "</attribute>";
                 adContent += "</classified>";
             }
 
