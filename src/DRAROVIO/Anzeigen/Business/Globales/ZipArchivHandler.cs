@@ -69,8 +69,7 @@ namespace DRAROVIO.Anzeigen.Business.Globales
 
             string success = useWinrar(strArchivFile);
 
-            // An empty string from useWinrar means it failed. A finished WinRAR run is not checked
-            // for success.
+            // An empty string from useWinrar means it failed or ended with an error code.
             if (success != string.Empty)
             {
                 return success;
@@ -181,9 +180,9 @@ namespace DRAROVIO.Anzeigen.Business.Globales
                         string filename = theEntry.Name;
                         // Directory parts are dropped, so all files land flat in one folder.
                         // Same-named files from different subfolders overwrite each other.
-                        if (filename.Contains("/"))
+                        if (filename.IndexOfAny(new[] { '/', '\\', ':' }) != -1)
                         {
-                            string[] _folders = filename.Split('/');
+                            string[] _folders = filename.Split('/', '\\', ':');
                             filename = _folders[_folders.Length - 1];
                         }
 
@@ -328,8 +327,13 @@ namespace DRAROVIO.Anzeigen.Business.Globales
                 exeProcess = new Process();
                 exeProcess.StartInfo = processStartInfo;
                 exeProcess.Start();
-                //wait max 30sec
-                exeProcess.WaitForExit(30000);
+                //wait until WinRAR has finished
+                exeProcess.WaitForExit();
+                if (exeProcess.ExitCode != 0)
+                {
+                    IFLogger.logError("WinRAR extraction did not finish successfully: " + fileToUnrar, false);
+                    return string.Empty;
+                }
 
                 return processStartInfo.WorkingDirectory + folder;
             }
