@@ -132,6 +132,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
                         if (_check_double_Date_in_String(_paragraphs[i].Text))
                         {
                             indexOfDates = i;
+                            _indexesOfDates.Add(i);
                             break;
                         }
                         else
@@ -150,6 +151,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
                         if (_check_double_Date_in_String(_comparableText[i]))
                         {
                             indexOfDates = i;
+                            _indexesOfDates.Add(i);
                             break;
                         }
                         else
@@ -1148,7 +1150,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
         }
         /// <summary>
         /// Only letters, spaces, hyphens and dots are kept. The text is trimmed of leading
-        /// non-letters and of trailing non-letters or capital letters, and titles are then removed.
+        /// non-letters and of trailing non-letters, and titles are then removed.
         /// </summary>
         private static string _extract_Names(string text)
         {
@@ -1158,7 +1160,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
                 if (Char.IsLetter(c) | c == ' ' | c == '-' | c == '.') _return += c.ToString();
             }
             while (_return.Length >= 1 && !Char.IsLetter(_return[0])) _return = _return.Substring(1);
-            while (_return.Length > 0 && (!Char.IsLetter(_return[_return.Length - 1]) | Char.IsUpper(_return[_return.Length - 1])))
+            while (_return.Length > 0 && !Char.IsLetter(_return[_return.Length - 1]))
                 _return = _return.Substring(0, _return.Length - 1);
 
             _return = _remove_titles_from_names(_return);
@@ -1440,7 +1442,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
                                                 _paragraphs = _add_Nodes_from_Table(itemNode, _par, _newPar, _paragraphs);
                                             }
                                         }
-                                        if (newPara.Textruns != null && newPara.Textruns.Count > 0) _paragraphs.Add(newPara);
+                                        if (newPara.Textruns != null && newPara.Textruns.Count > 0) { _paragraphs.Add(newPara); newPara = new Docs.Word.Paragraph(); }
                                     }
                                     else if (!string.IsNullOrEmpty(item.Text))
                                     {
@@ -1605,7 +1607,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
                                                 _paragraphs = _add_Nodes_from_Table(itemNode, _par, _newPar, _paragraphs);
                                             }
                                         }
-                                        if (newPara.Textruns != null && newPara.Textruns.Count > 0) _paragraphs.Add(newPara);
+                                        if (newPara.Textruns != null && newPara.Textruns.Count > 0) { _paragraphs.Add(newPara); newPara = new Docs.Word.Paragraph(); }
                                     }
                                     else if (!string.IsNullOrEmpty(item.Text))
                                     {
