@@ -84,6 +84,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
 
                             //Add ad
                             int moduleID = AddObituaryTabModule(graveID, _mCE.Source, _mCE.PublishedDate, 0, lh.id, _mCE.Rubrik, _lhCon.OwnerID, tabID);
+                            if (moduleID == -1)
+                                return false;
 
                         }
                         else
@@ -107,6 +109,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                         var obiID = _iHoechsteTabModuleOrderID + 1;
                         // Add new Module
                         var moduleID = AddObituaryTabModule(_iSimiliarGraveID, _mCE.Source, _mCE.PublishedDate, obiID, lh.id, _mCE.Rubrik, _lhCon.OwnerID, _iTabID);
+                        if (moduleID == -1)
+                            return false;
                     }
                     else
                     {
@@ -128,6 +132,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                         {
                             // Add new Module
                             int moduleID = AddObituaryTabModule(_iSimiliarGraveID, _mCE.Source, _mCE.PublishedDate, 0, lh.id, _mCE.Rubrik, _lhCon.OwnerID, _iTabID);
+                            if (moduleID == -1)
+                                return false;
                         }
                         else
                             throw new Exception("ObituaryTabID = 0 | GraveID= " + _iSimiliarGraveID.ToString() + " |Name: " + _mCE._strFirstNameChild + " " + _mCE._strLastNameChild);
@@ -137,8 +143,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
 
                     IFLogger.logDebugMsg(this.ToString() + " wurde dem bestehenden Fall mit der ID: " + _iSimiliarGraveID.ToString() + " hinzugefügt.");
                 }
-                // True even if AddObituaryTabModule returned -1, because its result is not
-                // checked.
+                // True only when AddObituaryTabModule added the ad module.
                 return true;
             }
             catch (Exception ce2pExc)
@@ -181,7 +186,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
             catch (Exception tempExc)
             {
                 IFLogger.logError("ClassifiedEntity2PortalImporter.PersonWithSimilarDataFound" + tempExc.Message, false);
-                return false;
+                throw;
             }
         }
 
@@ -231,13 +236,13 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                     //Vorhandene Tabs nach AnzeigenModulen prüfen
                     foreach (Webservice_NorveTia.Tab tempTabItem in tabArray)
                     {
-                        // The module list is for the whole grave and does not depend on the tab,
-                        // so any ad module makes the last tab in the array the match.
+                        // The module list is for the whole grave, so a tab matches only if an ad
+                        // module refers to its id.
                         TabModule[] tabModuleArray = GlobalHelper.Webservice.getObituariesByGraveIDForCMS(_iSimiliarGraveID).modules;
 
-                        foreach (TabModule tabModule in tabModuleArray)
+                        foreach (TabModule tabModule in tabModuleArray ?? new TabModule[0])
                         {
-                            if (tabModule.moduleTypeID == I_OBITUARY_TABMODULE_TYPEID)
+                            if (tabModule.moduleTypeID == I_OBITUARY_TABMODULE_TYPEID && tabModule.tabID == tempTabItem.id)
                             {
                                 _iTabID = tempTabItem.id;
                                 foundTabReference = tempTabItem;
@@ -285,8 +290,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
             {
 
                 IFLogger.logError("ClassifiedEntity2PortalImporter.findeObiTab" + exc.Message, false);
-                // Rethrown so PersonWithSimilarDataFound logs it and reports no match; this would
-                // lead to a second page for the same person.
+                // Rethrown so PersonWithSimilarDataFound logs it and passes it on; the ad is then
+                // not imported.
                 throw exc;
             }
         }
