@@ -76,8 +76,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                 TemplateResponseObj retObj = GlobalHelper.Webservice.getTemplateByID(lh.standardTemplateID);
                 // Besides returning the match, this call sets _iSimiliarGraveID, _iTabID and
                 // _iHoechsteTabModuleOrderID through findeObiTab. It must run before the branches
-                // below that read those fields. If findeObiTab throws, the search returns false,
-                // so a new page is created.
+                // below that read those fields. If the search or findeObiTab throws, the
+                // exception ends the import of this notice.
                 if (!PersonWithSimilarDataFound())
                 {
                     // The domain is built, and checked against the web service, before the
@@ -111,6 +111,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                             int iObituaryTabModuleId = AddObituaryTabModule(iNewGraveId,
                                 _mCE.Source,
                                 _mCE.PublishedDate, 0, lh.id, _mCE.Rubrik, _lhCon.OwnerID, iObituaryTabId);
+                            if (iObituaryTabModuleId < 0)
+                                return false;
                         }
                         else
                         {
@@ -137,6 +139,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                         int iObituaryTabModuleId = AddObituaryTabModule(_iSimiliarGraveID,
                             _mCE.Source,
                             _mCE.PublishedDate, iOrderId, lh.id, _mCE.Rubrik, _lhCon.OwnerID, _iTabID);
+                        if (iObituaryTabModuleId < 0)
+                            return false;
                     }
                     else
                     {
@@ -251,7 +255,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
             {
                 IFLogger.logError(
                     "ClassifiedEntity2PortalImporter.PersonWithSimilarDataFound" + ex.Message, false);
-                return false;
+                throw;
             }
         }
 
@@ -304,8 +308,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                         {
                             Webservice_IF_Portal.TabModule[] obis =
                                 GlobalHelper.Webservice.getObituariesByGraveIDForCMS(_iSimiliarGraveID).modules;
+                            if (obis == null)
+                                continue;
                             foreach (var odModule in obis)
-                                if (odModule.moduleTypeID == I_OBITUARY_TABMODULE_TYPEID)
+                                if (odModule.moduleTypeID == I_OBITUARY_TABMODULE_TYPEID &&
+                                    odModule.tabID == tmpTabItem.id)
                                 {
                                     _iTabID = tmpTabItem.id;
                                     realObiTab = tmpTabItem;
@@ -344,7 +351,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
             {
                 IFLogger.logError("ClassifiedEntity2PortalImporter.findeObiTab" + ex.Message, false);
                 // The exception is rethrown to PersonWithSimilarDataFound, which logs it again and
-                // reports no match.
+                // passes it on.
                 throw ex;
             }
         }
