@@ -88,8 +88,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                 Webservice_NorveTia.TemplateResponseObj tempObj = GlobalHelper.MemWebservice.getTemplateByID(lh.standardTemplateID);
 
                 // Side effect: on a match this sets _iSimiliarGraveID and, through findeObiTab,
-                // _iTabID and _iHoechsteTabModuleOrderID. A lookup error also counts as "not
-                // found", which leads to a new page being created.
+                // _iTabID and _iHoechsteTabModuleOrderID. A lookup error ends the import of this
+                // ad.
                 if (!PersonWithSimilarDataFound())
                 {
                     // Prüfung ob Domain neu ergeben wird. 
@@ -123,6 +123,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                             // Import der JPG/JPEG
                             int TabModuleID = AddObituaryTabModule(graveID, _mCE.Source, _mCE.PublishedDate,
                                 0, lh.id, _mCE.Rubrik, _lhCon.OwnerID, obituaryTabID);
+                            if (TabModuleID == -1)
+                            {
+                                throw new Exception("TabModuleID = -1 | GraveID= " + graveID);
+                            }
                         }
                         else
                         {
@@ -154,6 +158,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                         int TabModuleID = AddObituaryTabModule(_iSimiliarGraveID, _mCE.Source,
                             _mCE.PublishedDate,
                             iNewObiModuleOrderID, lh.id, _mCE.Rubrik, _lhCon.OwnerID, _iTabID);
+                        if (TabModuleID == -1)
+                        {
+                            throw new Exception("TabModuleID = -1 | GraveID= " + _iSimiliarGraveID);
+                        }
                     } else
                     {
                         // This runs when findeObiTab found no tab by title, by module or by a
@@ -175,6 +183,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                             int TabModuleID = AddObituaryTabModule(_iSimiliarGraveID,
                                 _mCE.Source, _mCE.PublishedDate,
                                 0, lh.id, _mCE.Rubrik, _lhCon.OwnerID, _iTabID);
+                            if (TabModuleID == -1)
+                            {
+                                throw new Exception("TabModuleID = -1 | GraveID= " + _iSimiliarGraveID);
+                            }
                         }
                         else
                         {
@@ -229,8 +241,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                             // same calendar day wins; the comparison uses local time and the short
                             // date format.
                             _iSimiliarGraveID = oWedding.id;
-                            // Can throw, because findeObiTab rethrows. The catch below then turns
-                            // that into "not found", and a new page gets created.
+                            // Can throw, because findeObiTab rethrows. The catch below logs it
+                            // and passes it on.
                             findeObiTab();
                             return true;
                         }
@@ -242,9 +254,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                 }                                
             } catch (Exception ex)
             {
-                // Any service or tab error ends up here and is read as "no existing page".
+                // Any service or tab error ends up here and is passed on.
                 IFLogger.logError("ClassifiedEntity2PortalImporter.PersonWithSimilarDataFound" + ex.Message,false);
-                return false;
+                throw;
             }
 
         }
@@ -306,16 +318,17 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                     // suchen nach bereits vorhandener Anzeige im Tab.
                     foreach (Webservice_NorveTia.Tab thisTab in aoTabs)
                     {
-                        // The module list is per page, not per tab, so any ad module on the page
-                        // picks the last tab in the loop. The fetch also repeats once for each
-                        // tab.
+                        // The module list is per page, not per tab, so a tab is picked only when an
+                        // ad module refers to it. The fetch repeats once for each tab.
                         Webservice_IF_Portal.TabModule[] aoTabmodules = GlobalHelper.Webservice
                             .getObituariesByGraveIDForCMS(_iSimiliarGraveID).modules;
+                        if (aoTabmodules == null)
+                            continue;
                         foreach (Webservice_IF_Portal.TabModule tabMod in aoTabmodules)
                         {
                             // Type id 3 marks an ad module, the same value as
                             // I_OBITUARY_TABMODULE_TYPEID.
-                            if (tabMod.moduleTypeID == I_OBITUARY_TABMODULE_TYPEID)
+                            if (tabMod.moduleTypeID == I_OBITUARY_TABMODULE_TYPEID && tabMod.tabID == thisTab.id)
                             {
                                 _iTabID = thisTab.id;
                                 oAnzeigenTab = thisTab;
