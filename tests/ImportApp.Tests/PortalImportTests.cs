@@ -90,7 +90,8 @@ namespace ImportApp.Tests
             try
             {
                 LHConfig lh = Config(9606, 1);
-                WriteXml2(folder, Classified("AD9606A" + Run, "ad9606a", Deceased("Paul")), Classified("AD9606B" + Run, "ad9606b", Deceased("Rita")));
+                // Paul's sequence number lies past 99, the sorting's range.
+                WriteXml2(folder, Classified("AD9606A" + Run, "ad9606a", Deceased("Paul", "od_lfd", "100")), Classified("AD9606B" + Run, "ad9606b", Deceased("Rita")));
                 File.Delete(Path.Combine(folder, "ad9606b.pdf"));
 
                 Import(folder, lh);

@@ -606,8 +606,8 @@ namespace DRAROVIO.Anzeigen.Business.XML2
             ArrayList _arlToBeSwaped = new ArrayList();
 
             // Builds a stable order by sequence numbers 0 to 99. Entries with a number outside
-            // that range are dropped from the result. For example, numbers {3, 0, 3} come out as
-            // 0, 3, 3 in their input order.
+            // that range are appended afterwards in their input order. For example, numbers
+            // {3, 0, 3} come out as 0, 3, 3 in their input order.
             for (int i = 0; i < 100; i++)
             {
 
@@ -624,6 +624,7 @@ namespace DRAROVIO.Anzeigen.Business.XML2
                 _arlToBeSwaped = new ArrayList();
             }
 
+            _aryOut.AddRange(_aryIn);
             return _aryOut;
         }
 
