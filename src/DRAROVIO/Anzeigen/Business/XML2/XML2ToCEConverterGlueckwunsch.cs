@@ -71,12 +71,18 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                     foreach (XElement attribute in attributes)
                         classifiedEntity._hashAttributes.Add(attribute.Attribute("key").Value, attribute.Value);
 
-                    // Both checks run independently and only show a message box. A failing entry
-                    // is still added below.
+                    // A failing check shows a message box and the entry
+                    // is not added below.
                     if (!classifiedEntity.ConvertHashTable())
+                    {
                         MessageBox.Show("Fehler beim Umwandeln der Attribute-Hashtable eines CE-Obj. " + classifiedEntity.ToString());
+                        continue;
+                    }
                     if (!classifiedEntity.ValidateClassified())
+                    {
                         MessageBox.Show("Fehler beim Validieren eines CE-Obj " + classifiedEntity.ToString());
+                        continue;
+                    }
 
                     entities.Add(classifiedEntity);
                 }
@@ -95,8 +101,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
         }
 
         /// <summary>
-        /// Sorts by sequence number 0 to 99 only. Entries numbered 100 or higher, or negative, are
-        /// dropped from the result. Equal numbers keep their input order.
+        /// Sorts by sequence number 0 to 99. Entries numbered 100 or higher, or negative, are
+        /// appended afterwards in their input order. Equal numbers keep their input order.
         /// </summary>
         ArrayList sortiereCEsNachLfdNr(ArrayList _aryIn)
         {
@@ -116,6 +122,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                 _aryIn = tempArray;
                 tempArray = new ArrayList();
             }
+            sortedArray.AddRange(_aryIn);
             return sortedArray;
 
         }
