@@ -435,6 +435,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
         /// </summary>
         private void btn_Save_Click(object sender, EventArgs e)
         {
+            if (_mAngezeigteBabyanzeige == null)
+                return;
+
             // A ticked "Unvollständig" box skips both the first-name check and the date check and
             // flags the baby instead. The entered values are still written back below.
             if (!cbx_Unvollständig.Checked)
@@ -454,7 +457,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
             else
             {
                 // _mAngezeigteBabyanzeige is set only by displayBabyDetails. Saving before any ad
-                // has been shown throws here.
+                // has been shown returns at the top of this handler.
                 _mAngezeigteBabyanzeige._mMensch_Baby.setUnvollständig();
             }
 
