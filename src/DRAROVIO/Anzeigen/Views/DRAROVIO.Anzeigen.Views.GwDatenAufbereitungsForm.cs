@@ -471,6 +471,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
         
         private void btn_Save_Click(object sender, EventArgs e)
         {
+            if (this._mAngezeigteGlueckwunschanzeige == null)
+                return;
             if (!this.cbx_Unvollständig.Checked)
             {
                 if (this.tbx_Vorname.Text.Length == 0)
@@ -626,7 +628,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
 
         private void AdDeleteButton_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("Anzeige wirklich löschen.", "Frage", MessageBoxButtons.OKCancel) == DialogResult.OK)
+            if (this._mAngezeigteGlueckwunschanzeige != null &&
+                MessageBox.Show("Anzeige wirklich löschen.", "Frage", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
                 // A removed ad is marked incomplete and NotImport, so the rebuilt list no longer
                 // blocks export because of it.
