@@ -26,6 +26,12 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
         {
 
 
+            if (cbx_SelectedGSMethod.SelectedItem == null)
+            {
+                MessageBox.Show("Bitte wählen Sie eine Einstellung aus.");
+                return;
+            }
+
             // The in-memory setting changes here, before Save, so it keeps the new value even if
             // saving fails.
             ImportApp.Properties.Settings.Default.EPS2PDFSetting = cbx_SelectedGSMethod.SelectedItem.ToString();
