@@ -363,6 +363,15 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
             if (lhs.Count == ips.Count && lhs.Count == ports.Count && lhs.Count == users.Count &&
                 lhs.Count == pwds.Count && lhs.Count == folders.Count && lhs.Count == folderOnFtp.Count && lhs.Count == passiv.Count)
             {
+                int port;
+                foreach (object p in ports)
+                {
+                    if (!int.TryParse(p.ToString(), out port))
+                    {
+                        MessageBox.Show("Ungültiger Port: " + p, "FEHLER", MessageBoxButtons.OK);
+                        return;
+                    }
+                }
                 SecurityManager sm = new SecurityManager(key, iv);
                 DBConnection db = new DBConnection();
                 MySqlConnection dbcon = db.Get_DB_Connection();
