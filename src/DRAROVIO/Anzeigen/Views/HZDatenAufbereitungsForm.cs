@@ -404,6 +404,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
 
         private void btn_Save_Click(object sender, EventArgs e)
         {
+            if (_mAngezeigteHochzeitsanzeige == null)
+                return;
             // did we check 'unvollständig'?
             if (!cbx_Unvollständig.Checked)
             {
