@@ -227,7 +227,7 @@ namespace DRAROVIO.Anzeigen.Views
             if (File.Exists(conFile))
             {
                 string strDownloadFolder = string.Empty;
-                var x = new StreamReader(conFile, Encoding.Default);
+                var x = new StreamReader(conFile, Encoding.UTF8);
                 strDownloadFolder = x.ReadToEnd();
                 x.Close();
                 return strDownloadFolder;
@@ -433,7 +433,7 @@ namespace DRAROVIO.Anzeigen.Views
                     strPath = x.SelectedPath + @"\";
                 }
                 else
-                    throw new Exception("Fehler. Der Pfad zu den Daten ist leer?");
+                    return;
                 
             }
 
