@@ -25,8 +25,10 @@ namespace ImportApp.Tests
 
             Answering(() => Click(form, "btn_Save"), Cancel);  // showing the next Hans Meier offers the saved data: no
             Answering(() => Click(form, "btn_Save"), Cancel);
+            Get<MaskedTextBox>(form, "txt_BurialDate").Text = "12.05.2020"; // a burial day without time
             Click(form, "btn_Save");                           // the dated ad completes the undated one
 
+            Assert.Equal(new DateTime(2020, 5, 12), dated._mMensch.CemetaryDate);
             Assert.Equal(new DateTime(1950, 1, 1), first._mMensch.DayOfBirth);
             Assert.Equal(new DateTime(2020, 5, 5), first._mMensch.DayOfDeath);
             Assert.Equal(default(DateTime), other._mMensch.DayOfBirth); // another Hans Meier, died 2001

@@ -178,7 +178,7 @@ namespace DRAROVIO.Anzeigen.Views
         }
         /// <summary>
         /// Advancing past the last ad triggers the end-of-list prompts. If both prompts are
-        /// cancelled, _currentIndex stays past the end, and every further call lands here again.
+        /// cancelled, _currentIndex returns to the last ad, and every further call lands here again.
         /// </summary>
         private void DisplayNextAd()
         {
@@ -209,6 +209,10 @@ namespace DRAROVIO.Anzeigen.Views
                         // labels.
                         this._currentIndex = 0;
                         this.displayObituaryDetails(_aryImportierteAnzeigen[_currentIndex] as BOTraueranzeige);
+                    }
+                    else
+                    {
+                        this._currentIndex = _aryImportierteAnzeigen.Length - 1;
                     }
                 }
             }
@@ -898,7 +902,7 @@ namespace DRAROVIO.Anzeigen.Views
             {
                 try
                 {
-                    burialDate = DateTime.ParseExact(this.txt_BurialDate.Text + " " + this.BurialTime.Text, "dd.MM.yyyy", null);
+                    burialDate = DateTime.ParseExact(this.txt_BurialDate.Text, "dd.MM.yyyy", null);
                 }
                 catch (Exception exDatFalse)
                 {
