@@ -37,6 +37,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views
 
         private void button1_Click(object sender, EventArgs e)
         {
+            if (this.cbx_User.SelectedItem == null)
+            {
+                MessageBox.Show("Bitte wählen Sie einen Benutzer aus.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             Properties.Settings.Default.UserName = this.cbx_User.SelectedItem.ToString();
             try
             {
