@@ -10,6 +10,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Mail;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using System.IO;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
@@ -526,10 +527,10 @@ public class GlobalHelper
         try
         {
             // An ampersand is only replaced when the text has no "&amp;" anywhere, so mixed input
-            // keeps its raw ampersands.
+            // keeps its raw ampersands. Ampersands that start an entity are kept.
             if (xml.Contains('&') && !xml.Contains("&amp;"))
             {
-                xml = xml.Replace("&", "und");
+                xml = Regex.Replace(xml, "&(?!(amp|lt|gt|quot|apos|#[0-9]+|#x[0-9a-fA-F]+);)", "und");
             }
             return xml;
         }
@@ -845,7 +846,7 @@ public class GlobalHelper
                     document.Close();
 
                     // Speichern auf der Platte
-                    string pathSave = path.Replace(".jpg", "_converted.pdf");
+                    string pathSave = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(path), System.IO.Path.GetFileNameWithoutExtension(path) + "_converted.pdf");
                     System.IO.File.WriteAllBytes(pathSave, ms.ToArray());
 
                     return System.IO.Path.GetFileName(pathSave);
