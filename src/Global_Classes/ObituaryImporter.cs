@@ -83,8 +83,8 @@ namespace ImportApp.Global_Classes
                     // includes a subdirectory needs that directory to exist or File.Create throws
                     // and the whole import returns false.
                     FileStream streamWriter = File.Create(entryPath);
-                    int size = (int)theEntry.Size;
-                    // The buffer is sized from the entry header; the loop keeps reading until Read
+                    int size = theEntry.Size >= 0 ? (int)theEntry.Size : 4096;
+                    // The buffer is sized from the entry header when known; the loop keeps reading until Read
                     // returns 0, so an entry that does not fit one buffer is still written in
                     // several chunks.
                     byte[] data = new byte[size];
@@ -588,16 +588,16 @@ namespace ImportApp.Global_Classes
         private string GetDomain(string firstName, string lastName, string zip, string date)
         {
             // Tries "FirstLast" and falls back to more specific names. Each check tests the
-            // current candidate, so only one fallback step is ever taken; the result is not
-            // checked again.
+            // current candidate and moves to the next fallback if it is taken; the last
+            // fallback is not checked again.
             string tmpDomain = firstName + lastName;
             if (!GlobalHelper.Webservice.reg_checkDomain(tmpDomain, 1).isValue && !tmpDomain.Equals(firstName + "-" + lastName))
                 tmpDomain = firstName + "-" + lastName;
-            else if (!GlobalHelper.Webservice.reg_checkDomain(tmpDomain, 1).isValue && !tmpDomain.Equals(firstName + "_" + lastName))
+            if (!GlobalHelper.Webservice.reg_checkDomain(tmpDomain, 1).isValue && !tmpDomain.Equals(firstName + "_" + lastName))
                 tmpDomain = firstName + "_" + lastName;
-            else if (!GlobalHelper.Webservice.reg_checkDomain(tmpDomain, 1).isValue && !tmpDomain.Equals(firstName + "_" + lastName + "_" + zip))
+            if (!GlobalHelper.Webservice.reg_checkDomain(tmpDomain, 1).isValue && !tmpDomain.Equals(firstName + "_" + lastName + "_" + zip))
                 tmpDomain = firstName + "_" + lastName + "_" + zip;
-            else if (!GlobalHelper.Webservice.reg_checkDomain(tmpDomain, 1).isValue && !tmpDomain.Equals(firstName + "_" + lastName + "_" + zip + "_" + date))
+            if (!GlobalHelper.Webservice.reg_checkDomain(tmpDomain, 1).isValue && !tmpDomain.Equals(firstName + "_" + lastName + "_" + zip + "_" + date))
                 tmpDomain = firstName + "_" + lastName + "_" + zip + "_" + date;
             return tmpDomain;
         }
