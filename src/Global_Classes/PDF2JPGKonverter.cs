@@ -118,9 +118,9 @@ namespace ImportApp.Global_Classes
             ps.WindowStyle = ProcessWindowStyle.Hidden;
             p.StartInfo = ps;
             p.Start();
-            // Waits at most 30 seconds; after that the method continues even if Ghostscript is
-            // still running and the image may be incomplete.
-            p.WaitForExit(30000);
+            // Waits until Ghostscript has finished, so the image is complete and the PDF is no
+            // longer being read.
+            p.WaitForExit();
 
             // Runs after rendering so the image comes from the original, full-quality PDF.
             ShrinkPdfSize(strFullFilename);
@@ -156,7 +156,7 @@ namespace ImportApp.Global_Classes
 
                         p.StartInfo = new ProcessStartInfo(getExeFile, strArgs);
                         p.Start();
-                        p.WaitForExit(30000);
+                        p.WaitForExit();
                         // The temporary copy is removed only when the shrunk file exists;
                         // otherwise the original stays in temp_x.
                         if (File.Exists(strFullFilename) && Directory.Exists(strDir + @"temp_x")) Directory.Delete(strDir + @"temp_x", true);
