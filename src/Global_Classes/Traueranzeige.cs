@@ -146,22 +146,24 @@ namespace ImportApp.Global_Classes
         }
 
         /// <summary>
-        /// Takes the first marker found in array order, so "*" beats "geboren"; "geboren am" is
-        /// never reached because "geboren" matches first.
+        /// Takes the first marker found in array order, so "*" beats the word markers; "geboren am"
+        /// is tried before "geboren".
         /// </summary>
         private void readBirthDayFromPDFText2(String pdftext)
         {
             try
             {
                 int iStarIndex = -1;
+                int iSignLength = 1;
 
                 //moegliche zeichen fuer geb
-                String[] arrStarSigns = { "*", "geboren", "geboren am" };
+                String[] arrStarSigns = { "*", "geboren am", "geboren" };
                 foreach (String strStarSign in arrStarSigns)
                 {
                     if (pdftext.IndexOf(strStarSign) != -1)
                     {
                         iStarIndex = pdftext.IndexOf(strStarSign);
+                        iSignLength = strStarSign.Length;
                         break;
                     }
                 }
@@ -180,9 +182,8 @@ namespace ImportApp.Global_Classes
                     // 1940".
                     String strBirthDate = pdftext.Substring(iStarIndex, iIndexOfMatch);
 
-                    // Substring(1) drops only one character, so it removes "*" but leaves
-                    // "eboren..." for the word markers, which then usually fails to parse.
-                    od_deceased_birthday = strBirthDate.Substring(1).Replace(" ", "");
+                    // The whole marker is dropped, so only the date text after it remains.
+                    od_deceased_birthday = strBirthDate.Substring(iSignLength).Replace(" ", "");
                     _dtBirthDay = new DateTime();
                     // On a parse failure the text is cleared, but _dtBirthDay is left as
                     // DateTime.MinValue.
@@ -266,14 +267,16 @@ namespace ImportApp.Global_Classes
             try
             {
                 int iStarIndex = -1;
+                int iSignLength = 1;
 
                 //moegliche zeichen fuer gestorben
-                String[] arrStarSigns = { "†", "gestorben", "gestorben am" };
+                String[] arrStarSigns = { "†", "gestorben am", "gestorben" };
                 foreach (String strStarSign in arrStarSigns)
                 {
                     if (pdftext.IndexOf(strStarSign) != -1)
                     {
                         iStarIndex = pdftext.IndexOf(strStarSign);
+                        iSignLength = strStarSign.Length;
                         break;
                     }
                 }
@@ -287,7 +290,7 @@ namespace ImportApp.Global_Classes
                     int iIndexOfMatch = foundMatches[0].Index + 4;
                     String strBirthDate = pdftext.Substring(iStarIndex, iIndexOfMatch);
 
-                    od_deceased_dayofdeath = strBirthDate.Substring(1).Replace(" ", "");
+                    od_deceased_dayofdeath = strBirthDate.Substring(iSignLength).Replace(" ", "");
                     _dtDayOfDeath = new DateTime();
                     if (!DateTime.TryParse(od_deceased_dayofdeath, out _dtDayOfDeath))
                     {
@@ -308,15 +311,21 @@ namespace ImportApp.Global_Classes
 
 
         /// <summary>
-        /// The loaded document is not closed here.
+        /// The loaded document is closed after the text is read.
         /// </summary>
         private static string parseUsingPDFBox(String filename)
         {
             PDDocument doc = PDDocument.load(filename);
+            try
+            {
+                PDFTextStripper stripper = new PDFTextStripper();
 
-            PDFTextStripper stripper = new PDFTextStripper();
-
-            return stripper.getText(doc);
+                return stripper.getText(doc);
+            }
+            finally
+            {
+                doc.close();
+            }
         }
 
         #endregion Pdf text parser
