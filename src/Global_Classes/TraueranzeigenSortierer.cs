@@ -119,7 +119,7 @@ namespace ImportApp.Global_Classes
         {
             ArrayList aryResult = new ArrayList(); 
 
-            foreach (Verstorbener ta in _aryVerstorbenen)
+            foreach (Traueranzeige ta in _aryAlleImportiertenTraueranzeigen)
             {
                 if (ta.FullName.Equals(strFullName))
                 {
