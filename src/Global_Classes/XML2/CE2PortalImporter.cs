@@ -56,13 +56,18 @@ namespace ImportApp.Global_Classes.XML2
                     string strDomain = GetNewDomainString(_mCE.DeceasedFirstName, _mCE.DeceasedLastName, _mCE.DeceasedZipCode, _mCE.PublishedDate);
                     int iGraveID = AddGraveMethod(_mCE.DeceasedFirstName, _mCE.DeceasedLastName, _mCE.DeceasedZipCode, lh, 1, template.template, strDomain, _mCE.PublishedDate, _mCE.DeceasedMaidenName, _mCE.DeceasedDayOfBirth, _mCE.DeceasedDayOfDeath, _mCE.DeceasedBirthCity, _mCE.DeceasedDeathCity, _mCE.DeceasedLocation, _mCE.DeceasedCemetary, _mCE.DeceasedCemetaryDate);
                     // AddGraveMethod returns -1 on failure; it can return 0 only if the service
-                    // gives out that id. In either case no tabs are added, but the method still
-                    // reports success.
+                    // gives out that id. In either case no tabs are added and the method reports
+                    // failure.
                     if (iGraveID != -1 && iGraveID > 0)
                     {
                         int iParentObiTabId = GlobalHelper.Webservice.addTabItem(iGraveID, "Traueranzeigen", 1, true, iReporterID).id;
                         int iAboutTabId = GlobalHelper.Webservice.addTabItem(iGraveID, "Über", 2, false, iReporterID).id;
                         int iObituaryModuleId = AddObituaryTabModule(iGraveID, _mCE.Source, _mCE.PublishedDate, 0, lh.id, _mCE.Rubrik, iReporterID, iParentObiTabId, _mCE.AdFulltext);
+                        if (iObituaryModuleId == -1) throw new Exception("ObituaryModuleID = -1 | GraveID= " + iGraveID + " |Name: " + _mCE.DeceasedFirstName + " " + _mCE.DeceasedLastName);
+                    }
+                    else
+                    {
+                        throw new Exception("GraveID = " + iGraveID + " |Name: " + _mCE.DeceasedFirstName + " " + _mCE.DeceasedLastName);
                     }
                 }
                 else
@@ -72,6 +77,7 @@ namespace ImportApp.Global_Classes.XML2
                         // Appends after the highest existing obituary order id, so the new ad
                         // sorts last. Example: existing orders 0, 2, 5 give 6.
                         int iObituaryModuleId = AddObituaryTabModule(_iSimiliarGraveID, _mCE.Source, _mCE.PublishedDate, (_iHoechsteTabModuleOrderID + 1), lh.id, _mCE.Rubrik, iReporterID, _iObituaryTabID, _mCE.AdFulltext);
+                        if (iObituaryModuleId == -1) throw new Exception("ObituaryModuleID = -1 | GraveID= " + _iSimiliarGraveID + " |Name: " + _mCE.DeceasedFirstName + " " + _mCE.DeceasedLastName);
                     }
                     else
                     {
@@ -91,6 +97,7 @@ namespace ImportApp.Global_Classes.XML2
                         if (_iObituaryTabID != 0)
                         {
                             int iObituaryModuleId = AddObituaryTabModule(_iSimiliarGraveID, _mCE.Source, _mCE.PublishedDate, 0, lh.id, _mCE.Rubrik, iReporterID, _iObituaryTabID, _mCE.AdFulltext);                            
+                            if (iObituaryModuleId == -1) throw new Exception("ObituaryModuleID = -1 | GraveID= " + _iSimiliarGraveID + " |Name: " + _mCE.DeceasedFirstName + " " + _mCE.DeceasedLastName);
                         }
                         else
                         {
