@@ -420,7 +420,9 @@ namespace ImportApp.Global_Classes
             {
                 if (xTr.NodeType == XmlNodeType.Element && !(xTr.Name.IndexOf("grafik", 0, System.StringComparison.OrdinalIgnoreCase) == -1))
                 {
-                    pdfTitle = xTr.GetAttribute("address");
+                    string address = xTr.GetAttribute("address");
+                    if (address == null) continue;
+                    pdfTitle = address;
                     // The loop stops at the first address ending in "pdf". If none does, the last
                     // "grafik" address read remains.
                     if (pdfTitle.EndsWith("pdf", System.StringComparison.OrdinalIgnoreCase)) break;
