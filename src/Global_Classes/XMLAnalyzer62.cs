@@ -586,9 +586,8 @@ namespace ImportApp.Global_Classes
 				{
 					pdfTitle = xTr.GetAttribute("address");
 					// Stops at the first grafik element pointing to a PDF; otherwise the last
-					// grafik address seen is kept, which may not be a PDF or may be null, and a
-					// null address throws here.
-					if (pdfTitle.Length > 4 && pdfTitle.EndsWith("pdf", System.StringComparison.OrdinalIgnoreCase))
+					// grafik address seen is kept, which may not be a PDF or may be null.
+					if (pdfTitle != null && pdfTitle.Length > 4 && pdfTitle.EndsWith("pdf", System.StringComparison.OrdinalIgnoreCase))
 						break;
 				}
 			}
