@@ -424,8 +424,8 @@ namespace ImportApp.Global_Classes
         }
         /// <summary>
         /// isPremium is only ever set to true here, never reset. Each matching element is searched
-        /// for "BP" from index 7 of its outer XML, which skips the start of the tag. ReadOuterXml
-        /// throws if the element's outer XML is shorter than 7 characters.
+        /// for "BP" from index 7 of its outer XML, which skips the start of the tag. Outer XML
+        /// shorter than 7 characters is not searched.
         /// </summary>
         public void getPremium()
         {
@@ -437,7 +437,7 @@ namespace ImportApp.Global_Classes
                     if (!(xTr.ReadInnerXml().IndexOf("sonderbehandlung", 0, StringComparison.OrdinalIgnoreCase) == -1))
                     {
                         string special = xTr.ReadOuterXml();
-                        if (!(special.IndexOf("BP", 7, StringComparison.OrdinalIgnoreCase) == -1))
+                        if (special.Length >= 7 && !(special.IndexOf("BP", 7, StringComparison.OrdinalIgnoreCase) == -1))
                         {
                             isPremium = true;
                         }
@@ -559,12 +559,12 @@ namespace ImportApp.Global_Classes
             while (xTr.Read())
             {
                 // Keeps scanning grafik elements until an address ending in "pdf" is found.
-                // Otherwise the last one read remains. A grafik element without an address makes
-                // EndsWith throw.
+                // Otherwise the last one read remains. A grafik element without an address yields
+                // null and scanning continues.
                 if (xTr.NodeType == XmlNodeType.Element && !(xTr.Name.IndexOf("grafik", 0, StringComparison.OrdinalIgnoreCase) == -1))
                 {
                     _strPdfTitle = xTr.GetAttribute("address");
-                    if (_strPdfTitle.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
+                    if (_strPdfTitle != null && _strPdfTitle.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
                         break;
                 }
             }
