@@ -425,7 +425,7 @@ namespace ImportApp.Global_Classes
                     if (!(xTr.ReadInnerXml().IndexOf("sonderbehandlung", 0, StringComparison.OrdinalIgnoreCase) == -1))
                     {
                         string special = xTr.ReadOuterXml();
-                        if (!(special.IndexOf("BP", 7, StringComparison.OrdinalIgnoreCase) == -1))
+                        if (special.Length > 7 && !(special.IndexOf("BP", 7, StringComparison.OrdinalIgnoreCase) == -1))
                         {
                             isPremium = true;
                         }
