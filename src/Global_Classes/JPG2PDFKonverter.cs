@@ -21,7 +21,7 @@ namespace ImportApp.Global_Classes
             {
                 return false;
             }
-            string target = Path.Combine(dstDir, jpgFileName.Replace(".jpg", ".pdf"));
+            string target = Path.Combine(dstDir, Path.ChangeExtension(jpgFileName, ".pdf"));
             if (File.Exists(target))
             {
                 File.Delete(target);

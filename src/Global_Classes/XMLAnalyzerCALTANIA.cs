@@ -171,8 +171,8 @@ namespace ImportApp.Global_Classes
                     bool blnConverterd = jpgConv.ConvertImage(Path.GetDirectoryName(pathToXml) + "\\", Path.GetDirectoryName(pathToXml) + "\\", _strJPGTitle);
                     if (blnConverterd)
                     {
-                        // Only a lowercase ".jpg" is swapped for ".pdf".
-                        _strPdfTitle = _strJPGTitle.Replace(".jpg", ".pdf");
+                        // The file extension, in any case, is swapped for ".pdf".
+                        _strPdfTitle = Path.ChangeExtension(_strJPGTitle, ".pdf");
                     }
                 }
             }
