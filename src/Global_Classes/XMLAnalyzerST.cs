@@ -507,7 +507,7 @@ namespace ImportApp.Global_Classes
                 if (XnType == XmlNodeType.Element && xTr.Name.IndexOf("grafik" , 0, System.StringComparison.OrdinalIgnoreCase) != -1)
                 {
                     pdfTitle = xTr.GetAttribute("address");
-                    if (pdfTitle.Length > 4 && pdfTitle.EndsWith("pdf", System.StringComparison.OrdinalIgnoreCase)) return;
+                    if (pdfTitle != null && pdfTitle.Length > 4 && pdfTitle.EndsWith("pdf", System.StringComparison.OrdinalIgnoreCase)) return;
                 }
             }
         }
