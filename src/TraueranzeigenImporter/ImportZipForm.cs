@@ -143,8 +143,8 @@ namespace TraueranzeigenImporter
             else
             {
                 System.Windows.Forms.MessageBox.Show("Es wurde keine xml Datei beim Import gefunden.");
-                // Throws after telling the user, so no review windows open.
-                throw new Exception("Es wurde keine xml Datei beim Import gefunden.");
+                // Returns after telling the user, so no review windows open.
+                return;
             }
 
             // The structure is document, then root, then entries, then fields. The XML declaration

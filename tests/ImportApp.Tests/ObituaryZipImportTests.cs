@@ -125,14 +125,13 @@ namespace ImportApp.Tests
             var shown = new List<Form>();
             using (var form = OpenZipInWindow(MakeZip("ta9902.zip", "9901.pdf", "%PDF-1.4")))
             {
-                Exception ex = Assert.Throws<Exception>(() => ClickWithModals(form, "btnUnzip", f =>
+                ClickWithModals(form, "btnUnzip", f =>
                 {
                     if (!shown.Contains(f)) shown.Add(f);
                     f.Close();
-                }));
-                Assert.Equal("Es wurde keine xml Datei beim Import gefunden.", ex.Message);
+                });
             }
-            Assert.IsNotType<ValidateObituaryForm>(Assert.Single(shown));
+            Assert.Equal("MessageBoxForm", Assert.Single(shown).GetType().Name);
         }
     }
 }
