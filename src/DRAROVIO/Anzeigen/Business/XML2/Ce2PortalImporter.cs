@@ -518,7 +518,7 @@ namespace DRAROVIO.Anzeigen.Business.XML2
                 if (!string.IsNullOrEmpty(_currentClassifiedEntity.referenceNumber))
                 {
                     ImportApp.Webservice_IF_Portal.TabModule[] result = GlobalHelper.Webservice.getAdsByOrderNo(_currentClassifiedEntity.referenceNumber, _lhCon.ID).modules;
-                    foreach (ImportApp.Webservice_IF_Portal.TabModule currentTabModule in result)
+                    foreach (ImportApp.Webservice_IF_Portal.TabModule currentTabModule in result ?? new ImportApp.Webservice_IF_Portal.TabModule[0])
                     {
                         if (currentTabModule != null)
                         {
@@ -576,7 +576,7 @@ namespace DRAROVIO.Anzeigen.Business.XML2
             catch (Exception e)
             {
                 Global_Classes.IFLogger.logError(@"ClassifiedEntity2PortalImporter.PersonWithSimilarDataFound" + e.Message);
-                return false;
+                throw;
             }
         }
 
@@ -782,15 +782,14 @@ namespace DRAROVIO.Anzeigen.Business.XML2
                     {
                         foreach (ImportApp.Webservice_NorveTia.Tab t in tabs)
                         {
-                            // The module list belongs to the whole grave and is not filtered by
-                            // tab. If any module of the wanted type exists, each tab in turn is
-                            // assigned, so the last tab in the list wins.
+                            // The module list belongs to the whole grave, so a tab matches only
+                            // if a module of the wanted type refers to its id.
                             ImportApp.Webservice_IF_Portal.TabModule[] modules = GlobalHelper.Webservice.getObituariesByGraveIDForCMS(_similiarGraveId).modules;
-                            foreach (ImportApp.Webservice_IF_Portal.TabModule module in modules)
+                            foreach (ImportApp.Webservice_IF_Portal.TabModule module in modules ?? new ImportApp.Webservice_IF_Portal.TabModule[0])
                             {
                                 if (IsImportForNachruf())
                                 {
-                                    if (module.moduleTypeID == Ce2PortalImporter.NACHRUFE_TABMODULE_TYPEID)
+                                    if (module.moduleTypeID == Ce2PortalImporter.NACHRUFE_TABMODULE_TYPEID && module.tabID == t.id)
                                     {
                                         _obituaryTabId = t.id;
                                         tab = t;
@@ -798,7 +797,7 @@ namespace DRAROVIO.Anzeigen.Business.XML2
                                 }
                                 else
                                 {
-                                    if (module.moduleTypeID == Ce2PortalImporter.OBITUARY_TABMODULE_TYPEID)
+                                    if (module.moduleTypeID == Ce2PortalImporter.OBITUARY_TABMODULE_TYPEID && module.tabID == t.id)
                                     {
                                         _obituaryTabId = t.id;
                                         tab = t;
