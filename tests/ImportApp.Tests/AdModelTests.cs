@@ -109,6 +109,14 @@ namespace ImportApp.Tests
             Assert.Equal(new[] { "Lena Meier", "Paul Meier" }, groups.Cast<BOBaby>().Select(b => b.FullName));
             Assert.Equal(new IAnzeige[] { a1, a2, a3 }, ((BOBaby)groups[0]).ZugeordneteAnzeigen.Distinct());
             Assert.Equal(birth, a3._mMensch_Baby.DayOfBirth);
+
+            // Undated ads that come before the first dated ad of their name join its group too.
+            var u1 = Baby("Mia", DateTime.MaxValue, "5");
+            var u2 = Baby("Mia", DateTime.MaxValue, "6");
+            var mia = (BOBaby)Assert.Single(BAAnzeigenSortierer.sortiereAnzeigen(new IAnzeige[] { u1, u2, Baby("Mia", birth, "7") }));
+            Assert.Equal(3, mia.ZugeordneteAnzeigen.Distinct().Count());
+            Assert.Empty(BAAnzeigenSortierer.UngenaueAnzeigen);
+            Assert.Equal(birth, u2._mMensch_Baby.DayOfBirth);
         }
 
         [Fact]

@@ -69,6 +69,14 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             // A group that has no dated ad yet takes this ad's birth date.
                             if(!Baby.HasValidDates){
                                 Baby.DatumGeboren = traueranzeige._mMensch_Baby.DayOfBirth;
+                                foreach (BOBabyAnzeige unz in _aryUnzugeordneteAnzeigen.ToArray())
+                                {
+                                    if (unz._mMensch_Baby.gibVollenNamenDesLebewesens().Equals(Baby.FullName))
+                                    {
+                                        Baby.ZugeordneteAnzeigen.Add(unz);
+                                        _aryUnzugeordneteAnzeigen.Remove(unz);
+                                    }
+                                }
                             }
                             Baby.ZugeordneteAnzeigen.Add(traueranzeige);
                         }
@@ -83,8 +91,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             }
                             else
                             {
-                                // These ads are in no group and can only be reached through
-                                // UngenaueAnzeigen.
+                                // These ads stay in UngenaueAnzeigen unless a later dated ad of
+                                // the name attaches them to its group.
                                 _aryUnzugeordneteAnzeigen.Add(traueranzeige);
                             }
                         }

@@ -82,7 +82,18 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                 if (anz.Extid == anzeige1.Extid) blnUnregisterAdFromHZ = false;
                             }
 
-                            if (!hz.HasValidDates) { hz.DatumJubilaeum = anzeige1.OdBaseDateOfJubilee; }
+                            if (!hz.HasValidDates)
+                            {
+                                hz.DatumJubilaeum = anzeige1.OdBaseDateOfJubilee;
+                                foreach (BoGlueckwunschAnzeige unz in _aryUnzugeordneteAnzeigen.ToArray())
+                                {
+                                    if (unz._mMensch.gibVollenNamenDesLebewesens().Equals(hz.FullName))
+                                    {
+                                        hz.ZugeordneteAnzeigen.Add(unz);
+                                        _aryUnzugeordneteAnzeigen.Remove(unz);
+                                    }
+                                }
+                            }
                             // May add an ad that the matching search already assigned, giving
                             // duplicates in the group.
                             hz.ZugeordneteAnzeigen.Add(anzeige1);
@@ -98,7 +109,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             else
                             {
                                 // Ads without dates whose group also lacks dates are kept apart in
-                                // UngenaueAnzeigen.
+                                // UngenaueAnzeigen until a later dated ad of the name attaches them.
                                 _aryUnzugeordneteAnzeigen.Add(anzeige1);
                             }
                         }

@@ -67,7 +67,18 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                 if (anz.extid == anzeige1.extid) blnUnregisterAdFromHZ = false;
                             }
 
-                            if (!hz.HasValidDates) { hz.WeddingDate = anzeige1.WeddingDay; }
+                            if (!hz.HasValidDates)
+                            {
+                                hz.WeddingDate = anzeige1.WeddingDay;
+                                foreach (BOHochzeitsanzeige unz in _aryUnzugeordneteAnzeigen.ToArray())
+                                {
+                                    if ((unz._mMenschPartner1.FirstName + " und " + unz._mMenschPartner2.FirstName).Equals(hz.FullName))
+                                    {
+                                        hz.ZugeordneteAnzeigen.Add(unz);
+                                        _aryUnzugeordneteAnzeigen.Remove(unz);
+                                    }
+                                }
+                            }
                             // The ad is appended even if the matching search already assigned it,
                             // so groups can contain duplicates.
                             hz.ZugeordneteAnzeigen.Add(anzeige1);
