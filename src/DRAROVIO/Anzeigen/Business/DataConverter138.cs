@@ -67,7 +67,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 
                     // auf das erste Kind Element gehen (ueberspringe xml version="1.0") UND encoding="ISO88591"> und Felder werden
                     // im weiteren nur im das erste Kind referenziert?!!!
-                    XmlNode ImportFile = xmlDoc.ChildNodes[1];
+                    XmlNode ImportFile = xmlDoc.DocumentElement;
 
                     foreach (XmlNode anzeige in ImportFile.ChildNodes)
                     {

@@ -43,10 +43,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     XmlDocument xmldoc = new XmlDocument();
                     xmldoc.LoadXml(text);
 
-                    // ChildNodes[1] is the second top-level node, which is the root element when
-                    // the file starts with an XML declaration. Each child of the root becomes one
-                    // ad.
-                    foreach (XmlNode meldung in xmldoc.ChildNodes[1].ChildNodes)
+                    // Each child of the root element becomes one ad, whether or not an XML
+                    // declaration comes before the root.
+                    foreach (XmlNode meldung in xmldoc.DocumentElement.ChildNodes)
                     {
                         // Every field starts empty, so a tag missing from an ad ends up as an
                         // empty element in the feed.

@@ -54,9 +54,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
                     XmlDocument doc = new XmlDocument();
                     doc.LoadXml(inText);
-                    // The XML declaration is assumed to be the first child and the root element
-                    // the second. Without a declaration, index 1 is not the root element.
-                    XmlNode root = doc.ChildNodes[1];
+                    // Takes the root element, whether or not an XML declaration comes before it.
+                    XmlNode root = doc.DocumentElement;
                     string decName = string.Empty;
 
                     // Every "anzeige" child of the root yields one Obituary entry, which is added to the

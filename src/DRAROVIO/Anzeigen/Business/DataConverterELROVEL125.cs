@@ -101,9 +101,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         XmlDocument xdoc = new XmlDocument();
                         xdoc.Load(xmlFile);
 
-                        // Assumes the root element is the second child of the document, right
-                        // after the XML declaration.
-                        XmlNode firstNode = xdoc.ChildNodes[1];
+                        // Takes the root element, whether or not an XML declaration comes before
+                        // it.
+                        XmlNode firstNode = xdoc.DocumentElement;
                         foreach (XmlNode exportBatchNode in firstNode.ChildNodes)
                         {
                             Obituary124 obit = new Obituary124();

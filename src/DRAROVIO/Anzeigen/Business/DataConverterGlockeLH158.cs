@@ -47,9 +47,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         string srcFile = Path.Combine(_strDataFolder, file);
                         //get the XML into a Document
                         xml.Load(srcFile);
-                        // Assumes the root element follows the XML declaration as the second child
-                        // node.
-                        XmlNode headNode = xml.ChildNodes[1];
+                        // Takes the root element, whether or not an XML declaration or comments come
+                        // before it.
+                        XmlNode headNode = xml.DocumentElement;
                         ObituaryKoeln obi = new ObituaryKoeln();
                         
                         //iterate throw the xml

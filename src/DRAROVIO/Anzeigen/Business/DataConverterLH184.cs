@@ -32,9 +32,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             xmlDoc.Load(filePath);
 
                
-                            // This assumes the root is the second top-level node, after the XML
-                            // declaration.
-                            XmlNode ImportFile = xmlDoc.ChildNodes[1];
+                            // Takes the root element, whether or not an XML declaration comes
+                            // before it.
+                            XmlNode ImportFile = xmlDoc.DocumentElement;
                             bool singleAdvert = false;
                             bool custRef = false;
                             foreach (XmlNode anzeige in ImportFile.ChildNodes)

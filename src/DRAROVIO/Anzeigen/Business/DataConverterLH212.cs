@@ -49,10 +49,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         XmlDocument tempDoc = new XmlDocument();
                         string data = Path.Combine(_strDataFolder, file);
                         tempDoc.Load(data);
-                        // The second child of the document is taken as the classifieds root. This
-                        // assumes the XML declaration comes first. A file with no declaration, or
-                        // with a comment before the root, picks the wrong node or throws.
-                        XmlNode classifieds = tempDoc.ChildNodes[1];
+                        // The root element is taken as the classifieds root, whether or not an XML
+                        // declaration or comments come before it.
+                        XmlNode classifieds = tempDoc.DocumentElement;
                         XmlNode adata = tempDoc.FirstChild;
                         foreach (XmlNode classified in classifieds.ChildNodes)
                         {

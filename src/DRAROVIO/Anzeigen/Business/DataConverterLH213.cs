@@ -49,10 +49,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
                         xmlDoc.Load(pdfPath);
 
-                        // This assumes the ad container is the document's second child node, as
-                        // when an XML declaration comes first. A file with fewer children throws
-                        // here and is skipped.
-                        var xmlNode = xmlDoc.ChildNodes[1];
+                        // The root element is the ad container, whether or not an XML declaration
+                        // comes before it.
+                        var xmlNode = xmlDoc.DocumentElement;
                         var Anzeigen = xmlDoc.FirstChild;
 
                         // One object collects fields across the child nodes of an ad entry. It is

@@ -36,9 +36,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
      
 
-                    // One ad per file. The root is taken as the second top-level node, after the
-                    // declaration.
-                    XmlNode Order = xmlDoc.ChildNodes[1];
+                    // One ad per file, held by the root element.
+                    XmlNode Order = xmlDoc.DocumentElement;
 
                     Obituary ob = new Obituary();
 

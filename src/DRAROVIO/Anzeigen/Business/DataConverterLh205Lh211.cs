@@ -44,7 +44,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         XmlDocument tempDoc = new XmlDocument();
                         string data = Path.Combine(_strDataFolder, file);
                         tempDoc.Load(data);
-                        XmlNode classifieds = tempDoc.ChildNodes[1];
+                        XmlNode classifieds = tempDoc.DocumentElement;
                         XmlNode adata = tempDoc.FirstChild;
                         foreach (XmlNode classified in classifieds.ChildNodes)
                         {

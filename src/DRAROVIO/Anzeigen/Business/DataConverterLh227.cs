@@ -33,10 +33,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     XmlDocument doc = new XmlDocument();
                     doc.LoadXml(xmlString);
 
-                    // Assumes the declaration is the first node and that the classifieds sit in
-                    // the first child of the root. A different layout either throws, which gets
-                    // logged, or picks up the wrong nodes.
-                    foreach (XmlNode classified in doc.ChildNodes[1].ChildNodes[0].ChildNodes)
+                    // Assumes that the classifieds sit in the first child of the root element. A
+                    // different layout either throws, which gets logged, or picks up the wrong
+                    // nodes.
+                    foreach (XmlNode classified in doc.DocumentElement.ChildNodes[0].ChildNodes)
                     {
                         Obituary ans = new Obituary();
 

@@ -43,9 +43,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             XmlDocument tmpDoc = new XmlDocument();
             tmpDoc.Load(xmlPath);
-            // Index 1 skips the first child, normally the XML declaration, so the export is
-            // expected to start with one and have the notice list as the next node.
-            XmlNode tmpMainNode = tmpDoc.ChildNodes[1];
+            // The root element holds the notice list, whether or not an XML declaration comes
+            // before it.
+            XmlNode tmpMainNode = tmpDoc.DocumentElement;
 
             List<ObituaryNuernberg> tmpList = new List<ObituaryNuernberg>();
 

@@ -34,10 +34,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     XmlDocument fachlichdnx = new XmlDocument();
                     fachlichdnx.LoadXml(returnValue);
 
-                    // ChildNodes[1] assumes the XML declaration is node 0 and the root is node 1;
-                    // a file without declaration or with a leading comment picks the wrong node or
-                    // throws.
-                    foreach (XmlNode fachlichItem in fachlichdnx.ChildNodes[1].ChildNodes)
+                    // The root element is read whether or not an XML declaration or a comment
+                    // comes before it.
+                    foreach (XmlNode fachlichItem in fachlichdnx.DocumentElement.ChildNodes)
                     {
                         Obituary newObi = new Obituary();
                         //2.1. Load the xml element information
