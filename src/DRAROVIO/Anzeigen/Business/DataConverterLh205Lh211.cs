@@ -61,7 +61,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                 {
                                     // Only feed 211 points its image at the PDF made above. Other
                                     // feed ids keep the delivered image name unchanged.
-                                    curObi.imagePath = _lhCon.ID == 211 ? classifiedData.InnerText.Replace(".jpg", ".pdf") : classifiedData.InnerText;
+                                    curObi.imagePath = _lhCon.ID == 211 ? Path.ChangeExtension(classifiedData.InnerText, ".pdf") : classifiedData.InnerText;
                                 }
                                 if (classifiedData.Name == "extid")
                                 {
@@ -142,7 +142,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(jpgFile);
                     pdfDoc.Add(img);
                     pdfDoc.Close();
-                    File.WriteAllBytes(jpgFile.Replace(".jpg", ".pdf"), ms.ToArray());
+                    File.WriteAllBytes(Path.ChangeExtension(jpgFile, ".pdf"), ms.ToArray());
                 }
             }
         }
