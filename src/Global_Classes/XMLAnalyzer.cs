@@ -284,7 +284,7 @@ namespace ImportApp.Global_Classes
                         // the sibling after the "name" element.
                         string tmp = xTr.ReadOuterXml();
                         // The search starts at index 7 to skip the start of the opening tag.
-                        if (!(tmp.IndexOf("BP", 7, System.StringComparison.OrdinalIgnoreCase) == -1))
+                        if (tmp.Length >= 7 && !(tmp.IndexOf("BP", 7, System.StringComparison.OrdinalIgnoreCase) == -1))
                         {
                             // isPremium is only ever set to true here. A previous true value is
                             // kept.

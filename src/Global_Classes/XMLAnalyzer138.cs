@@ -429,7 +429,7 @@ namespace ImportApp.Global_Classes
 						string tmp = xTr.ReadOuterXml();
 						// The search starts at offset 7 to skip the opening tag text, so a "BP"
 						// inside that tag is not counted. isPremium is only ever set, never reset.
-						if (tmp.IndexOf("BP", 7, System.StringComparison.OrdinalIgnoreCase) != -1)
+						if (tmp.Length >= 7 && tmp.IndexOf("BP", 7, System.StringComparison.OrdinalIgnoreCase) != -1)
 						{
 							isPremium = true;
 						}

@@ -474,7 +474,7 @@ namespace ImportApp.Global_Classes
 					if (xTr.ReadInnerXml().IndexOf("sonderbehandlung", 0, System.StringComparison.OrdinalIgnoreCase) != -1)
 					{
 						string tmp = xTr.ReadOuterXml();
-						if (tmp.IndexOf("BP", 7, System.StringComparison.OrdinalIgnoreCase) != -1)
+						if (tmp.Length >= 7 && tmp.IndexOf("BP", 7, System.StringComparison.OrdinalIgnoreCase) != -1)
 						{
 							isPremium = true;
 						}

@@ -333,7 +333,7 @@ namespace ImportApp.Global_Classes
                         string strOuter = xTr.ReadOuterXml();
                         // The search skips the first 7 characters of the outer markup and then
                         // looks for "BP" in any case.
-                        if (strOuter.IndexOf("BP", 7, System.StringComparison.OrdinalIgnoreCase) != -1)
+                        if (strOuter.Length >= 7 && strOuter.IndexOf("BP", 7, System.StringComparison.OrdinalIgnoreCase) != -1)
                         {
                             isPremium = true;
                         }
