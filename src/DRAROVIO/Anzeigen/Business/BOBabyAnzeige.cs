@@ -107,8 +107,15 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
 
             PDDocument doc = PDDocument.load(filename);
-            PDFTextStripper stripper = new PDFTextStripper();
-            return stripper.getText(doc);
+            try
+            {
+                PDFTextStripper stripper = new PDFTextStripper();
+                return stripper.getText(doc);
+            }
+            finally
+            {
+                doc.close();
+            }
 
         }
 

@@ -187,9 +187,15 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         private static string ParseUsingPdfBox(string filename)
         {
             PDDocument doc = PDDocument.load(filename);
-
-            PDFTextStripper stripper = new PDFTextStripper();
-            return stripper.getText(doc);
+            try
+            {
+                PDFTextStripper stripper = new PDFTextStripper();
+                return stripper.getText(doc);
+            }
+            finally
+            {
+                doc.close();
+            }
         }
 
         /// <summary>
