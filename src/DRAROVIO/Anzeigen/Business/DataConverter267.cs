@@ -395,7 +395,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             // Only the file extension is checked, not whether the file exists. A non-PDF path
             // shows a blocking dialog that the operator has to note down.
-            if (tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
+            if (tmpObi.pdf_path != null && tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
                 return;
 
             switch (p)

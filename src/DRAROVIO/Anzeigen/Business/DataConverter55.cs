@@ -555,8 +555,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         private void checkPDF(ObituaryST tmpObi, int p)
         {
             // Only warns for the feed-bound case 3; other values of p do nothing. A null pdf_path
-            // throws here.
-            if (!tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
+            // shows the warning.
+            if (tmpObi.pdf_path == null || !tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
                 switch (p)
                 {
                     case 1:

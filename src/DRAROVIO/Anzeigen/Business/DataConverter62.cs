@@ -503,7 +503,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             // Only shows a message when the path does not end in pdf; a path ending in pdf returns
             // at once. The user has to close the box before the import goes on.
-            if (tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase)) return;
+            if (tmpObi.pdf_path != null && tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase)) return;
 
             switch (p)
             {

@@ -761,7 +761,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         {
             // Only files ending in "pdf" pass without notice. The number p picks the message: 1
             // means burial, 2 relative search, 3 death notice.
-            if (tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
+            if (tmpObi.pdf_path != null && tmpObi.pdf_path.EndsWith("pdf", StringComparison.OrdinalIgnoreCase))
                 return;
             switch (p)
             {
