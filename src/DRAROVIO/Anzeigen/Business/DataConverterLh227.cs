@@ -23,6 +23,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             foreach (string file in files)
             {
+                if (String.Equals(Path.GetFileName(file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
+                {
+                    continue;
+                }
                 try
                 {
                     StreamReader tr = new StreamReader(file, Encoding.Default);
@@ -39,6 +43,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     foreach (XmlNode classified in doc.DocumentElement.ChildNodes[0].ChildNodes)
                     {
                         Obituary ans = new Obituary();
+                        ans.xmlFile = file;
 
                         foreach (XmlNode value in classified.ChildNodes)
                         {

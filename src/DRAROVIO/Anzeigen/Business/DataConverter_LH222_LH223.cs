@@ -39,6 +39,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     foreach (XmlNode fachlichItem in fachlichdnx.DocumentElement.ChildNodes)
                     {
                         Obituary newObi = new Obituary();
+                        newObi.xmlFile = data_file;
                         //2.1. Load the xml element information
                         foreach (XmlNode elem in fachlichItem.ChildNodes)
                         {
@@ -297,8 +298,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             //store xml document in specified folder
             yaf.Save(dataFolder + "organizedAds.xml");
 
-            // Source files are deleted only after organizedAds.xml has been saved; xmlFile is not
-            // set in Convert, so File.Exists gets null and returns false.
+            // Source files are deleted only after organizedAds.xml has been saved; Convert sets
+            // xmlFile to the file each ad was read from.
             foreach (Obituary obi in adList)
             {
                 if (File.Exists(obi.xmlFile))
