@@ -522,6 +522,18 @@ public class GlobalHelper
         }
     }
 
+    /// <summary>
+    /// True for the XML files an earlier run leaves beside a delivery: the feed organizedAds.xml,
+    /// an XML2 file and a notice's XML kept with its PDF of the same name.
+    /// </summary>
+    public static bool IsNoticeOrFeedFile(string xmlFile)
+    {
+        string name = System.IO.Path.GetFileName(xmlFile);
+        if (name.Equals("organizedAds.xml", StringComparison.OrdinalIgnoreCase) || name.EndsWith("_xml2.xml", StringComparison.OrdinalIgnoreCase)) return true;
+        return System.IO.Directory.GetFiles(System.IO.Path.GetDirectoryName(xmlFile), System.IO.Path.GetFileNameWithoutExtension(xmlFile) + ".*")
+            .Any(x => !x.EndsWith(".xml", StringComparison.OrdinalIgnoreCase));
+    }
+
     public static string CheckXml(string xml)
     {
         try

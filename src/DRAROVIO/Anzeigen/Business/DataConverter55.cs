@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml;
@@ -273,10 +274,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
         private void checkXMLFiles(string _strDataFolder)
         {
-            var filesInDataFolder = Directory.GetFiles(_strDataFolder, "*.xml");
-            // Exactly one XML file is expected: the bulk delivery. Zero files or more than one
-            // both end in the exception below, so a rerun with split files still in the folder
-            // aborts here.
+            var filesInDataFolder = Directory.GetFiles(_strDataFolder, "*.xml").Where(x => !GlobalHelper.IsNoticeOrFeedFile(x)).ToArray();
+            // Exactly one XML file is expected besides kept notice files and the feeds: the bulk
+            // delivery. Zero files or more than one both end in the exception below.
             if (filesInDataFolder != null && filesInDataFolder.Length == 1)
             {
                 var strReader = new StreamReader(filesInDataFolder[0], Encoding.UTF8);

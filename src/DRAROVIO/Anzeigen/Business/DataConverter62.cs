@@ -128,9 +128,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
         private void checkXMLFiles(string _strDataFolder)
         {
-            string[] filesToCheck = Directory.GetFiles(_strDataFolder, "*.xml").Where(x => !isNoticeOrFeedFile(x)).ToArray();
+            string[] filesToCheck = Directory.GetFiles(_strDataFolder, "*.xml").Where(x => !GlobalHelper.IsNoticeOrFeedFile(x)).ToArray();
 
-            // Exactly one delivery XML file is expected besides kept notice files and the feed.
+            // Exactly one delivery XML file is expected besides kept notice files and the feeds.
             // Zero or several files abort the whole run with an exception before anything is
             // imported.
             if (filesToCheck != null && filesToCheck.Length == 1)
@@ -222,13 +222,6 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             {
                 throw new Exception("MSK_TRAU hat sein Datenformat geändert. ABBRUCH!");
             }
-        }
-
-        private bool isNoticeOrFeedFile(string xmlFile)
-        {
-            if (Path.GetFileName(xmlFile).Equals("organizedAds.xml", StringComparison.OrdinalIgnoreCase)) return true;
-            return Directory.GetFiles(Path.GetDirectoryName(xmlFile), Path.GetFileNameWithoutExtension(xmlFile) + ".*")
-                .Any(x => !x.EndsWith(".xml", StringComparison.OrdinalIgnoreCase));
         }
 
         private void checkUpdatedAnnounces(List<ObituaryST> tmpList, LHConfig lhCon, ArrayList adList, string strDataFolder)
