@@ -25,6 +25,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             foreach (string touple_file in files)
             {
+                if (String.Equals(Path.GetFileName(touple_file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
+                    continue;
                 try
                 {
                     string text = "";

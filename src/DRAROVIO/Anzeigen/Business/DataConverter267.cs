@@ -41,7 +41,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             foreach (string touple_file in files)
             {
-                if (touple_file.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
+                if (touple_file.EndsWith(".xml", StringComparison.OrdinalIgnoreCase) && !String.Equals(Path.GetFileName(touple_file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
                 {
                     XMLAnalyzer62 xmlAna = new XMLAnalyzer62(touple_file);
 

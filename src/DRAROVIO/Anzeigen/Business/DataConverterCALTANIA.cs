@@ -27,6 +27,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
             foreach (string file in Directory.GetFiles(_strDataFolder, "*.xml"))
             {
+                if (String.Equals(Path.GetFileName(file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
+                    continue;
                 try
                 {
                     XMLAnalyzerCALTANIA ob = new XMLAnalyzerCALTANIA(file);

@@ -39,6 +39,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 //iterate throw all xml files
                 foreach (string file in files)
                 {
+                    if (String.Equals(Path.GetFileName(file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
+                        continue;
                     XmlDocument xml = new XmlDocument();
                     try
                     {

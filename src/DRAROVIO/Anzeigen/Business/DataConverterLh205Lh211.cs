@@ -38,6 +38,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 List<Obituary205> allObiList = new List<Obituary205>();
                 foreach (string file in filesAnzeige)
                 {
+                    if (String.Equals(Path.GetFileName(file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
+                        continue;
                     try
                     {
                         Obituary205 curObi = new Obituary205();

@@ -38,7 +38,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             // Die 80 kommen als einzelne XML-Dateien + PDF-Dateien!
             foreach (string file in files)
             {
-                if (file.EndsWith(".xml", StringComparison.OrdinalIgnoreCase))
+                if (file.EndsWith(".xml", StringComparison.OrdinalIgnoreCase) && !String.Equals(Path.GetFileName(file), "organizedAds.xml", StringComparison.OrdinalIgnoreCase))
                 {
                     XMLAnalyzer80 xmlAnal1 = new XMLAnalyzer80(file);
                     DateTime dtPublishDate = DateTime.MinValue;
