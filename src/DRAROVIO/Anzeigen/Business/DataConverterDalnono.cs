@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Xml;
 using FTPLib;
 using ImportApp.Global_Classes;
@@ -843,16 +844,16 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     DateTime.TryParse(tmpObi.issueDate, out pubDate);
 
                     toWrite2 += "<classified><source>Süddeutsche Zeitung</source>";
-                    toWrite2 += "<extid>" + tmpObi.avmNr + "</extid>";
-                    toWrite2 += "<image>" + tmpObi.pdf_path + "</image>";
+                    toWrite2 += "<extid>" + SecurityElement.Escape(tmpObi.avmNr) + "</extid>";
+                    toWrite2 += "<image>" + SecurityElement.Escape(tmpObi.pdf_path) + "</image>";
 
                     toWrite2 += "<attribute key=\"od_base_rubrik\">" + tmpObi.category + "</attribute>";
                     toWrite2 += "<attribute key=\"od_base_date_published\">" + pubDate.ToString("yyyyMMdd") + "</attribute>";
                     toWrite2 += "<attribute key=\"od_deceased_firstname\">" + tmpObi.firstName + "</attribute>";
                     toWrite2 += "<attribute key=\"od_deceased_lastname\">" + tmpObi.lastName + "</attribute>";
-                    toWrite2 += "<attribute key=\"od_base_booking_area\">" + tmpObi.bookingArea + "</attribute>";
+                    toWrite2 += "<attribute key=\"od_base_booking_area\">" + SecurityElement.Escape(tmpObi.bookingArea) + "</attribute>";
                     toWrite2 += "<attribute key=\"od_base_customer_email\">" + tmpObi.customerMail + "</attribute>";
-                    toWrite2 += "<attribute key=\"od_base_partner_code\">" + tmpObi.customerNo + "</attribute>";
+                    toWrite2 += "<attribute key=\"od_base_partner_code\">" + SecurityElement.Escape(tmpObi.customerNo) + "</attribute>";
                     if (tmpObi.fullText != null && FullTextValid(tmpObi.fullText))
                         toWrite2 += "<attribute key=\"od_base_fulltext\">" + tmpObi.fullText.Replace("&", "und") + "</attribute>";
                     // The bool is written as "True" or "False".

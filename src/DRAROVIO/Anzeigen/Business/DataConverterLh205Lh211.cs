@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Web;
 using System.Xml;
 
@@ -277,8 +278,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         }
 
         /// <summary>
-        /// Builds the output by concatenation without escaping. The same limits on special
-        /// characters and on the folder path's trailing separator apply as in the 212 converter.
+        /// Builds the output by concatenation, escaping the delivery's values. The folder path
+        /// needs its trailing separator, as in the 212 converter.
         /// </summary>
         public void writeXml(List<Obituary205> adList, string _strDataFolder)
         {
@@ -289,15 +290,15 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 adString = adString + "<classified>" + "<source>" + ad.obiIssue + "</source>";
                 if (ad.imagePath != null)
                 {
-                    adString = adString + "<image>" + ad.imagePath + "</image>";
+                    adString = adString + "<image>" + SecurityElement.Escape(ad.imagePath) + "</image>";
                 }
                 if (ad.extId != null)
                 {
-                    adString = adString + "<extid>" + ad.extId + "</extid>";
+                    adString = adString + "<extid>" + SecurityElement.Escape(ad.extId) + "</extid>";
                 }
                 if (ad.issueDate != null)
                 {
-                    adString = adString + "<attribute key=\"od_base_date_published\">" + ad.issueDate + "</attribute>";
+                    adString = adString + "<attribute key=\"od_base_date_published\">" + SecurityElement.Escape(ad.issueDate) + "</attribute>";
                 }
                 if (ad.rubrik != null)
                 {
@@ -305,11 +306,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 }
                 if (ad.BusinessItemId != null)
                 {
-                    adString = adString + "<attribute key=\"od_partner_number\">" + ad.BusinessItemId + "</attribute>";
+                    adString = adString + "<attribute key=\"od_partner_number\">" + SecurityElement.Escape(ad.BusinessItemId) + "</attribute>";
                 }
                 if (ad.regionTag != null)
                 {
-                    adString = adString + "<attribute key=\"od_base_booking_area\">" + ad.regionTag + "</attribute>";
+                    adString = adString + "<attribute key=\"od_base_booking_area\">" + SecurityElement.Escape(ad.regionTag) + "</attribute>";
                 }
                 adString = adString + "</classified>";
             }
