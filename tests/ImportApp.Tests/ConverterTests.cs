@@ -18,7 +18,7 @@ namespace ImportApp.Tests
     /// </summary>
     public class ConverterTests : IDisposable
     {
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "issue7_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "converters_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
 
         public ConverterTests() { Directory.CreateDirectory(_dir); }
 
