@@ -66,9 +66,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
             // The portal and member services are switched to SSL and given credentials. The media
             // server URL is taken as it is.
             GlobalHelper.Webservice.Url = WebserviceHelper.ConvertToSsl(_lhCon.WSPortalUrl);
-            GlobalHelper.Webservice.Credentials = (ICredentials)WebserviceHelper.GetCredentials();
+            GlobalHelper.Webservice.Credentials = WebserviceHelper.GetCredentials();
             GlobalHelper.MemWebservice.Url = WebserviceHelper.ConvertToSsl(_lhCon.WSMemUrl);
-            GlobalHelper.MemWebservice.Credentials = (ICredentials)WebserviceHelper.GetCredentials();
+            GlobalHelper.MemWebservice.Credentials = WebserviceHelper.GetCredentials();
 
             GlobalHelper.WSMediaServer.Url = _lhCon.WSObituaryUrl;
         }
@@ -298,7 +298,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Controller
                 int importCounter = 0;
                 string strWebserviceUrl = Settings.Default.IFTraueranzeigenImporter_Webservice_IF_Portal_ULWebservice_Portal;
                 GlobalHelper.Webservice.Url = WebserviceHelper.ConvertToSsl(strWebserviceUrl);
-                GlobalHelper.Webservice.Credentials = (ICredentials)WebserviceHelper.GetCredentials();
+                GlobalHelper.Webservice.Credentials = WebserviceHelper.GetCredentials();
 
                 // The licence holder and its standard template are loaded once and shared by all
                 // death-notice imports in the loop below.
