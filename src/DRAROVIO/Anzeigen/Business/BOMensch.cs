@@ -36,7 +36,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
         public int gibLebewesenTyp()
         {
-            return 1;
+            return Globales.GlobalDefs.I_LEBEWESENTYPE_MENSCH;
         }
 
         /// <summary>

@@ -367,11 +367,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
             Webservice_IF_Portal.TabModule[] tabmodules = GlobalHelper.Webservice.getObituariesByGraveIDForCMS(_iSimiliarGraveID).modules;
             if (tabmodules != null)
             {
-                // Only modules of type 3 count. Because the maximum starts at 0, negative orders
-                // never lower it.
+                // Only ad modules count. Because the maximum starts at 0, negative orders never
+                // lower it.
                 var iMaxOrder = 0;
                 foreach (Webservice_IF_Portal.TabModule tabModule in tabmodules)
-                    if (tabModule.moduleTypeID == 3)
+                    if (tabModule.moduleTypeID == I_OBITUARY_TABMODULE_TYPEID)
                         if (tabModule.orderID > iMaxOrder)
                             iMaxOrder = tabModule.orderID;
 
