@@ -103,7 +103,7 @@ public class GlobalHelper
             if (webserviceGlobalGalleries == null)
             {
                 webserviceGlobalGalleries = new UlWebservice_GlobalGalleries()
-                { Url = "http://galleries.portal.example/UlWebservice_globalgalleries.asmx", Credentials = new NetworkCredential("<GALLERIES_USER>", "<GALLERIES_PASSWORD>") };
+                { Url = "http://galleries.portal.example/UlWebservice_globalgalleries.asmx", Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.GalleriesUser, ImportApp.Properties.Settings.Default.GalleriesPassword) };
             }
             return webserviceGlobalGalleries;
         }
@@ -499,7 +499,7 @@ public class GlobalHelper
 
                 /* Fehlermeldung per NET */
                 SmtpClient SmtpServer = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-                SmtpServer.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
+                SmtpServer.Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.SmtpUser, ImportApp.Properties.Settings.Default.SmtpPassword);
                 MailMessage errorMail = new MailMessage("support@obituaries.example", "team@company.example", "LH" + lhCon.ID + ": Fehler beim Hochladen einer Datei. Datei: " + strFilePath + " konnte nicht gefunden werden. ", "");
                 errorMail.CC.Add("support@company-intl.example");
                 SmtpServer.Send(errorMail);
@@ -511,7 +511,7 @@ public class GlobalHelper
         else
         {
             SmtpClient SmtpServer = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-            SmtpServer.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
+            SmtpServer.Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.SmtpUser, ImportApp.Properties.Settings.Default.SmtpPassword);
             MailMessage errorMail = new MailMessage("support@obituaries.example", "team@company.example", "LH" + lh.id + ": Fehler beim Hochladen einer Datei. Datei: " + strFilePath + " konnte nicht gefunden werden. Anzeigennr.: " + obiNo, @"Nutzer: " + strCurrentImportUser);
             errorMail.CC.Add("support@company.example");
             SmtpServer.Send(errorMail);
@@ -790,7 +790,7 @@ public class GlobalHelper
     public static void ReportError(string subject, string message)
     {
         SmtpClient SmtpServer = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-        SmtpServer.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
+        SmtpServer.Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.SmtpUser, ImportApp.Properties.Settings.Default.SmtpPassword);
         String senderAddress = "support@obituaries.example";
         String receiverAddress = "team@company.example";
         MailMessage errorMail = new MailMessage(senderAddress, receiverAddress, subject, message);

@@ -323,5 +323,131 @@ namespace ImportApp.Properties
                 return ((string)(this["ObituaryImportFolder"]));
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string GalleriesUser
+        {
+            get
+            {
+                return ((string)(this["GalleriesUser"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string GalleriesPassword
+        {
+            get
+            {
+                return ((string)(this["GalleriesPassword"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string SmtpUser
+        {
+            get
+            {
+                return ((string)(this["SmtpUser"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string SmtpPassword
+        {
+            get
+            {
+                return ((string)(this["SmtpPassword"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string MailerUser
+        {
+            get
+            {
+                return ((string)(this["MailerUser"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string MailerPassword
+        {
+            get
+            {
+                return ((string)(this["MailerPassword"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string DatenbueroMailUser
+        {
+            get
+            {
+                return ((string)(this["DatenbueroMailUser"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string DatenbueroMailPassword
+        {
+            get
+            {
+                return ((string)(this["DatenbueroMailPassword"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string MailManagerUser
+        {
+            get
+            {
+                return ((string)(this["MailManagerUser"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string MailManagerPassword
+        {
+            get
+            {
+                return ((string)(this["MailManagerPassword"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string OcrMailUser
+        {
+            get
+            {
+                return ((string)(this["OcrMailUser"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string OcrMailPassword
+        {
+            get
+            {
+                return ((string)(this["OcrMailPassword"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string Elrovel125FtpUser
+        {
+            get
+            {
+                return ((string)(this["Elrovel125FtpUser"]));
+            }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        public string Elrovel125FtpPassword
+        {
+            get
+            {
+                return ((string)(this["Elrovel125FtpPassword"]));
+            }
+        }
     }
 }

@@ -212,7 +212,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 // Set Method to DeleteFile.
                 reqFTP.Method = "DELE";
                 // Set the login credentials.
-                reqFTP.Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                reqFTP.Credentials = new NetworkCredential(Properties.Settings.Default.Elrovel125FtpUser, Properties.Settings.Default.Elrovel125FtpPassword);
                 // Get FtpWebResponse object for specified Uri by sending the FtpWebRequest.
                 FtpWebResponse response = (FtpWebResponse)reqFTP.GetResponse();
 
@@ -241,7 +241,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                  // Set Method to UploadFile.
                  reqFTP.Method = WebRequestMethods.Ftp.UploadFile;
                  // Set the login credentials.
-                 reqFTP.Credentials = new NetworkCredential("FTP_USER", "FTP_PASSWORD");
+                 reqFTP.Credentials = new NetworkCredential(Properties.Settings.Default.Elrovel125FtpUser, Properties.Settings.Default.Elrovel125FtpPassword);
                  string zipPath = _datafolder + "..\\" +  Path.GetFileNameWithoutExtension(folder) + ".zip";
 
                  byte[] fileContents = File.ReadAllBytes(zipPath);

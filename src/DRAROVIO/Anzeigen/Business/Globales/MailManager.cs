@@ -38,7 +38,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.Globales
                 mailClient.UseDefaultCredentials = false;
                 mailClient.Port = ImportApp.Properties.Settings.Default.SmtpPort;
                 mailClient.Host = ImportApp.Properties.Settings.Default.SmtpHost;
-                mailClient.Credentials = new NetworkCredential("<smtp-user>", "<smtp-password>");
+                mailClient.Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.MailManagerUser, ImportApp.Properties.Settings.Default.MailManagerPassword);
                 mailClient.EnableSsl = false;
                 mailClient.Send(messageToBeSend);
             }

@@ -130,7 +130,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.OCR_Analyse
                 MailMessage msg = new MailMessage("webmaster@importmail.example", "webmaster@importmail.example");
                 msg.Subject = "DRAROVIO Import Tool| Anzahl Pages OCR Generierung < 2000";
                 SmtpClient client = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-                client.Credentials = (System.Net.ICredentialsByHost)new System.Net.NetworkCredential("datenbuero@importmail.example", "YOUR_SMTP_PASSWORD");
+                client.Credentials = (System.Net.ICredentialsByHost)new System.Net.NetworkCredential(ImportApp.Properties.Settings.Default.OcrMailUser, ImportApp.Properties.Settings.Default.OcrMailPassword);
                 client.Send(msg);
                 msg.Dispose();
             }

@@ -683,7 +683,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                         // here, and the exception reaches AddObituaryTabModule, which then returns
                         // -1.
                         SmtpClient client = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-                        client.Credentials = new System.Net.NetworkCredential("mailer@mail.example", "<SMTP_PASSWORD>");
+                        client.Credentials = new System.Net.NetworkCredential(ImportApp.Properties.Settings.Default.MailerUser, ImportApp.Properties.Settings.Default.MailerPassword);
                         MailMessage message = new MailMessage("support@portal.example", "team@mail.example", "LH" + iLhID.ToString() + ": Anzeige wurde unvollständig eingelesen: " + strFileName, "Nutzer: " + _strCurrentImportUser);
                         client.Send(message);
                         IFLogger.logError("Fehler beim Hochladen einer Datei. Datei: " + strFileToUpload + " konnte nicht erfolgreich hochgeladen werden. Anzeigennr: " + strFileName, false);
@@ -697,7 +697,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                 else
                 {
                     SmtpClient client = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-                    client.Credentials = new System.Net.NetworkCredential("mailer@mail.example", "<SMTP_PASSWORD>");
+                    client.Credentials = new System.Net.NetworkCredential(ImportApp.Properties.Settings.Default.MailerUser, ImportApp.Properties.Settings.Default.MailerPassword);
                     MailMessage message = new MailMessage("support@portal.example", "team@mail.example", "LH" + iLhID.ToString() + ": Fehler beim Hochladen einer Datei. Datei: " + strFileToUpload + " konnte nicht gefunden werden.", "Nutzer: " + _strCurrentImportUser);
                     client.Send(message);
                     IFLogger.logError("Fehler beim Hochladen einer Datei. Datei: " + strFileToUpload + " konnte nicht gefunden werden.", false);

@@ -761,7 +761,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                     // AddObituaryTabModule, which returns -1.
                     var smtpClient = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
                     smtpClient.Credentials =
-                        new System.Net.NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
+                        new System.Net.NetworkCredential(ImportApp.Properties.Settings.Default.SmtpUser, ImportApp.Properties.Settings.Default.SmtpPassword);
                     MailMessage msgMail = new MailMessage("support@portal.example", "team@company.example",
                         "LH" + iLhId + ": Anzeige wurde unvollständig eingelesen: " +
                         strFileName, "Nutzer: " + _strCurrentImportUser);
@@ -780,7 +780,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
             // This path is reached only when the file does not exist locally. The alert mail names
             // the full path.
             var smtpClient2 = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-            smtpClient2.Credentials = new System.Net.NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
+            smtpClient2.Credentials = new System.Net.NetworkCredential(ImportApp.Properties.Settings.Default.SmtpUser, ImportApp.Properties.Settings.Default.SmtpPassword);
             MailMessage msgMail2 = new MailMessage("support@portal.example", "team@company.example",
                 "LH" + iLhId + ": Fehler beim Hochladen einer Datei. Datei: " +
                 strFullPath + " konnte nicht gefunden werden.", "Nutzer: " + _strCurrentImportUser);

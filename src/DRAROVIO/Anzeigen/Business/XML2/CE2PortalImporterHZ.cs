@@ -844,7 +844,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                     {
                         // email um das team zu informieren
                         SmtpClient smtp = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-                        smtp.Credentials = new NetworkCredential("datenbuero@mail.example", "<SMTP_PASSWORD>");
+                        smtp.Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.DatenbueroMailUser, ImportApp.Properties.Settings.Default.DatenbueroMailPassword);
                         MailMessage objMail = new MailMessage("support@portal.example", "team@mail.example",
                             "LH" + iLhID + ": Anzeige wurde unvollständig eingelesen: " + strFileName,
                             "Nutzer: " + _strCurrentImportUser);
@@ -863,7 +863,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business.XML2
                 {
                     // email um das team zu informieren
                     SmtpClient smtp = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort);
-                    smtp.Credentials = new NetworkCredential("datenbuero@mail.example", "<SMTP_PASSWORD>");
+                    smtp.Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.DatenbueroMailUser, ImportApp.Properties.Settings.Default.DatenbueroMailPassword);
                     MailMessage objMail = new MailMessage("support@portal.example", "team@mail.example",
                         "LH" + iLhID + ": Fehler beim Hochladen einer Datei. Datei: " + strFilePath + " konnte nicht gefunden werden.",
                         "Nutzer: " + _strCurrentImportUser);

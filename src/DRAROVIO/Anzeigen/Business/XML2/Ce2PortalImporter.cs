@@ -3595,7 +3595,7 @@ namespace DRAROVIO.Anzeigen.Business.XML2
                     {
                         SmtpClient emailClient = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort)
                         {
-                            Credentials = new NetworkCredential(@"<SMTP_USER>", @"<SMTP_PASSWORD>")
+                            Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.SmtpUser, ImportApp.Properties.Settings.Default.SmtpPassword)
                         };
                         MailMessage emailMessage = new MailMessage(@"noreply@portal.example", @"team@importapp.example", @"LH" + iLhId + @": Anzeige wurde unvollständig eingelesen: " + obi.description, @"Nutzer: " + _strCurrentImportUser);
                         emailClient.Send(emailMessage);
@@ -3610,7 +3610,7 @@ namespace DRAROVIO.Anzeigen.Business.XML2
 
                     SmtpClient emailClient = new SmtpClient(ImportApp.Properties.Settings.Default.SmtpHost, ImportApp.Properties.Settings.Default.SmtpPort)
                     {
-                        Credentials = new NetworkCredential(@"<SMTP_USER>", @"<SMTP_PASSWORD>")
+                        Credentials = new NetworkCredential(ImportApp.Properties.Settings.Default.SmtpUser, ImportApp.Properties.Settings.Default.SmtpPassword)
                     };
                     MailMessage emailMessage = new MailMessage(@"noreply@portal.example", @"team@importapp.example", @"LH" + iLhId + @": Fehler beim Hochladen einer Datei. Datei: " + pathFileName + @" konnte nicht gefunden werden. Anzeigennr.: " + obi.description, @"Nutzer: " + _strCurrentImportUser);
                     emailClient.Send(emailMessage);
