@@ -107,14 +107,14 @@ namespace ImportApp.Tests
             ArrayList groups = BAAnzeigenSortierer.sortiereAnzeigen(new IAnzeige[] { a1, a2, a3, other });
 
             Assert.Equal(new[] { "Lena Meier", "Paul Meier" }, groups.Cast<BOBaby>().Select(b => b.FullName));
-            Assert.Equal(new IAnzeige[] { a1, a2, a3 }, ((BOBaby)groups[0]).ZugeordneteAnzeigen.Distinct());
+            Assert.Equal(new IAnzeige[] { a1, a2, a3 }, ((BOBaby)groups[0]).ZugeordneteAnzeigen);
             Assert.Equal(birth, a3._mMensch_Baby.DayOfBirth);
 
             // Undated ads that come before the first dated ad of their name join its group too.
             var u1 = Baby("Mia", DateTime.MaxValue, "5");
             var u2 = Baby("Mia", DateTime.MaxValue, "6");
             var mia = (BOBaby)Assert.Single(BAAnzeigenSortierer.sortiereAnzeigen(new IAnzeige[] { u1, u2, Baby("Mia", birth, "7") }));
-            Assert.Equal(3, mia.ZugeordneteAnzeigen.Distinct().Count());
+            Assert.Equal(3, mia.ZugeordneteAnzeigen.Count());
             Assert.Empty(BAAnzeigenSortierer.UngenaueAnzeigen);
             Assert.Equal(birth, u2._mMensch_Baby.DayOfBirth);
         }
@@ -132,7 +132,7 @@ namespace ImportApp.Tests
             ArrayList groups = HZAnzeigenSortierer.sortiereAnzeigen(new IAnzeige[] { a1, a2, other });
 
             Assert.Equal(new[] { "Anna und Ben", "Eva und Tom" }, groups.Cast<BOHochzeit>().Select(h => h.FullName));
-            Assert.Equal(new IAnzeige[] { a1, a2 }, ((BOHochzeit)groups[0]).ZugeordneteAnzeigen.Distinct());
+            Assert.Equal(new IAnzeige[] { a1, a2 }, ((BOHochzeit)groups[0]).ZugeordneteAnzeigen);
         }
 
         [Fact]
@@ -146,7 +146,7 @@ namespace ImportApp.Tests
             ArrayList groups = GWAnzeigenSortierer.sortiereAnzeigen(new IAnzeige[] { a1, a2, a3 }, LH);
 
             var group = (BOGlueckwunsch)Assert.Single(groups);
-            Assert.Equal(new IAnzeige[] { a1, a2, a3 }, group.ZugeordneteAnzeigen.Distinct());
+            Assert.Equal(new IAnzeige[] { a1, a2, a3 }, group.ZugeordneteAnzeigen);
             Assert.Equal(day, a3.OdBaseDateOfJubilee);
         }
 

@@ -78,7 +78,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                     }
                                 }
                             }
-                            Baby.ZugeordneteAnzeigen.Add(traueranzeige);
+                            // An ad of the group's birth date is in it already through
+                            // findeGleicheBabysInHZA.
+                            if (!Baby.ZugeordneteAnzeigen.Contains(traueranzeige))
+                                Baby.ZugeordneteAnzeigen.Add(traueranzeige);
                         }
                         else 
                         {

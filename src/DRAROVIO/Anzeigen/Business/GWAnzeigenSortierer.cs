@@ -94,9 +94,9 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                     }
                                 }
                             }
-                            // May add an ad that the matching search already assigned, giving
-                            // duplicates in the group.
-                            hz.ZugeordneteAnzeigen.Add(anzeige1);
+                            // An ad that the matching search already assigned is not added again.
+                            if (blnUnregisterAdFromHZ)
+                                hz.ZugeordneteAnzeigen.Add(anzeige1);
                         }
                         else
                         {

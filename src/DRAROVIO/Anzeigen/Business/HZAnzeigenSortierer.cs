@@ -79,16 +79,18 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                                     }
                                 }
                             }
-                            // The ad is appended even if the matching search already assigned it,
-                            // so groups can contain duplicates.
-                            hz.ZugeordneteAnzeigen.Add(anzeige1);
+                            // An ad that the matching search already assigned is not added again.
+                            if (blnUnregisterAdFromHZ)
+                                hz.ZugeordneteAnzeigen.Add(anzeige1);
                         }
                         else
                         {
                             if (hz.HasValidDates)
                             {
                                 anzeige1.WeddingDay = hz.WeddingDate;
-                                hz.ZugeordneteAnzeigen.Add(anzeige1);
+                                // The matching search takes undated ads of the names as well.
+                                if (!hz.ZugeordneteAnzeigen.Contains(anzeige1))
+                                    hz.ZugeordneteAnzeigen.Add(anzeige1);
                             }
                             else
                             {
