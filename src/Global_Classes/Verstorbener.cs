@@ -57,11 +57,16 @@ namespace ImportApp.Global_Classes
             get { return _dtDeathDay; }
         }
         /// <summary>
-        /// Difference of years only, ignoring month and day, so it can be one too high.
+        /// Completed years: one less than the difference of the years when the death comes before
+        /// the birthday in that year.
         /// </summary>
         public int Alter
         {
-            get { return DatumGestorben.Year - DatumGeboren.Year; }
+            get
+            {
+                int iAlter = DatumGestorben.Year - DatumGeboren.Year;
+                return DatumGestorben < DatumGeboren.AddYears(iAlter) ? iAlter - 1 : iAlter;
+            }
         }
 
         public ArrayList ArrayListTraueranzeigen

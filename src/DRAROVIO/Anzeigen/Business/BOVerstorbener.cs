@@ -71,13 +71,17 @@ namespace DRAROVIO.Anzeigen.Business
         }
 
         /// <summary>
-        /// Only the difference of the years, ignoring day and month. For example, born December
-        /// 1950 and died January 2020 gives 70. With both dates at the MaxValue default it gives 0.
+        /// Completed years. For example, born December 1950 and died January 2020 gives 69. With
+        /// both dates at the MaxValue default it gives 0.
         /// </summary>
         public int Alter
         {
             [System.Diagnostics.CodeAnalysis.SuppressMessage("Usage", "CA2214:Do not call overridable methods in constructors", Justification = "<Pending>")]
-            get { return this.DatumGestorben.Year - this.DatumGeboren.Year; }
+            get
+            {
+                int iAlter = this.DatumGestorben.Year - this.DatumGeboren.Year;
+                return this.DatumGestorben < this.DatumGeboren.AddYears(iAlter) ? iAlter - 1 : iAlter;
+            }
         }
 
         public List<IAnzeige> ZugeordneteTraueranzeigen
