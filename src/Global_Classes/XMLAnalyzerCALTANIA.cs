@@ -368,8 +368,10 @@ namespace ImportApp.Global_Classes
             xTr = new XmlTextReader(new StringReader(xDoc.OuterXml));
             while (xTr.Read())
             {
-                // Same rule: the last matching element wins.
-                if (xTr.NodeType == XmlNodeType.Element && !(xTr.Name.IndexOf("name", 0, System.StringComparison.OrdinalIgnoreCase) == -1))
+                // Same rule, but the first name's element is not the last name: the last other
+                // matching element wins.
+                if (xTr.NodeType == XmlNodeType.Element && !(xTr.Name.IndexOf("name", 0, System.StringComparison.OrdinalIgnoreCase) == -1)
+                    && xTr.Name.IndexOf("vorname", 0, System.StringComparison.OrdinalIgnoreCase) == -1)
                 {
                     _strPersonLastName = xTr.ReadInnerXml();
                     

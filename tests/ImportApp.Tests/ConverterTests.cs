@@ -108,6 +108,8 @@ namespace ImportApp.Tests
                 "<name>Huber</name><vorname>Karl</vorname><geburtsdatum>1940-03-12</geburtsdatum><sterbedatum>2023-12-30</sterbedatum><ort>Ulm</ort>{1}</auftrag>";
             File.WriteAllText(_dir + "o1.xml", string.Format(order, "J1", "<pdf>J1.pdf</pdf>"));
             File.WriteAllText(_dir + "o2.xml", string.Format(order, "J2", "<pdf></pdf><jpg>J2.jpg</jpg>"));
+            // The first name may come before the last name.
+            File.WriteAllText(_dir + "o3.xml", string.Format(order.Replace("<name>Huber</name><vorname>Karl</vorname>", "<vorname>Karl</vorname><name>Huber</name>"), "J3", "<pdf>J3.pdf</pdf>"));
             using (var bmp = new System.Drawing.Bitmap(20, 30))
                 bmp.Save(_dir + "J2.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
             LHConfig lh = Lh(9737, 1);
@@ -115,9 +117,10 @@ namespace ImportApp.Tests
             new DataConverterCALTANIA().convert(lh, _dir, "05.01.2024");
             var ads = Anzeigen(lh).Cast<BOTraueranzeige>().OrderBy(a => a.extid).ToArray();
 
-            Assert.Equal(new[] { "J1", "J2" }, ads.Select(a => a.extid));
+            Assert.Equal(new[] { "J1", "J2", "J3" }, ads.Select(a => a.extid));
             Assert.Equal("Caltania Kurier", ads[0].source);
             Assert.Equal("Karl Huber", ads[0].ToString());
+            Assert.Equal("Karl Huber", ads[2].ToString());
             Assert.Equal("20240105", ads[0].od_base_date_published);
             Assert.Equal(new DateTime(1940, 3, 12), ads[0]._mMensch.DayOfBirth);
             Assert.Equal("Ulm", ads[0]._mMensch.DeathCity);
