@@ -107,8 +107,8 @@ namespace ImportApp.Global_Classes
         {
             StreamReader sr = new StreamReader(pathToXml, System.Text.Encoding.Default);
             string tmp = sr.ReadToEnd();
-            // Fix f. falsche SB-Codes
-            tmp = tmp.Replace('^',' ').Replace("VE","");
+            // Fix f. falsche SB-Codes: "^VE" goes as a whole, any other '^' becomes a space
+            tmp = tmp.Replace("^VE", " ").Replace('^',' ');
             sr.Close();
             //DOCTYPE entfernen
             if (!(tmp.IndexOf("<!DOCTYPE", 0, System.StringComparison.OrdinalIgnoreCase) == -1))
