@@ -145,6 +145,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                         }
                     }
                 }
+                // Burial and relative entries join the death notices before createStornoList, so
+                // they go through the same order-number lookup and can be cancelled in this run.
+                tmpObiList.AddRange(bestattungsListe);
+                tmpObiList.AddRange(angehoerigenListe);
                 // Cancellations must be applied before the upload loop. createStornoList marks any
                 // pending ad whose order number is cancelled in this run as "STORNO", and the loop
                 // below then skips it.
@@ -153,11 +157,6 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 // removes ads, relative searches and burial entries already on the portal,
                 // whatever the file order.
                 doStorno(stornoListe, _lhCon, _strDataFolder);
-                // Burial and relative entries are appended only after createStornoList has run, so
-                // they are never given the "STORNO" category here. They go through the same
-                // order-number lookup as death notices.
-                tmpObiList.AddRange(bestattungsListe);
-                tmpObiList.AddRange(angehoerigenListe);
                 foreach (var Obi in tmpObiList)
                 {
                     if (Obi.category != "STORNO")
@@ -486,8 +485,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                             //exclude the old xml file from further processing
                             foreach (var item in tmpList)
                             {
-                                // Marks pending death notices with the cancelled order number, so
-                                // they are neither updated nor written to the XML.
+                                // Marks pending notices and entries with the cancelled order number,
+                                // so they are neither updated nor written to the XML.
                                 if (item.avmNr == delteLaterXmlPath)
                                 {
                                     item.category = "STORNO";
