@@ -134,14 +134,13 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
         }
 
         /// <summary>
-        /// Returns the inner markup of the first node that matches, not its plain text, so child
-        /// tags and entities stay escaped in the result.
+        /// Returns the plain text of the first node that matches, so WriteXml escapes it once.
         /// </summary>
         private static string GetElementValueFromXml(XmlDocument xmlDocument, string xPath)
         {
             if (xmlDocument == null || xmlDocument.DocumentElement == null) return String.Empty;
             XmlNode tNode = xmlDocument.DocumentElement.SelectSingleNode(xPath);
-            return tNode == null ? String.Empty : tNode.InnerXml;
+            return tNode == null ? String.Empty : tNode.InnerText;
         }
 
         /// <summary>
@@ -247,8 +246,8 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                 extern_body += "\n\t<attribute key=\"od_deceased_birthday\">" + "" + "</attribute>";
                 extern_body += "\n\t<attribute key=\"od_deceased_dayofdeath\">" + "" + "</attribute>";
                 extern_body += "\n\t<attribute key=\"od_deceased_deathcity\">" + "" + "</attribute>";
-                // Only the full text goes through character escaping, and the element is left out
-                // entirely when the text is empty.
+                // The full text is read as plain text and escaped here once; the element is left
+                // out entirely when the text is empty.
                 if (!String.IsNullOrEmpty(o.fullText)) extern_body += "\n\t<attribute key=\"od_base_fulltext\">" + GlobalHelper.ReplaceXmlSpacialCharacter(o.fullText) + "</attribute>";
                 extern_body += "\n\t<attribute key=\"od_base_premium\">" + "" + "</attribute>";
                 if (o.isDelete)
