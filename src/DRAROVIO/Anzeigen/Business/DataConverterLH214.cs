@@ -55,6 +55,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
 
                 
                 List<Obituary> allObiList = new List<Obituary>();
+                List<string> fehlerhafteOrdner = new List<string>();
                 foreach (string file in filesAnzeige)
                 {
                     try
@@ -148,16 +149,18 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
                     catch (Exception ex)
                     {
                         IFLogger.logError("Anzeige fehlerhaft konvertiert ins DRAROVIO Media Format, Dateiname: " + file + " | Message: " + ex.Message, false);
+                        fehlerhafteOrdner.Add(Path.GetDirectoryName(file));
                     }
                 }
                 IFLogger.logDebugMsg("Anzeigen: " + allObiList.Count);
                 // write new xml
                 writeXml(allObiList, _strDataFolder);
-                // This runs even if writing failed or some files failed to parse. The delivered
-                // XML and media in the subfolders are lost then, though the copied media remain in
-                // the data folder. A nested folder makes Directory.Delete throw.
+                // This runs only after writing succeeded, and a subfolder with a file that failed to
+                // parse stays for the next run. A nested folder makes Directory.Delete throw.
                 foreach (string path in subfolders)
                 {
+                    if (fehlerhafteOrdner.Contains(path))
+                        continue;
                     foreach (string file in Directory.GetFiles(path))
                     {                        
                         File.Delete(file);
