@@ -132,20 +132,29 @@ namespace ImportApp.DRAROVIO.Anzeigen.Business
             iTextSharp.text.Rectangle pdfPageSize = null;
             foreach (string jpg in jpgs)
             {
-                string jpgFile = Path.Combine(strDataFolder, jpg);
-                using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(jpgFile))
+                try
                 {
-                    pdfPageSize = new iTextSharp.text.Rectangle(0, 0, bmp.Width, bmp.Height);
+                    string jpgFile = Path.Combine(strDataFolder, jpg);
+                    using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(jpgFile))
+                    {
+                        pdfPageSize = new iTextSharp.text.Rectangle(0, 0, bmp.Width, bmp.Height);
+                    }
+                    using (MemoryStream ms = new MemoryStream())
+                    {
+                        Document pdfDoc = new Document(pdfPageSize, 0, 0, 0, 0);
+                        PdfWriter.GetInstance(pdfDoc, ms).SetFullCompression();
+                        pdfDoc.Open();
+                        iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(jpgFile);
+                        pdfDoc.Add(img);
+                        pdfDoc.Close();
+                        File.WriteAllBytes(Path.ChangeExtension(jpgFile, ".pdf"), ms.ToArray());
+                    }
                 }
-                using (MemoryStream ms = new MemoryStream())
+                catch (Exception ex)
                 {
-                    Document pdfDoc = new Document(pdfPageSize, 0, 0, 0, 0);
-                    PdfWriter.GetInstance(pdfDoc, ms).SetFullCompression();
-                    pdfDoc.Open();
-                    iTextSharp.text.Image img = iTextSharp.text.Image.GetInstance(jpgFile);
-                    pdfDoc.Add(img);
-                    pdfDoc.Close();
-                    File.WriteAllBytes(Path.ChangeExtension(jpgFile, ".pdf"), ms.ToArray());
+                    // An unreadable JPEG is logged and gets no PDF; the others and the XML files
+                    // are still converted.
+                    IFLogger.logError("JPG konnte nicht in PDF umgewandelt werden: " + jpg + " | Message: " + ex.Message, false);
                 }
             }
         }
