@@ -116,10 +116,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
         }
 
         /// <summary>
-        /// Shows the average of the last percentages of all bars that have reported.
+        /// Shows the average of the last percentages of all bars that have reported, once one has.
         /// </summary>
         private void notifyIcon1_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e) {
-            if (!shown) {
+            if (!shown && hiddenBars.Count > 0) {
                 int percentage = 0;
 
                 foreach (int i in values.Values)
@@ -546,6 +546,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
                                         string[] rtn = getCorrectedForFR(s).Split(',');
                                         if (long.TryParse(rtn[1], out fileSizeVal))
                                             toDownloadSize += fileSizeVal;
+                                        alFilesAddresses.Add(dir + "\\" + rtn[0]);
                                     }
                                 }
                             }
@@ -643,11 +644,11 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
                 }
 
                 // DoDownload keeps returning a positive value while data arrives; closeThreads
-                // ends the current file.
+                // ends the download of this publisher.
                 while (ftp.DoDownload() > 0) {
                     if (closeThreads) {
                         ftp.Disconnect();
-                        break;
+                        return;
                     } else {
                         fSize = ftp.BytesTotal;
                         temp = fSize - temp;
@@ -941,6 +942,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
             // reach the entries in loObjs. Paging in b_more_Click therefore lists the server
             // again.
             ListObjects lo = (ListObjects)i;
+            FTP ftp = null;
             try {
                 if (lo.files == null) {
                     // Entries with this address are not listed, and their list stays empty.
@@ -955,7 +957,7 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
                             }
                         }
                         ftpIps.Add(lo.lhcon.FtpIp);
-                        FTP ftp = new FTP(lo.lhcon.FtpIp, lo.lhcon.FtpPort, sm.decryptData(lo.lhcon.FtpUser), sm.decryptData(lo.lhcon.FtpPass));
+                        ftp = new FTP(lo.lhcon.FtpIp, lo.lhcon.FtpPort, sm.decryptData(lo.lhcon.FtpUser), sm.decryptData(lo.lhcon.FtpPass));
                         ftp.PassiveMode = lo.lhcon.PassivMode;
                         if (lo.lhcon.FolderOnFtp != "NotDefined" && lo.lhcon.FolderOnFtp != "~")
                             ftp.ChangeDir(lo.lhcon.FolderOnFtp);
@@ -1152,6 +1154,12 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
             }
             catch (Exception err) {
                 IFLogger.logError("Connect FTP: " + err.Message, false);
+                // A failed connect or folder change closes the connection and frees the server
+                // for the other publishers on it.
+                if (ftp != null)
+                    ftp.Disconnect();
+                if (ftpIps != null)
+                    ftpIps.Remove(lo.lhcon.FtpIp);
                 done[lo.position] = false;
             }
         }
