@@ -129,6 +129,24 @@ namespace ImportApp.Tests
         }
 
         [Fact]
+        public void Lh211_Feed_EachJpgBecomesThePdfOfItsAd_AnUnreadableJpgIsSkipped()
+        {
+            File.WriteAllText(_dir + "feed.xml", "<classifieds><classified><source>NAI</source><extid>K1</extid><image>K1.jpg</image>" +
+                "<attribute key=\"od_base_date_published\">20240105</attribute></classified></classifieds>");
+            using (var bmp = new System.Drawing.Bitmap(20, 30))
+                bmp.Save(_dir + "K1.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            File.WriteAllText(_dir + "A0.jpg", "kein Bild");
+            LHConfig lh = Lh(211, 1);
+
+            new DataConverterLh205Lh211().convert(lh, _dir);
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(Anzeigen(lh)));
+
+            Assert.Equal("K1", ta.extid);
+            Assert.Equal("Vorpommern Kurier", ta.source);
+            Assert.True(File.Exists(_dir + "K1.pdf"));
+        }
+
+        [Fact]
         public void Lh80_ClassifiedDelivery_TakesTheFilesIssuedUpToThePublishDate()
         {
             const string file = "<classifieds><classified><source>Nordkurier</source><extid>{0}</extid><image>{0}.pdf</image>" +
