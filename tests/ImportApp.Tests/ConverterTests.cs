@@ -147,6 +147,26 @@ namespace ImportApp.Tests
         }
 
         [Fact]
+        public void Lh214_FolderPerAd_BecomesAds_AFolderWithABrokenFileStays()
+        {
+            Directory.CreateDirectory(_dir + "a");
+            Directory.CreateDirectory(_dir + "b");
+            File.WriteAllText(_dir + "a/ad.xml", "<anzeigen><anzeige><body><feld name=\"auftrag\">M1</feld><feld name=\"stichwort\">Rosa Lenz</feld>" +
+                "<media type=\"pdf\" source=\"M1.pdf\"/></body></anzeige></anzeigen>");
+            File.WriteAllText(_dir + "a/M1.pdf", "%PDF-1.4");
+            File.WriteAllText(_dir + "b/ad.xml", "<anzeigen><anzeige>");
+            LHConfig lh = Lh(9714, 1);
+
+            new DataConverterLH214().convert(lh, _dir);
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(Anzeigen(lh)));
+
+            Assert.Equal("M1", ta.extid);
+            Assert.True(File.Exists(_dir + "M1.pdf"));
+            Assert.False(Directory.Exists(_dir + "a"));
+            Assert.True(File.Exists(_dir + "b/ad.xml"));
+        }
+
+        [Fact]
         public void Lh80_ClassifiedDelivery_TakesTheFilesIssuedUpToThePublishDate()
         {
             const string file = "<classifieds><classified><source>Nordkurier</source><extid>{0}</extid><image>{0}.pdf</image>" +
