@@ -167,6 +167,22 @@ namespace ImportApp.Tests
         }
 
         [Fact]
+        public void Lh218_OrderExport_BecomesAnAdWithItsFullText()
+        {
+            File.WriteAllText(_dir + "order.xml", "<Export><Order dtmPubDateBegin=\"2024-01-05\"><OrderHead><OrigId strDocId=\"R1\"/></OrderHead>" +
+                "<OrderPosAd><Ads><Ad><RawText>Lenz &amp; Sohn &lt;Bestattungen&gt;</RawText></Ad></Ads></OrderPosAd></Order>" +
+                "<LinkedDocs><Motif><MotifHead><DocAttr strKeyword=\"Rosa Lenz\"/></MotifHead></Motif></LinkedDocs></Export>");
+            LHConfig lh = Lh(9718, 1);
+
+            new DataConverter218().Convert(lh, _dir);
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(Anzeigen(lh)));
+
+            Assert.Equal("R1", ta.extid);
+            Assert.Equal("Lenz & Sohn <Bestattungen>", ta.adFullText);
+            Assert.False(File.Exists(_dir + "order.xml"));
+        }
+
+        [Fact]
         public void Lh80_ClassifiedDelivery_TakesTheFilesIssuedUpToThePublishDate()
         {
             const string file = "<classifieds><classified><source>Nordkurier</source><extid>{0}</extid><image>{0}.pdf</image>" +
