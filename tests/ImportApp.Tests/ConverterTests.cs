@@ -183,6 +183,23 @@ namespace ImportApp.Tests
         }
 
         [Fact]
+        public void Lh31_OrderFiles_BecomeAds_AndABurialEntryCancelledInTheSameRunIsLeftOut()
+        {
+            const string order = "<auftrag><et_anfang>05.01.2024</et_anfang><anzeigennummer id=\"{0}\"/><grafik address=\"{0}.pdf\"/>" +
+                "<feld><name>Stichwort</name><wert>{1}</wert></feld><feld><name>Editortext</name><wert>IN TRAUER UM VERA</wert></feld></auftrag>";
+            File.WriteAllText(_dir + "t1.xml", string.Format(order, "T1", "Todesanzeige"));
+            File.WriteAllText(_dir + "b1.xml", string.Format(order, "B1", "Bestattungskalender"));
+            File.WriteAllText(_dir + "s1.xml", "<auftrag><action/><anzeigennummer id=\"B1\"/></auftrag>");
+            LHConfig lh = Lh(9731, 1);
+
+            new DataConverterDalnono().convert(lh, _dir, "05.01.2024");
+            var ta = Assert.IsType<BOTraueranzeige>(Assert.Single(Anzeigen(lh)));
+
+            Assert.Equal("T1", ta.extid);
+            Assert.Equal("IN TRAUER UM VERA", ta.adFullText);
+        }
+
+        [Fact]
         public void Lh80_ClassifiedDelivery_TakesTheFilesIssuedUpToThePublishDate()
         {
             const string file = "<classifieds><classified><source>Nordkurier</source><extid>{0}</extid><image>{0}.pdf</image>" +
