@@ -474,7 +474,10 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
         private void downloadProcess(object obj) {
             SecurityManager sm = new SecurityManager(key, iv);
             ProgressElements btc = (ProgressElements)obj;
-            FTP ftp = new FTP(btc.lhcon.FtpIp, btc.lhcon.FtpPort, sm.decryptData(btc.lhcon.FtpUser), sm.decryptData(btc.lhcon.FtpPass));
+            FTP ftp = null;
+            bool failed = false;
+            try {
+            ftp = new FTP(btc.lhcon.FtpIp, btc.lhcon.FtpPort, sm.decryptData(btc.lhcon.FtpUser), sm.decryptData(btc.lhcon.FtpPass));
             ftp.PassiveMode = btc.lhcon.PassivMode;
 
             if (btc.lhcon.FolderOnFtp != "NotDefined" && btc.lhcon.FolderOnFtp != "~")
@@ -699,12 +702,19 @@ namespace ImportApp.DRAROVIO.Anzeigen.Views {
                 // percentage.
                 bytesDownLoaded += ftp.BytesTotal;
             }
+            }
+            catch (Exception err) {
+                // A failed folder change, listing or download ends this publisher's download. It
+                // is logged, the connection is closed below and the status shows the failure.
+                IFLogger.logError(err.ToString(), false);
+                failed = true;
+            }
 
             if (ftp != null)
                 ftp.Disconnect();
             if (this.Visible)
                 this.Invoke(new MethodInvoker(() => {
-                    btc.stat.Text = "Status: Fertig";
+                    btc.stat.Text = failed ? "Status: Fehler" : "Status: Fertig";
                 }));
             // count is raised once per started publisher download in FtpDownload_Click. The last
             // one to finish re-enables paging and shows the message.
